@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace PanelConfigurator
+{
+    public partial class FormLogic : Form
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace PanelConfigurator.Model.DatabaseModels
+{
+    /// <summary>
+    /// Has the same column set as Services; the two records map to separate tables.
+    /// </summary>
+    public class SiteManagement 
+    {
+        [Key]
+        [DatabaseGenerated(DatabaseGeneratedOption.Identity)]
+        public long Id { get; set; }
+        public long? Type { get; set; }
+        public long? ServiceCode { get; set; }
+        public object Name { get; set; }
+        public object LocalAddress { get; set; }
+        public object RemoteAddress { get; set; }
+        public string ExtraField { get; set; }
+        public object Visibility { get; set; }
+        public object ViewOrder { get; set; }
+        public string memo { get; set; }
+        public long? AuthLevel { get; set; }
+        public long? LangId { get; set; }
+        public long? IconResourcesId { get; set; }
+    }
+}

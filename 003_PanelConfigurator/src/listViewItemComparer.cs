@@ -1,0 +1,21 @@
+using System.Collections;
+using System.Windows.Forms;
+
+namespace PanelConfigurator
+{
+    partial class listViewItemComparer : IComparer
+    {
+        /// <summary>
+        /// Index of the list view column used for comparison; 0 unless given.
+        /// </summary>
+        private int col;
+        public listViewItemComparer()
+        {
+            col = 0;
+        }
+        public listViewItemComparer(int column)
+        {
+            col = column;
+        }
+    }
+}
