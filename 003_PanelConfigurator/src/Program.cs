@@ -4,16 +4,13 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SolvoRix.ExceptionInfo;
-using SolvoRix.Specific;
 using System.IO;
 using System.Globalization;
 using System.Security.Cryptography.X509Certificates;
 using Rebex;
 using Rebex.Net;
 using PanelConfigurator.Properties;
-using SelleZa.LogManager;
 using System.Windows.Forms.VisualStyles;
-using Common;
 using Timer = System.Windows.Forms.Timer;
 
 namespace PanelConfigurator
