@@ -1,0 +1,60 @@
+#!/bin/bash
+# Stand-in for a panel (an Android device the program reaches over SSH/SFTP with a password, port 22).
+# Starts a second OpenSSH server (not the system's) on 127.0.0.1 whose only user is confined (chroot)
+# to a folder laid out like a panel: /boot/version.txt, /mnt/sdcard, /system/app, /system/bin, /data.
+# A busybox-static shell runs the commands; pm, am, screencap and reboot are android.sh, which logs
+# every call to /data/standin.log in the panel (DIR/panel/data/standin.log). SFTP is internal-sftp.
+# The password is checked by PAM (pam_exec, own service file) against DIR/password; no account
+# password is changed.
+# Needs: openssh-server busybox-static (and root). Idempotent; stop with stop.sh [DIR].
+# Usage: start.sh [USER [PASSWORD [DIR]]]   (defaults root, root, /run/standin-panel)
+#   DIR must not be under /tmp: sshd wants every folder above a chroot root-owned and not writable
+#   by others. A USER that does not exist is added (useradd, home /data).
+#   env PORT (22), PANEL_OS (first line of version.txt, 12), PANEL_MODEL (third line, I5-7Plus)
+set -e
+U=${1:-root} P=${2:-root} D=${3:-/run/standin-panel} PORT=${PORT:-22}
+R=$D/panel SSHD=$D/standin-panel-$PORT
+up() { [ -f $D/sshd.pid ] && kill -0 "$(cat $D/sshd.pid)" 2> /dev/null; }
+open() { (: < /dev/tcp/127.0.0.1/$PORT) 2> /dev/null; }
+! up && open && { echo "standin panel: port $PORT is taken by another server" >&2; exit 1; }
+mkdir -p $D /run/sshd && chmod 755 $D && echo "$P" > $D/password && chmod 600 $D/password
+getent passwd "$U" > /dev/null || useradd -M -d /data -s /bin/sh "$U"
+H=$(getent passwd "$U" | cut -d: -f6)
+# The panel's folders and tools
+mkdir -p $R/bin $R/dev $R/proc $R/tmp $R/boot $R/data/local/tmp $R/mnt/sdcard $R/system/app \
+    $R/system/priv-app $R/system/bin $R/$H
+[ -f $R/bin/busybox ] || cp /bin/busybox $R/bin/busybox
+for a in $(busybox --list | grep -vx busybox); do ln -sf busybox $R/bin/$a; done
+[ -f $R/bin/bash ] || { printf '#!/bin/sh\nexec /bin/sh "$@"\n' > $R/bin/bash; chmod 755 $R/bin/bash; }
+[ -e $R/dev/null ] || mknod -m 666 $R/dev/null c 1 3
+install -m 755 "$(dirname "$0")/android.sh" $R/system/bin/standin
+for t in pm am screencap reboot; do ln -sf standin $R/system/bin/$t; ln -sf /system/bin/$t $R/bin/$t; done
+printf '%s\n%s\n%s\n' "${PANEL_OS:-12}" "standin $(date +%Y%m%d)" "${PANEL_MODEL:-I5-7Plus}" > $R/boot/version.txt
+chown -R "$U" $R/data $R/mnt $R/system $R/$H
+# The sshd: own name (its PAM service), config and host keys
+ln -sf /usr/sbin/sshd $SSHD
+for k in ed25519 rsa; do [ -f $D/host_$k ] || ssh-keygen -q -t $k -N '' -f $D/host_$k; done
+printf '#!/bin/bash\nIFS= read -r -d "" p; [ "$p" = "$(cat %s/password)" ]\n' $D > $D/check-pass
+chmod 700 $D/check-pass
+printf 'auth required pam_exec.so quiet expose_authtok %s/check-pass\naccount required pam_permit.so\nsession required pam_permit.so\npassword required pam_deny.so\n' $D > /etc/pam.d/${SSHD##*/}
+cat > $D/sshd_config <<CFG
+ListenAddress 127.0.0.1:$PORT
+HostKey $D/host_ed25519
+HostKey $D/host_rsa
+HostKeyAlgorithms +ssh-rsa
+PidFile $D/sshd.pid
+UsePAM yes
+PasswordAuthentication yes
+KbdInteractiveAuthentication no
+PubkeyAuthentication no
+PermitRootLogin yes
+AllowUsers $U
+ChrootDirectory $R
+Subsystem sftp internal-sftp
+AllowTcpForwarding no
+X11Forwarding no
+PrintMotd no
+CFG
+if up; then kill -HUP "$(cat $D/sshd.pid)"; sleep 0.5; else $SSHD -f $D/sshd_config -E $D/sshd.log; fi
+for i in $(seq 50); do up && open && exit 0; sleep 0.2; done
+echo "standin panel: port $PORT not open, see $D/sshd.log" >&2; exit 1

@@ -1,0 +1,7 @@
+#!/bin/bash
+# Stops the stand-in panel started by start.sh [USER [PASSWORD [DIR]]]. Usage: stop.sh [DIR]
+D=${1:-/run/standin-panel}
+[ -f $D/sshd.pid ] && kill "$(cat $D/sshd.pid)" 2> /dev/null
+for s in $D/standin-panel-*; do rm -f /etc/pam.d/${s##*/}; done
+rm -f $D/sshd.pid
+exit 0
