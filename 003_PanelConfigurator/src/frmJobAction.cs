@@ -305,7 +305,7 @@ namespace PanelConfigurator
                             if (job.Visibility == null) job.Visibility = 1;
                             if (job.ViewOrder == null) job.ViewOrder = 0;
 
-                            var res = loc_con.Update(job);
+                            var res = loc_con.Update<Model.DatabaseModels.Job>(job);
                             DialogResult = DialogResult.OK;
                             Close();
                         }

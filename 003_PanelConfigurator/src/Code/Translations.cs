@@ -89,7 +89,7 @@ namespace PanelConfigurator.Code
                 if (row > 0)
                 {
                     d.Id = row;
-                    db.Update(d);
+                    db.Update<Languages>(d);
                 }
                 else
                 {
