@@ -13,7 +13,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
 using System.IO;
-using static PanelConfigurator.myDefs;
+using static myDefs;
 
 namespace PanelConfigurator
 {

@@ -129,7 +129,7 @@ ORDER BY BlockName, FlatName, ServerName, isRemoteClient
             {
                 PelvevelProduct Product = new PelvevelProduct();
                 Product.ProductType = (myDefs.Product_Type)ProductType;
-                Product.ClientServerState = IsServer ? myDefs.PANEL_ADD_TYPE.Server : myDefs.PANEL_ADD_TYPE.HomeClient;
+                Product.ClientServerState = IsServer ? myDefs.PANEL_ADD_TYPE.SERVER : myDefs.PANEL_ADD_TYPE.REMOTE;
                 Product.ProductDetail = (myDefs.Product_Detail)ProductContent;
                 Product.ProductForm = (myDefs.PRODUCT_FORM)ProductForm;
                 Product.ProductSize = (myDefs.Product_Size)ProductSize;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using PanelConfigurator.Langs;
 using System.IO;
-using static PanelConfigurator.myDefs;
+using static myDefs;
 using PanelConfigurator.Helpers;
 
 namespace PanelConfigurator.Views.FormSIPSettings
