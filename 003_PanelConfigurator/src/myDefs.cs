@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
@@ -368,4 +369,79 @@ public static class myDefs
         new KeyValuePair<int, string>((int)eioOutputType.INTERNAL_TIMED_3_5_RELAIS, "Internal Timed 3+5 Relays"),
         new KeyValuePair<int, string>((int)eioOutputType.INTERNAL_TIMED_3_5_RELAIS_WITH_INPUTS, "Internal Timed 3+5 Relays With Inputs"),
     };
+
+    static List<KeyValuePair<int, string>> List(params string[] texts)
+    {
+        // Keys count from 1 in the order given.
+        List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
+        for (int i = 0; i < texts.Length; i++)
+            list.Add(new KeyValuePair<int, string>(i + 1, texts[i]));
+        return list;
+    }
+
+    static List<KeyValuePair<double, string>> Temperatures(double from, double to, double step, string unit = " °C")
+    {
+        List<KeyValuePair<double, string>> list = new List<KeyValuePair<double, string>>();
+        for (double t = from; t <= to + step / 2; t += step)
+            list.Add(new KeyValuePair<double, string>(Math.Round(t, 1), Math.Round(t, 1).ToString("0.0", CultureInfo.InvariantCulture) + unit));
+        return list;
+    }
+
+    static List<KeyValuePair<int, string>> Numbers(int from, int to, string unit)
+    {
+        List<KeyValuePair<int, string>> list = new List<KeyValuePair<int, string>>();
+        for (int i = from; i <= to; i++)
+            list.Add(new KeyValuePair<int, string>(i, i + unit));
+        return list;
+    }
+
+    public static List<KeyValuePair<int, string>> listControlType_Light = List("Switch", "Dimmer", "Switch With Status", "Dimmer With Status");
+    public static List<KeyValuePair<int, string>> listControlType_Blind = List("Open/Close", "Stop", "Blind", "Blind With Status", "Curtain", "Blind With Percent");
+    public static List<KeyValuePair<int, string>> listControlType_Curtain = List("Open/Close", "Stop", "Blind", "Blind With Status", "Curtain", "Blind With Percent", "Curtain With Status", "Curtain With Percent");
+    public static List<KeyValuePair<int, string>> listControlType_General = List("Button (Bit)", "Button (Word)", "Value", "Read Only Status");
+    public static List<KeyValuePair<int, string>> listActionLogicActionType_KNX = List("On", "Off", "Toggle", "Value");
+    public static List<KeyValuePair<int, string>> listActionLogicActionType_IO = List("On", "Off", "Toggle");
+    public static List<KeyValuePair<int, string>> listActionLogicActionType_URL = List("Open URL");
+    public static List<KeyValuePair<int, string>> listActionLogicActionType_EMAIL = List("Send E-mail");
+    public static List<KeyValuePair<int, string>> listOutputTypeLogicActionType_EIO = List("On", "Off", "Toggle", "Pulse");
+    public static List<KeyValuePair<int, string>> listEIOCommandType = List("On", "Off", "Toggle", "Pulse");
+    public static List<KeyValuePair<int, string>> listCombinationLogic = new List<KeyValuePair<int, string>>
+    {
+        new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.OR, "Or"),
+        new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.AND, "And"),
+    };
+    public static List<KeyValuePair<int, string>> listAlarmActPassActionType = List("Active", "Passive");
+    public static List<KeyValuePair<int, string>> listServicesPropertyType = List("Standard", "Complaint", "User Defined");
+    public static List<KeyValuePair<int, string>> listJobActionIO = List("On", "Off", "Toggle");
+    public static List<KeyValuePair<int, string>> listACNormalSendType = List("1 Bit", "1 Byte");
+    public static List<KeyValuePair<int, string>> listACTempSendType = List("1 Byte", "2 Byte Float");
+    public static List<KeyValuePair<int, string>> listAC_CutomPropertyType = List("Button", "Value", "Status");
+    public static List<KeyValuePair<int, string>> listLogicRuleDscBaseType = List("Partition", "Zone");
+    public static List<KeyValuePair<int, string>> listLogicRuleDscPartitionStatus = List("Armed", "Disarmed", "Alarm", "Ready", "Not Ready");
+    public static List<KeyValuePair<int, string>> listLogicRuleDscZoneStatus = List("Open", "Closed", "Alarm", "Tamper", "Fault");
+
+    public static List<KeyValuePair<int, string>> listTermostatSetPointSendSetPointTypeCombo = List("Absolute", "Offset");
+    public static List<KeyValuePair<int, string>> listTermostatGeneralRoomControllerTypeCombo = List("Heating", "Cooling", "Heating And Cooling");
+    public static List<KeyValuePair<int, string>> listTermostatSensorSendTypesCombo = List("On Change", "Cyclic", "On Change And Cyclic");
+    public static List<KeyValuePair<int, string>> listTemperatureSensorForRoomControllerCombo = List("Internal", "External", "Internal And External");
+    public static List<KeyValuePair<int, string>> listTemperatureRoomControllerCalcTempTimeCombo = Numbers(1, 10, " min");
+    public static List<KeyValuePair<int, string>> listTermostatOperationModeAfterResetCombo = List("Comfort", "Standby", "Economy", "Protect");
+    public static List<KeyValuePair<int, string>> listTermostatRoomControllerModeAfterResetCombo = List("Heating", "Cooling", "Last Mode");
+    public static List<KeyValuePair<int, string>> listTemperatureListMaxManuelAdjustment = Numbers(0, 10, " °C");
+    public static List<KeyValuePair<int, string>> listTemperatureListMinManuelAdjustment = Numbers(0, 10, " °C");
+    public static List<KeyValuePair<double, string>> listTemperatureListHeatComfort = Temperatures(15, 30, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListCoolComfort = Temperatures(18, 32, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListHeatStandby = Temperatures(10, 25, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListCoolStandby = Temperatures(20, 35, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListHeatEconomy = Temperatures(10, 25, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListCoolEconomy = Temperatures(20, 35, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListHeatProtect = Temperatures(3, 10, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureListFrostProtect = Temperatures(30, 40, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureHeatingLowThreshold = Temperatures(0, 5, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureHeatingHighThreshold = Temperatures(0, 5, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureCoolingLowThreshold = Temperatures(0, 5, 0.5);
+    public static List<KeyValuePair<double, string>> listTemperatureCoolingHighThreshold = Temperatures(0, 5, 0.5);
+    public static List<KeyValuePair<double, string>> listTermostatOscilation = Temperatures(0.1, 2, 0.1);
+    public static List<KeyValuePair<double, string>> listSetpointStepValue = Temperatures(0.1, 1, 0.1);
+    public static List<KeyValuePair<double, string>> listTemperatureOfset = Temperatures(-5, 5, 0.5);
 }
