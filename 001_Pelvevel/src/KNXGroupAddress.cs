@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Text.RegularExpressions;
 
 using System.Runtime.CompilerServices;
-using Pelvevel.ComponentModel;
 
 
 namespace Pelvevel

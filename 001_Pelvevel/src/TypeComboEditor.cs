@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelleZa.Forms;
 
 
 namespace Pelvevel
