@@ -6,10 +6,6 @@ using nortalio.controls;
 using Pelvevel;
 using Xunit;
 
-// Mono's Windows Forms opens its X display once, in a type initializer that is not safe when two
-// test classes make their first control at the same time on two threads.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace PanelConfigurator.Tests
 {
     public class LibraryTests
