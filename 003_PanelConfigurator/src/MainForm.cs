@@ -1,18 +1,32 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
 using System.IO;
 using System.Windows.Forms;
+using ITMessageBox;
+using Newtonsoft.Json;
+using PanelConfigurator.Langs;
+using PanelConfigurator.Properties;
+using PanelConfigurator.Views.EditProjectName;
+using PanelConfigurator.Views.FormApplicationInformationPage;
 
 namespace PanelConfigurator
 {
     /// <summary>
-    /// The main window: the project tree, the tree of the selected residence and the tabs that
-    /// host the editors.
+    /// The main window. tvProject shows the open project as project, block, flat, server and panel
+    /// (ImageIndex 20); tvFlat shows the locations and scenarios of the selected residence; the
+    /// editors open as tabs.
     /// </summary>
     public partial class MainForm : Form
     {
         public TreeView tvProject;
         public TreeView tvFlat;
         public TabControl tabForms;
+        public string selectedProjeName;
+        /// <summary>The menu of a server or panel node, where the residence editors are opened.</summary>
+        public ContextMenuStrip cmsServer;
+        private ContextMenuStrip cmsProject;
 
         public MainForm()
         {
@@ -29,22 +43,288 @@ namespace PanelConfigurator
             var splitTrees = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             splitTrees.Panel1.Controls.Add(tvProject);
             splitTrees.Panel2.Controls.Add(tvFlat);
-            var splitMain = new SplitContainer { Dock = DockStyle.Fill, SplitterDistance = 260 };
+            var splitMain = new SplitContainer { Dock = DockStyle.Fill, FixedPanel = FixedPanel.Panel1 };
             splitMain.Panel1.Controls.Add(splitTrees);
             splitMain.Panel2.Controls.Add(tabForms);
+
+            var menu = new MenuStrip();
+            var mnuProject = new ToolStripMenuItem(myFunc._("Project"));
+            mnuProject.DropDownItems.Add(LanguageString.NewProject, null, (s, e) => Try(() => ProjectCreate(AskName(LanguageString.NewProject, ""))));
+            mnuProject.DropDownItems.Add(myFunc._("Open Project"), null, (s, e) => ProjectsLoad());
+            mnuProject.DropDownItems.Add(myFunc._("Edit Project Name"), null, (s, e) => Try(() => ProjectRename(AskName(myFunc._("Edit Project Name"), selectedProjeName))));
+            mnuProject.DropDownItems.Add(LanguageString.LanguageSelect, null, (s, e) => new Views.FormLanguageSelect.FormLanguageSelect().ShowDialog());
+            menu.Items.Add(mnuProject);
+
+            cmsProject = new ContextMenuStrip();
+            cmsProject.Items.Add(myFunc._("Add Server"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.SERVER)));
+            cmsServer = new ContextMenuStrip();
+            cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
+            cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
+
+            tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
+            tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
+            tvProject.AfterSelect += tvProject_AfterSelect;
+
             Controls.Add(splitMain);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
             Text = "Panel Configurator";
             Size = new System.Drawing.Size(1200, 800);
+            splitMain.SplitterDistance = 300;
+            Shown += (s, e) =>
+            {
+                if (Settings.Default.ShowUpdateCheck)
+                    new FormApplicationInformationPage().ShowDialog(this);
+            };
         }
 
-        /// <summary>Lists the project folders of myDefs.ProjectsDirectory.</summary>
+        /// <summary>Shows what went wrong in a menu command instead of ending the program.</summary>
+        private static void Try(Action action)
+        {
+            try { action(); }
+            catch (Exception ex) { MsgHata.Goster(ex.Message); }
+        }
+
+        /// <summary>Asks for a name; null when the dialog is left without OK.</summary>
+        private static string AskName(string title, string name)
+        {
+            using (var frm = new FormEditProjectName())
+            {
+                frm.Text = title;
+                frm.txtNewProjectName.Text = name;
+                return frm.ShowDialog() == DialogResult.OK ? frm.txtNewProjectName.Text.Trim() : null;
+            }
+        }
+
+        /// <summary>Lists the project folders of myDefs.ProjectsDirectory; double-click opens one.</summary>
         public void ProjectsLoad()
         {
+            selectedProjeName = null;
             tvProject.Nodes.Clear();
+            tvFlat.Nodes.Clear();
             if (!myDefs.ProjectsDirectory.Exists)
                 myDefs.ProjectsDirectory.Create();
             foreach (var dir in myDefs.ProjectsDirectory.GetDirectories())
                 tvProject.Nodes.Add(new TreeNode(dir.Name) { Tag = dir });
+        }
+
+        /// <summary>Creates the project folder and its database from Schema/project.sql, then opens it.</summary>
+        public void ProjectCreate(string projectName)
+        {
+            if (projectName == null)
+                return;
+            string dir = Path.Combine(myDefs.ProjectsDirectory.FullName, projectName);
+            Directory.CreateDirectory(Path.Combine(dir, "Logs"));
+            string db = Path.Combine(dir, projectName + "_db.db");
+            if (!File.Exists(db))
+                databaseManager.CreateFromSchema(db, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Schema", "project.sql"));
+            ProjectDisplay(projectName);
+        }
+
+        /// <summary>Renames the open project's folder and database, then opens it again.</summary>
+        public void ProjectRename(string newName)
+        {
+            if (newName == null || selectedProjeName == null || newName == selectedProjeName)
+                return;
+            ProjectInfo pi = ShitLib.getProjectInfo();
+            myDefs.dbProject.Close();
+            myDefs.dbResidence?.Close();
+            SQLiteConnection.ClearAllPools();
+            string newDir = Path.Combine(myDefs.ProjectsDirectory.FullName, newName);
+            Directory.Move(pi.ProjectDir, newDir);
+            File.Move(Path.Combine(newDir, selectedProjeName + "_db.db"), Path.Combine(newDir, newName + "_db.db"));
+            ProjectDisplay(newName);
+        }
+
+        /// <summary>
+        /// Opens a project and builds tvProject from its Project rows: the project node holds its
+        /// folder, a server node its residence folder and a panel node its Clients folder.
+        /// </summary>
+        public void ProjectDisplay(string projectName)
+        {
+            selectedProjeName = projectName;
+            ProjectInfo pi = ShitLib.getProjectInfo();
+            myDefs.dbProject?.Close();
+            myDefs.dbProject = new databaseManager(pi.ProjectBPath);
+            tvProject.Nodes.Clear();
+            tvFlat.Nodes.Clear();
+            TreeNode root = tvProject.Nodes.Add(projectName);
+            root.Tag = new DirectoryInfo(pi.ProjectDir);
+            DataTable dt = myDefs.dbProject.dtfill("SELECT * FROM Project ORDER BY BlockName, FlatName, ServerName, isServer DESC, PanelName");
+            foreach (DataRow row in dt.Rows)
+            {
+                TreeNode block = ChildNode(root, row["BlockName"].ToString());
+                TreeNode flat = ChildNode(block, row["FlatName"].ToString());
+                TreeNode server = ChildNode(flat, row["ServerName"].ToString());
+                string serverDir = Path.Combine(pi.ProjectDir, block.Text, flat.Text, server.Text);
+                server.Tag = new DirectoryInfo(serverDir);
+                if (!myFunc.getBool(row["isServer"].ToString()))
+                {
+                    TreeNode panel = server.Nodes.Add(row["PanelName"].ToString());
+                    panel.ImageIndex = panel.SelectedImageIndex = 20;
+                    panel.Tag = new DirectoryInfo(Path.Combine(serverDir, "Clients", panel.Text));
+                }
+            }
+            root.ContextMenuStrip = cmsProject;
+            root.ExpandAll();
+        }
+
+        private TreeNode ChildNode(TreeNode parent, string text)
+        {
+            foreach (TreeNode node in parent.Nodes)
+                if (node.Text == text)
+                    return node;
+            TreeNode child = parent.Nodes.Add(text);
+            child.ContextMenuStrip = parent.Level < 2 ? cmsProject : cmsServer;
+            return child;
+        }
+
+        private void tvProject_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (selectedProjeName == null)
+                ProjectDisplay(e.Node.Text);
+        }
+
+        /// <summary>A server or panel opens its residence database and fills tvFlat.</summary>
+        private void tvProject_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (selectedProjeName == null || e.Node.Level < 3)
+                return;
+            myDefs.dbResidence?.Close();
+            myDefs.dbResidence = new databaseManager(ShitLib.getResidanceInfo().ResidanceDBPath);
+            TreeViewLocalDisplay(e.Node.Level == 3 ? e.Node : e.Node.Parent);
+        }
+
+        /// <summary>
+        /// Fills tvFlat from the residence database: the locations under root location 1, each node
+        /// tagged with its id, then the scenarios.
+        /// </summary>
+        public void TreeViewLocalDisplay(TreeNode serverNode)
+        {
+            tvFlat.Nodes.Clear();
+            DataTable locations = myDefs.dbResidence.dtfill("SELECT Id, Name, ParentId FROM Locations ORDER BY ViewOrder, Id");
+            var nodes = new Dictionary<string, TreeNode>();
+            foreach (DataRow row in locations.Rows)
+                nodes[row["Id"].ToString()] = new TreeNode(row["Name"].ToString()) { Tag = row["Id"], Name = "Location" };
+            foreach (DataRow row in locations.Rows)
+            {
+                TreeNode node = nodes[row["Id"].ToString()];
+                if (nodes.TryGetValue(row["ParentId"].ToString(), out TreeNode parent) && parent != node)
+                    parent.Nodes.Add(node);
+                else
+                    tvFlat.Nodes.Add(node);
+            }
+            TreeNode scenarios = tvFlat.Nodes.Add(LanguageString.Scenarios);
+            foreach (DataRow row in myDefs.dbResidence.dtfill("SELECT Id, Name FROM Scenarios ORDER BY ViewOrder, Id").Rows)
+                scenarios.Nodes.Add(new TreeNode(row["Name"].ToString()) { Tag = row["Id"], Name = "Scenario" });
+            tvFlat.ExpandAll();
+        }
+
+        /// <summary>
+        /// Asks the block and flat (for a server) and the product, then adds it under the selected
+        /// node.
+        /// </summary>
+        private void PanelAddSelect(myDefs.PANEL_ADD_TYPE type)
+        {
+            TreeNode node = tvProject.SelectedNode;
+            string block = node.Level >= 1 ? node.FullPath.Split('\\')[1] : AskName(LanguageString.BlockName, "");
+            string flat = node.Level >= 2 ? node.FullPath.Split('\\')[2] : AskName(LanguageString.FlatName, "");
+            if (string.IsNullOrEmpty(block) || string.IsNullOrEmpty(flat))
+                return;
+            using (var frm = new FormSelectProduct(new PelvevelProductWithName { ClientServerState = type }))
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                    PanelAdd(block, flat, type == myDefs.PANEL_ADD_TYPE.SERVER ? frm.Product.Name : node.Text, frm.Product);
+            }
+        }
+
+        /// <summary>
+        /// Adds a server, or a local or remote client of a server: its folders, the default files,
+        /// for a server the empty residence database and the default config.json, and its Project
+        /// row. A row that is already there is not added again.
+        /// </summary>
+        public void PanelAdd(string block, string flat, string server, PelvevelProductWithName product)
+        {
+            bool isServer = product.ClientServerState == myDefs.PANEL_ADD_TYPE.SERVER;
+            string serverDir = Path.Combine(ShitLib.getProjectInfo().ProjectDir, block, flat, server);
+            var command = new SQLiteCommand("SELECT Count(*) FROM Project WHERE BlockName = @BlockName and FlatName = @FlatName and ServerName = @ServerName and PanelName = @PanelName");
+            command.Parameters.AddWithValue("@BlockName", block);
+            command.Parameters.AddWithValue("@FlatName", flat);
+            command.Parameters.AddWithValue("@ServerName", server);
+            command.Parameters.AddWithValue("@PanelName", product.Name);
+            if (myFunc.getNumeric(myDefs.dbProject.ExplicitScalar(command)) > 0)
+                return;
+            if (isServer)
+            {
+                Directory.CreateDirectory(Path.Combine(serverDir, "Clients", myDefs.strLOCAL));
+                DirectoryCopy(myDefs.DefSmartHomeFiles + "smarthome", serverDir + "\\smarthome");
+                File.Copy(myDefs.serverDbEmptyPath, Path.Combine(serverDir, server + ".db"), true);
+                defConfigFileAddServer(serverDir, product.ProductType, product.ProductSize, product.ProductDetail);
+            }
+            else
+                Directory.CreateDirectory(Path.Combine(serverDir, "Clients", product.Name));
+
+            command = new SQLiteCommand("INSERT INTO Project (BlockName,FlatName,ServerName,PanelName,isServer,isRemoteClient,hasLocalClient," +
+                "ProductType,ProductContent,ProductSize,ProductForm,LocalPort,ExternalPort,IsHeyPelvevelEnable,IsPOEEnable) " +
+                "VALUES(@BlockName,@FlatName,@ServerName,@PanelName,@isServer,@isRemoteClient,@hasLocalClient," +
+                "@productType,@productContent,@productSize,@productForm,22,22,0,0)");
+            command.Parameters.AddWithValue("@BlockName", block);
+            command.Parameters.AddWithValue("@FlatName", flat);
+            command.Parameters.AddWithValue("@ServerName", server);
+            command.Parameters.AddWithValue("@PanelName", product.Name);
+            command.Parameters.AddWithValue("@isServer", isServer ? 1 : 0);
+            command.Parameters.AddWithValue("@isRemoteClient", product.ClientServerState == myDefs.PANEL_ADD_TYPE.REMOTE ? 1 : 0);
+            command.Parameters.AddWithValue("@hasLocalClient", isServer ? 1 : 0);
+            command.Parameters.AddWithValue("@productType", (int)product.ProductType);
+            command.Parameters.AddWithValue("@productContent", (int)product.ProductDetail);
+            command.Parameters.AddWithValue("@productSize", (int)product.ProductSize);
+            command.Parameters.AddWithValue("@productForm", (int)product.ProductForm);
+            myDefs.dbProject.ExplicitNonQuery(command);
+            ProjectDisplay(selectedProjeName);
+        }
+
+        /// <summary>
+        /// Writes the default config.json of a server folder: local server mode, the client UI and
+        /// the server and client apps that fit the product. Worker threads may call it.
+        /// </summary>
+        public void defConfigFileAddServer(string dir, myDefs.Product_Type productType, myDefs.Product_Size productSize, myDefs.Product_Detail productDetail)
+        {
+            var config = new ConfigObject
+            {
+                ServerMode = myDefs.PANEL_CONNECTION_MODE.local,
+                UIMode = myDefs.PANEL_UI_MODE.client,
+                ServerPackage = myDefs.PACKAGE_INSTALLED_NAME.pelvevelPanelServer,
+                ClientPackage = productDetail == myDefs.Product_Detail.iTouch ? myDefs.PACKAGE_INSTALLED_NAME.pelveveliTouchUI
+                    : productDetail == myDefs.Product_Detail.iX10_UI ? myDefs.PACKAGE_INSTALLED_NAME.iX10ThemePackage
+                    : myDefs.PACKAGE_INSTALLED_NAME.pelvevelClassicUI,
+                ServerDBFile = myDefs.defaultServerDBFile,
+                ServerIP = "127.0.0.1",
+                ServerPort = 64080,
+            };
+            string file = dir + myDefs.GetFileUploadPath(myDefs.FILE_UPLOAD_TYPE.ConfigFile);
+            new FileInfo(file).Directory.Create();
+            File.WriteAllText(file, JsonConvert.SerializeObject(config, Formatting.Indented));
+        }
+
+        /// <summary>Copies a folder with its subfolders; a missing source copies nothing.</summary>
+        public static void DirectoryCopy(string sourceDirName, string destDirName)
+        {
+            var dir = new DirectoryInfo(sourceDirName);
+            if (!dir.Exists)
+                return;
+            Directory.CreateDirectory(destDirName);
+            foreach (FileInfo file in dir.GetFiles())
+                file.CopyTo(Path.Combine(destDirName, file.Name), true);
+            foreach (DirectoryInfo sub in dir.GetDirectories())
+                DirectoryCopy(sub.FullName, Path.Combine(destDirName, sub.Name));
+        }
+
+        /// <summary>Translates the texts of a control and of all controls in it.</summary>
+        public void allContLang(Control control)
+        {
+            control.Text = myFunc._(control.Text);
+            foreach (Control child in control.Controls)
+                allContLang(child);
         }
 
         /// <summary>Hosts a form as a tab and selects it; the tab goes when the form closes.</summary>

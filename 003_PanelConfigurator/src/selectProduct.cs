@@ -384,7 +384,7 @@ namespace PanelConfigurator
             this.pnlAddProductWindow.Controls.Add(this.lblProductDetail);
             this.pnlAddProductWindow.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlAddProductWindow.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Bold);
-            this.pnlAddProductWindow.FormStyle = nortalio.controls.itFormStyle.Style3;
+            this.pnlAddProductWindow.FormStyle = nortalio.controls.itFormStyle.STYLE3;
             this.pnlAddProductWindow.Icon = global::PanelConfigurator.Properties.Resources.plus3_32;
             this.pnlAddProductWindow.Location = new System.Drawing.Point(0, 0);
             this.pnlAddProductWindow.Name = "pnlAddProductWindow";
