@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using PanelConfigurator;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PanelConfigurator.Tests
 {
     public class StartTests
