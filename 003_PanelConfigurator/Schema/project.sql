@@ -8,3 +8,5 @@ CREATE TABLE DeviceIdValues (Id INTEGER PRIMARY KEY AUTOINCREMENT, ProjectId INT
 CREATE TABLE DeviceIpConfiguration (Id INTEGER PRIMARY KEY AUTOINCREMENT, DeviceId INTEGER, NewIpFull VARCHAR, Gateway VARCHAR, Dns VARCHAR);
 CREATE TABLE PanelPasswordConfig (Id INTEGER PRIMARY KEY AUTOINCREMENT, Username VARCHAR, OldPassword VARCHAR, CurrentPassword VARCHAR, HashPassword VARCHAR);
 COMMIT;
+-- Device Map: the panels' master password row FormPanelSetPassword fills (the root user, no password yet).
+INSERT INTO PanelPasswordConfig (Id, Username, OldPassword, CurrentPassword, HashPassword) VALUES (1, 'root', NULL, NULL, NULL);

@@ -108,7 +108,7 @@ namespace PanelConfigurator
                                     }
 
                                     string jsonString = JsonConvert.SerializeObject(confObj, Newtonsoft.Json.Formatting.Indented);
-                                    File.WriteAllText(f.FullName, jsonString);
+                                    System.IO.File.WriteAllText(f.FullName, jsonString);
                                 }
                             }
                         }
@@ -141,7 +141,7 @@ namespace PanelConfigurator
                             new FileInfo(configFile).Directory.Create();
 
                             string jsonString = JsonConvert.SerializeObject(confObj, Newtonsoft.Json.Formatting.Indented);
-                            File.WriteAllText(configFile, jsonString);
+                            System.IO.File.WriteAllText(configFile, jsonString);
                         }
                     }
 
@@ -198,7 +198,7 @@ namespace PanelConfigurator
                 txtResidanceBlockName.Tag = workRow["isServer"];
                 // The direct cast throws if the column does not hold a bool. Every field set above
                 // keeps its loaded value.
-                isRemoteClient = (bool)workRow["isRemoteClient"];
+                isRemoteClient = myFunc.getBool(workRow["isRemoteClient"].ToString());
             }
             catch (Exception ex)
             {
@@ -286,7 +286,7 @@ namespace PanelConfigurator
                         new FileInfo(configFile).Directory.Create();
 
                         string jsonString = JsonConvert.SerializeObject(confObj, Newtonsoft.Json.Formatting.Indented);
-                        File.WriteAllText(configFile, jsonString);
+                        System.IO.File.WriteAllText(configFile, jsonString);
 
                         myDefs.dbProject.Open();
                         if (formSetIPConfig.txtNewIP.Text.Length > 8)

@@ -1,12 +1,8 @@
 namespace PanelConfigurator
 {
     using SolvoRix;
-    using SolvoRix.NetService;
-    using SolvoRix.Panel;
     using SolvoRix.Text;
-    using SelleZa.MindFusion;
     using PanelConfigurator.Code.Shit;
-    using PanelConfigurator.Code.Tools;
     using PanelConfigurator.Langs;
     using PanelConfigurator.Model.FormModels;
     using Renci.SshNet;

@@ -1,33 +1,13 @@
 using Dapper;
 using GNU.Gettext;
 using Pelvevel;
-using Pelvevel.Packages.v_1_7;
-using SelleZa.Forms;
-using SelleZa.Json;
-using SelleZa.Net;
-using it.PelveVel.Device;
-using it.PelveVel.Device.It;
 using MindFusion.Diagramming;
 using MindFusion.Diagramming.Layout;
 using MindFusion.Diagramming.WinForms;
 using Newtonsoft.Json;
 using PanelConfigurator.Code;
-using PanelConfigurator.Code.AutoUpdater;
-using PanelConfigurator.Code.dbHelper;
-using PanelConfigurator.Code.dbHelper.DataBase;
-using PanelConfigurator.Code.Json;
-using PanelConfigurator.Code.Json.MyModel;
-using PanelConfigurator.Code.Myserver;
-using PanelConfigurator.Code.PrgSettings;
 using PanelConfigurator.Code.Shit;
-using PanelConfigurator.Code.Shit.Rabbits;
-using PanelConfigurator.Code.CommonJs;
-using PanelConfigurator.Code.Core;
-using PanelConfigurator.Code.Core.Core.Commissioning;
-using PanelConfigurator.Code.Json.Models.ProjectModels.CapitalProject;
-using PanelConfigurator.Code.Shit.Extentions;
 
-using PanelConfigurator.Json;
 using PanelConfigurator.Langs;
 using Renci.SshNet;
 using Renci.SshNet.Common;
@@ -48,20 +28,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Dapper;
 using Newtonsoft.Json;
-using It.DataController.Model;
-using PanelConfigurator.Code.Import;
 using Renci.SshNet.Sftp;
 using System;
-using PanelConfigurator.Code.Shit.Licence.Sections;
-using PanelConfigurator.Code.CommonJs;
 using System.Media;
 using SmartThreadPoolLib;
-using PanelConfigurator.Code.Core.Core.Execters;
-using PanelConfigurator.Code.Core.Core.Classes;
-using PanelConfigurator.Code.Core.Core.Constans;
-using PanelConfigurator.Code.Core;
-using PanelConfigurator.Code.Core.Core.VisioImports;
-using PanelConfigurator.Code.Import;
 
 namespace PanelConfigurator
 {
@@ -128,7 +98,7 @@ namespace PanelConfigurator
 
                 // SingleOrDefault throws if more than one entry has this name. That exception is
                 // caught below and logged as a failure.
-                SftpFile file = clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
+                SftpFile file = (SftpFile)clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
 
                 if (file == null || file.Length == 0)
                 {
@@ -213,7 +183,7 @@ namespace PanelConfigurator
                     throw new Exception(LanguageString.FileNotFound);
                 }
 
-                SftpFile file = clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
+                SftpFile file = (SftpFile)clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
 
                 if (file == null)
                 {
@@ -307,7 +277,7 @@ namespace PanelConfigurator
                         throw new Exception(LanguageString.FileNotFound);
                     }
 
-                    SftpFile file = clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
+                    SftpFile file = (SftpFile)clientFtp.ListDirectory(sourceFolder).SingleOrDefault(x => x.Name == sourceFilename);
                     if (file == null)
                     {
                         throw new Exception(LanguageString.FileNotFound);

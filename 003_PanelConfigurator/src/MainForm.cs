@@ -57,6 +57,7 @@ namespace PanelConfigurator
 
             cmsProject = new ContextMenuStrip();
             cmsProject.Items.Add(myFunc._("Add Server"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.SERVER)));
+            DeviceMapMenuAdd();
             cmsServer = new ContextMenuStrip();
             cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
@@ -339,6 +340,13 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // Device Map: the project menu opens the Device Map as a tab and the panels' master password.
+        private void DeviceMapMenuAdd()
+        {
+            cmsProject.Items.Add(myFunc._("Device Map"), null, (s, e) => Try(() => AddTabbedForm(new FormUpload(), true)));
+            cmsProject.Items.Add(myFunc._("Set Panel Master Password"), null, (s, e) => Try(() => new Views.FormPanelSetPassword.FormPanelSetPassword().ShowDialog(this)));
         }
     }
 }

@@ -498,7 +498,7 @@ namespace PanelConfigurator
                 directoryCopy(subdir.FullName, temppath, connectionInfo, timeOut, block, flatName, logFile, processTxt);
             }
         }
-        private static void panelCheckAndCreateFolder(string path, Renci.SshNet.SftpClient clientFtp,
+        internal static void panelCheckAndCreateFolder(string path, Renci.SshNet.SftpClient clientFtp,
             string block, string flatName, StreamWriter logFile, string processTxt)
         {
             string mRes = "";
@@ -540,7 +540,7 @@ namespace PanelConfigurator
 
                     var cmd = clientFtp.RunCommand(cmdText);
                     mResult = cmd.Result;
-                    int iRes = cmd.ExitStatus;
+                    int iRes = cmd.ExitStatus.GetValueOrDefault();
                     var errorIndex = cmd.Error.IndexOf("Failure");
                     var resultSuccessIndex = cmd.Result.IndexOf("Success");
                     var resultFailureIndex = cmd.Result.IndexOf("Failure");
@@ -586,7 +586,7 @@ namespace PanelConfigurator
             return result;
         }
 
-        private static bool existsFile(string targetDir, string targetName,
+        internal static bool existsFile(string targetDir, string targetName,
             Renci.SshNet.ConnectionInfo connectionInfo, int timeOut,
             string block, string flatName, StreamWriter logFile, string processTxt)
         {

@@ -179,6 +179,8 @@ namespace SolvoRix.Text
 		BGLight_magenta = 105,
 		BGLight_cyan = 106,
 		BGWhite = 107,
+		// Device Map: the Device Map's error lines go back to normal text with Normal, the same code as Reset.
+		Normal = Reset,
 	}
 }
 

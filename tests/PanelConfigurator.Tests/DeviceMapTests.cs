@@ -1,0 +1,190 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json.Linq;
+using PanelConfigurator.Views.FormPanelSetPassword;
+using SolvoRix;
+using Xunit;
+
+namespace PanelConfigurator.Tests
+{
+    /// <summary>
+    /// The Device Map against the stand-in panel (stubs/panel) at 127.0.0.1, port 22, with
+    /// myDefs.SSHPnlUser and SSHPnlPass. A panel's files are below PanelRoot.
+    /// </summary>
+    public class DeviceMapTests
+    {
+        private const string PanelRoot = "/run/standin-panel/panel";
+
+        static DeviceMapTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "panel", "start.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            var start = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "panel", "start.sh") + " " + myDefs.SSHPnlUser + " " + myDefs.SSHPnlPass) { UseShellExecute = false });
+            start.WaitForExit();
+            Assert.Equal(0, start.ExitCode);
+        }
+
+        /// <summary>
+        /// A project with one server per given local port, each panel at 127.0.0.1, and its Device Map.
+        /// </summary>
+        private static FormUpload OpenDeviceMap(params int[] ports)
+        {
+            myDefs.ProjectsDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/");
+            var main = new MainForm();
+            main.ProjectCreate("Residence");
+            for (int i = 0; i < ports.Length; i++)
+            {
+                main.PanelAdd("A", "Flat" + (i + 1), "S" + (i + 1), new PelvevelProductWithName
+                {
+                    Name = "S" + (i + 1),
+                    ClientServerState = myDefs.PANEL_ADD_TYPE.SERVER,
+                    ProductType = myDefs.Product_Type.SERVER,
+                    ProductSize = myDefs.Product_Size.I5_10INCH,
+                });
+                myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET OldIp = '127.0.0.1', LocalPort = " + ports[i] + " WHERE ServerName = 'S" + (i + 1) + "'");
+            }
+            var map = new FormUpload();
+            map.Show();
+            return map;
+        }
+
+        /// <summary>
+        /// Runs the work on every panel as ExecuteWork does without asking, and waits for the end.
+        /// </summary>
+        private static SpecialListItem[] Run(FormUpload map, SpecialListItem.Work work, object arg = null)
+        {
+            foreach (ListViewItem item in map.listView1.Items)
+                item.Selected = true;
+            typeof(FormUpload).GetMethod("ExecuteWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(map, new object[] { work, arg, false });
+            var items = map.listView1.Items.Cast<SpecialListItem>().ToArray();
+            var watch = Stopwatch.StartNew();
+            while (items.Any(i => i.QueueState != SpecialListItem.QueueFlags.QueueDone) && watch.Elapsed.TotalSeconds < 120)
+                Application.DoEvents();
+            Application.DoEvents();
+            return items;
+        }
+
+        private static string PanelLog()
+        {
+            string log = PanelRoot + "/data/standin.log";
+            return File.Exists(log) ? File.ReadAllText(log) : "";
+        }
+
+        [Fact]
+        public void DeviceMapListsThePanelsOfTheProject()
+        {
+            using (var map = OpenDeviceMap(22, 22))
+            {
+                var rows = map.listView1.Items.Cast<ListViewItem>().Select(i => string.Join("|", new[] { 1, 2, 3, 6 }.Select(c => i.SubItems[c].Text)));
+                Assert.Equal(new[] { "A|Flat1|S1|127.0.0.1", "A|Flat2|S2|127.0.0.1" }, rows.ToArray());
+            }
+        }
+
+        [Fact]
+        public void SendDatabasePutsTheResidenceDatabaseOnThePanel()
+        {
+            File.Delete(PanelRoot + "/mnt/sdcard/smarthome/database/" + myDefs.Panel_DB_Name);
+            using (var map = OpenDeviceMap(22))
+            {
+                var item = Run(map, SpecialListItem.Work.SendDatabase).Single();
+                Assert.Equal("", item.GetError());
+                byte[] sent = File.ReadAllBytes(item.projectServer.ResidanceDBPath);
+                Assert.Equal(sent, File.ReadAllBytes(PanelRoot + "/mnt/sdcard/smarthome/database/" + myDefs.Panel_DB_Name));
+                // The server panel's device type is set in its config through setinifile.sh.
+                Assert.Contains("type=1", File.ReadAllText(PanelRoot + "/system/bin/config"));
+            }
+        }
+
+        [Fact]
+        public void InstallingTheServerAppUploadsItsApkAndAsksPmToInstallIt()
+        {
+            string apk = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".apk");
+            File.WriteAllText(apk, "apk");
+            myDefs.PACKAGE_SOURCE_PATH.pelvevelPanelServer = apk;
+            File.WriteAllText(PanelRoot + "/data/standin.packages", "");
+            using (var map = OpenDeviceMap(22))
+            {
+                var item = Run(map, SpecialListItem.Work.ServerApp).Single();
+                Assert.Equal("", item.GetError());
+                Assert.Contains("pm install -r /mnt/sdcard/pelvevelAPK/" + myDefs.PANEL_DIR_PACKAGE_FILE_NAME.pelvevelPanelServer, PanelLog());
+                // pm of the stand-in installs only a file that is there.
+                Assert.Contains("SERVER", File.ReadAllLines(PanelRoot + "/data/standin.packages"));
+            }
+        }
+
+        [Fact]
+        public void PanelWithoutAnswerIsReportedAndTheBatchGoesOn()
+        {
+            using (var map = OpenDeviceMap(1, 22))
+            {
+                var items = Run(map, SpecialListItem.Work.IPLink);
+                Assert.StartsWith("Error:", items[0].GetError());
+                Assert.Equal("", items[1].GetError());
+                Assert.Equal(1, items[1].StateImageIndex);
+            }
+        }
+
+        [Fact]
+        public void NewIpIsWrittenToProjectAndConfigJson()
+        {
+            using (var map = OpenDeviceMap(22))
+            {
+                var item = (SpecialListItem)map.listView1.Items[0];
+                using (var frm = new FormPanelProperties(item))
+                {
+                    frm.Show();
+                    frm.txtOldIP.Text = "127.0.0.9";
+                    ((Button)frm.Controls.Find("btnChangeIpConf", true).Single()).PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                Assert.Equal("127.0.0.9", myDefs.dbProject.ExplicitScalar("SELECT OldIp FROM Project WHERE Id = " + item.projectServer.Id));
+                string config = Path.Combine(item.projectServer.ResidanceDir, "smarthome", "config", "config.json");
+                Assert.Equal("127.0.0.9", (string)JObject.Parse(File.ReadAllText(config))["EthIp"]);
+            }
+        }
+
+        [Fact]
+        public void MasterPasswordIsStored()
+        {
+            using (OpenDeviceMap())
+            using (var frm = new FormPanelSetPassword())
+            {
+                frm.Show();
+                frm.Controls.Find("txtSetPanelMasterPassword", true).Single().Text = "secret7";
+                // The handler tells the user in a message box; it is answered at once.
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        f.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                ((Button)frm.Controls.Find("btnApply", true).Single()).PerformClick();
+                timer.Dispose();
+            }
+            Assert.Equal("secret7", myDefs.dbProject.ExplicitScalar("SELECT CurrentPassword FROM PanelPasswordConfig"));
+        }
+
+        [Fact]
+        public void LocalOrExternalChoiceIsKept()
+        {
+            using (var map = OpenDeviceMap(22))
+            {
+                Assert.True(map.radioLocal.Checked);
+                map.txtExternalIpAddress.Text = "203.0.113.5";
+                map.radioExternal.Checked = true;
+            }
+            Assert.Equal("2", myDefs.dbProject.ExplicitScalar("SELECT Value FROM ProjectSettings WHERE Key = 'ConnectionType'"));
+            using (var map = new FormUpload())
+            {
+                map.Show();
+                Assert.True(map.radioExternal.Checked);
+            }
+        }
+    }
+}
