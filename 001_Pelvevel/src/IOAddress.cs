@@ -27,7 +27,9 @@ namespace Pelvevel
         {
             LongAddr = 0,
             ShortAddr,
-            IntAddr
+            IntAddr,
+            // The whole name, "INPUT3" or "OUTPUT3", as LongAddr.
+            Full = LongAddr
         }
 
         /// <summary>

@@ -74,3 +74,6 @@ INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0')
   ('HeatSendingCommandValuePeriodically', '0'), ('CoolSendingCommandValuePeriodically', '0'), ('HeatSendIndicationRequired', '0'), ('CoolSendIndicationRequired', '0'),
   ('SetPointSetType', '1'), ('SetPointDifferenceAfterNewMode', '0'), ('TemperatureSourceEnable', '0');
 COMMIT;
+
+-- FormLogic (logic rules): the column updateVer25 adds; LogicRuleNode reads and writes it.
+ALTER TABLE LogicRules ADD COLUMN CompareValueType INTEGER DEFAULT 0;

@@ -47,4 +47,52 @@ namespace PanelConfigurator
             And = 201
         }
     }
+
+    // FormLogic (logic rules): the numbers the rule, combination and action editors store.
+
+    /// <summary>
+    /// Device types of a logic rule (LogicRules.DeviceType, Devices.DeviceType): KNX 1, I/O 2 and
+    /// EIO 10 as Pelvevel.DeviceType; 15 the alarm partitions and zones.
+    /// </summary>
+    public enum DEFINED_CONTROL { KNXSWITCH = 1, INOUT = 2, EIO_ROLL = 10, PART_ZONE = 15, EIO_SWITCH, CAMERA_PTZ, PULSE }
+
+    /// <summary>
+    /// Device types of a logic action (LogicActions.DeviceType): KNX 1, I/O 2, e-mail 4, URL 5,
+    /// EIO 10 and job 11.
+    /// </summary>
+    public enum eDeviceType { _8OUT = 1, IO_UNIT = 2, EMAIL = 4, AREA_SCENE_CONTROLLER = 5, EIO_UNIT = 10, VIRTUAL_DEVICE = 11 }
+
+    public enum LogicActionTypes { InputJob = 11 }
+
+    /// <summary>
+    /// Action types of a KNX action; all but DEVICE_COMPARE need the set address.
+    /// </summary>
+    public enum e_ActionType
+    {
+        INPUT_ACTIVATE = 1, INPUT_COMPARE, OUTPUT_ACTIVATE, OUTPUT_COMPARE, OUTPUT_COMPARINGWITHINPUT, OFF_OUTPUT_ACTIVATE,
+        OFF_OUTPUT_COMPARE, TIMER_ACTIVATE, TIMER_COMPARE, START_CAMERA, START_CAMERA_RECORD, DEVICE_COMPARE
+    }
+
+    /// <summary>
+    /// EIO output types; the number is also how the save handler lays out the address attributes.
+    /// </summary>
+    public enum eEIO_Types { T1A = 1, T2A, T3A, T4A, T5A, T6A, T7A }
+
+    /// <summary>
+    /// Object types of Devices rows: 9 the alarm partitions and zones, 24 the devices the logic
+    /// editors make.
+    /// </summary>
+    public enum OBJECT_TYPES { PART = 9, VIRTUAL_STATES = 24 }
+
+    public enum ITObjects { Virtual = OBJECT_TYPES.VIRTUAL_STATES }
+
+    /// <summary>
+    /// Devices.SecondType of a logic device: not shown on the panel.
+    /// </summary>
+    public enum VIRTUAL_STATE_TYPES { INVISIBLE = 2 }
+
+    /// <summary>
+    /// The keys of myDefs.listLogicRuleDscBaseType.
+    /// </summary>
+    public enum DSC_PARTZONEVIRTUAL_BASETYPE { PARTITION = 1, ZONE = 2 }
 }

@@ -434,6 +434,7 @@ public static class myDefs
     public static List<KeyValuePair<int, string>> listEIOCommandType = List("On", "Off", "Toggle", "Pulse");
     public static List<KeyValuePair<int, string>> listCombinationLogic = new List<KeyValuePair<int, string>>
     {
+        new KeyValuePair<int, string>(0, "Choose"),
         new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.OR, "Or"),
         new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.AND, "And"),
     };

@@ -207,5 +207,61 @@ namespace PanelConfigurator
             int index = Array.IndexOf(parts, "Clients");
             return index >= 0 && index + 1 < parts.Length ? parts[index + 1] : "";
         }
+    
+
+        // FormLogic (logic rules): the devices the rule and action editors make and share.
+
+        /// <summary>
+        /// The id of a device of this type and parent (none when parentId is empty) whose
+        /// ReadAddress1 is the address; 0 when there is none.
+        /// </summary>
+        public static int chcekLogicRuleDeviceReadAddressIsExist(string readAddress, int deviceType, string parentId)
+        {
+            return logicDeviceWithAddress("ReadAddress1", readAddress, deviceType, parentId);
+        }
+
+        /// <summary>
+        /// The id of a device of this type and parent whose SetAddress1 is the address; 0 when
+        /// there is none.
+        /// </summary>
+        public static int chcekLogicActionDeviceSetAddressIsExist(string setAddress, int deviceType, string parentId)
+        {
+            return logicDeviceWithAddress("SetAddress1", setAddress, deviceType, parentId);
+        }
+
+        private static int logicDeviceWithAddress(string key, string address, int deviceType, string parentId)
+        {
+            var command = new System.Data.SQLite.SQLiteCommand("SELECT Devices.Id FROM Devices JOIN DevicesAttributes ON DevicesAttributes.DeviceId = Devices.Id " +
+                "WHERE [Key]=@Key AND [Value]=@Value AND DeviceType=@DeviceType AND (ParentId = @ParentId OR (@ParentId = '' AND IFNULL(ParentId, 0) IN (0, ''))) ORDER BY Devices.Id LIMIT 1");
+            command.Parameters.AddWithValue("@Key", key);
+            command.Parameters.AddWithValue("@Value", address);
+            command.Parameters.AddWithValue("@DeviceType", deviceType);
+            command.Parameters.AddWithValue("@ParentId", parentId ?? "");
+            return getNumeric(myDefs.dbResidence.ExplicitScalar(command));
+        }
+
+        /// <summary>
+        /// True when the device of the rule being deleted is used by no other logic rule, so it
+        /// may go with it.
+        /// </summary>
+        public static bool chcekLogicRuleDeviceDeleteIsExist(int deviceId)
+        {
+            return logicDeviceUses("LogicRules", deviceId) <= 1;
+        }
+
+        /// <summary>
+        /// True when the device of the action being deleted is used by no other logic action.
+        /// </summary>
+        public static bool chcekLogicActionDeviceDeleteIsExist(int deviceId)
+        {
+            return logicDeviceUses("LogicActions", deviceId) <= 1;
+        }
+
+        private static int logicDeviceUses(string table, int deviceId)
+        {
+            var command = new System.Data.SQLite.SQLiteCommand("SELECT Count(*) FROM " + table + " WHERE DeviceId=@DeviceId");
+            command.Parameters.AddWithValue("@DeviceId", deviceId);
+            return getNumeric(myDefs.dbResidence.ExplicitScalar(command));
+        }
     }
 }

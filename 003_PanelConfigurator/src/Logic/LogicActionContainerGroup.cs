@@ -1,6 +1,5 @@
 using Pelvevel.Logic;
 using MindFusion.Diagramming;
-using PanelConfigurator.Resource.IconEditor;
 using System.Linq;
 
 namespace PanelConfigurator.Logic

@@ -1,5 +1,4 @@
 using Pelvevel.Logic;
-using PanelConfigurator.ActionRules;
 
 namespace PanelConfigurator.Logic
 {

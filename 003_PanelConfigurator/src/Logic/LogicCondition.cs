@@ -6,7 +6,8 @@ namespace PanelConfigurator.Logic
     public enum LogicCombinationCondition
     {
         OR = 200,
-        AND = 201
+        AND = 201,
+        DIRECTLOGIC = Consts.LogicCombinationConditionDirect
     }
 
     /// <summary>

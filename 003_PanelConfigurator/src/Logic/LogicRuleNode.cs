@@ -1,17 +1,12 @@
 using Dapper;
 using Dapper.Contrib.Extensions;
-using IconServices;
 using ITMessageBox;
 using Pelvevel;
 using Pelvevel.Logic;
-using SelleZa.Forms;
 using MindFusion.Diagramming;
 using PanelConfigurator.Langs;
 using PanelConfigurator.Logic;
 using PanelConfigurator.Model.DatabaseModels;
-using PanelConfigurator.Presenter.IconEditor;
-using PanelConfigurator.Resource;
-using PanelConfigurator.Resource.IconEditor;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
