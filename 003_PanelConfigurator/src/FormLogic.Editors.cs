@@ -19,27 +19,26 @@ namespace PanelConfigurator
         private void FormLogic_Load(object sender, EventArgs e)
         {
             myDefs.MainForm?.allContLang(this);
-            cmbDeviceTypeLogicRule.DataSource = new List<KeyValuePair<int, string>> {
+            bindKeyValue(cmbDeviceTypeLogicRule, new List<KeyValuePair<int, string>> {
                 new KeyValuePair<int, string>((int)DEFINED_CONTROL.KNXSWITCH, "KNX"), new KeyValuePair<int, string>((int)DEFINED_CONTROL.INOUT, "IO"),
-                new KeyValuePair<int, string>((int)DEFINED_CONTROL.EIO_ROLL, "EIO"), new KeyValuePair<int, string>((int)DEFINED_CONTROL.PART_ZONE, "DSC") };
-            bindKeyValue(cmbDeviceTypeLogicRule);
+                new KeyValuePair<int, string>((int)DEFINED_CONTROL.EIO_ROLL, "EIO"), new KeyValuePair<int, string>((int)DEFINED_CONTROL.PART_ZONE, "DSC") });
             fill_LogicAction_EIO_Devices();
             cmbEIOLogicRuleDevice.ValueMember = "Id";
             cmbEIOLogicRuleDevice.DisplayMember = "Name";
             cmbEIOLogicRuleDevice.DataSource = ((DataTable)cmbEIODevices_LogicAction.DataSource).Copy();
-            cmbLogicActionEMail.DataSource = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(1, "SMTP") };
-            bindKeyValue(cmbLogicActionEMail);
-            cmbLogicActionEMailType.DataSource = new List<KeyValuePair<int, string>> {
-                new KeyValuePair<int, string>(1, myFunc._("Residence")), new KeyValuePair<int, string>(2, myFunc._("Receivers")) };
-            bindKeyValue(cmbLogicActionEMailType);
+            bindKeyValue(cmbLogicActionEMail, new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(1, "SMTP") });
+            bindKeyValue(cmbLogicActionEMailType, new List<KeyValuePair<int, string>> {
+                new KeyValuePair<int, string>(1, myFunc._("Residence")), new KeyValuePair<int, string>(2, myFunc._("Receivers")) });
             TabsLogics_SelectedIndexChanged(TabsLogics, EventArgs.Empty);
             tvLogicActionLoad();
         }
 
-        private static void bindKeyValue(ComboBox cmb)
+        /// <summary>Binds a key/value list; the members are set first, as the change handlers read SelectedValue.</summary>
+        private static void bindKeyValue(ComboBox cmb, List<KeyValuePair<int, string>> list)
         {
             cmb.ValueMember = "Key";
             cmb.DisplayMember = "Value";
+            cmb.DataSource = list;
         }
 
         /// <summary>A key/value list with "Choose" as key 0 first.</summary>
@@ -70,18 +69,16 @@ namespace PanelConfigurator
         /// <summary>"Choose" (0) first, then the comparisons; the DSC type picks index 1, Equal.</summary>
         private void fill_ConditionLogicRule_ComboBox()
         {
-            cmbConditionLogicRule.DataSource = withChoose(Enum.GetValues(typeof(LogicRuleNodeCondition)).Cast<LogicRuleNodeCondition>()
-                .Where(c => c != LogicRuleNodeCondition.None).Select(c => new KeyValuePair<int, string>((int)c, c.ToString())));
-            bindKeyValue(cmbConditionLogicRule);
+            bindKeyValue(cmbConditionLogicRule, withChoose(Enum.GetValues(typeof(LogicRuleNodeCondition)).Cast<LogicRuleNodeCondition>()
+                .Where(c => c != LogicRuleNodeCondition.None).Select(c => new KeyValuePair<int, string>((int)c, c.ToString()))));
         }
 
         /// <summary>The action device types the save handler knows: KNX, IO, e-mail, URL, EIO and job.</summary>
         private void fill_LogicAction_DeviceTypes_ComboBox()
         {
-            cmbDeviceTypeLogicAction.DataSource = new List<KeyValuePair<int, string>> {
+            bindKeyValue(cmbDeviceTypeLogicAction, new List<KeyValuePair<int, string>> {
                 new KeyValuePair<int, string>(1, "KNX"), new KeyValuePair<int, string>(2, "IO"), new KeyValuePair<int, string>(4, "E-Mail"),
-                new KeyValuePair<int, string>(5, "URL"), new KeyValuePair<int, string>(10, "EIO"), new KeyValuePair<int, string>((int)LogicActionTypes.InputJob, "Job") };
-            bindKeyValue(cmbDeviceTypeLogicAction);
+                new KeyValuePair<int, string>(5, "URL"), new KeyValuePair<int, string>(10, "EIO"), new KeyValuePair<int, string>((int)LogicActionTypes.InputJob, "Job") });
         }
 
         private void fill_LogicAction_LogicCombination()
@@ -117,8 +114,7 @@ namespace PanelConfigurator
 
         private void fill_LogicAction_ActionType_cmb()
         {
-            cmbActionTypeLogicAction.DataSource = withChoose(myDefs.listEIOCommandType);
-            bindKeyValue(cmbActionTypeLogicAction);
+            bindKeyValue(cmbActionTypeLogicAction, withChoose(myDefs.listEIOCommandType));
         }
 
         public void CleanLogicRuleItems()
