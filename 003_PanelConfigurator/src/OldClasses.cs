@@ -1,3 +1,4 @@
+using SelleZa;
 using System;
 using System.Collections;
 using System.Collections.Generic;

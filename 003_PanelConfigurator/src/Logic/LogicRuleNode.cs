@@ -3,6 +3,7 @@ using Dapper.Contrib.Extensions;
 using ITMessageBox;
 using Pelvevel;
 using Pelvevel.Logic;
+using SelleZa.Forms;
 using MindFusion.Diagramming;
 using PanelConfigurator.Langs;
 using PanelConfigurator.Logic;
