@@ -19,6 +19,8 @@ namespace PanelConfigurator
         private void FormLogic_Load(object sender, EventArgs e)
         {
             myDefs.MainForm?.allContLang(this);
+            // The device type's change handler selects a condition, so the conditions come first.
+            fill_ConditionLogicRule_ComboBox();
             bindKeyValue(cmbDeviceTypeLogicRule, new List<KeyValuePair<int, string>> {
                 new KeyValuePair<int, string>((int)DEFINED_CONTROL.KNXSWITCH, "KNX"), new KeyValuePair<int, string>((int)DEFINED_CONTROL.INOUT, "IO"),
                 new KeyValuePair<int, string>((int)DEFINED_CONTROL.EIO_ROLL, "EIO"), new KeyValuePair<int, string>((int)DEFINED_CONTROL.PART_ZONE, "DSC") });
@@ -162,7 +164,7 @@ namespace PanelConfigurator
                 string readAddress = Convert.ToString(device.Attributes["ReadAddress1"].value);
                 txtReadAdres1LogicRule.Text = readAddress.Contains('/') ? Tools.BinaryToDecimal_2_3(readAddress) : readAddress;
                 if (device.deviceType == (int)DEFINED_CONTROL.EIO_ROLL)
-                    cmbEIOLogicRuleDevice.SelectedValue = device.parentId;
+                    cmbEIOLogicRuleDevice.SelectedValue = (long)device.parentId;
                 if (cmbEIO_IOReadAdres1.DataSource != null)
                     cmbEIO_IOReadAdres1.SelectedValue = readAddress;
                 else
@@ -304,7 +306,8 @@ namespace PanelConfigurator
                 txtNameLogicAction.Text = dr["Name"].ToString();
                 txtDescriptionLogicAction.Text = dr["Description"].ToString();
                 txtViewOrderLogicAction.Text = dr["ItemOrder"].ToString();
-                cmbLogicCombLogicAction.SelectedValue = myFunc.getNumeric(dr["LogicCombId"]);
+                // The Id columns of the bound tables are long, so the stored value is given as read.
+                cmbLogicCombLogicAction.SelectedValue = dr["LogicCombId"];
                 int deviceType = myFunc.getNumeric(dr["DeviceType"]);
                 int deviceId = myFunc.getNumeric(dr["DeviceId"]);
                 cmbDeviceTypeLogicAction.SelectedValue = deviceType;
@@ -324,7 +327,7 @@ namespace PanelConfigurator
                     LogicAction action = JsonConvert.DeserializeObject<LogicAction>(json);
                     if (deviceType == 10)
                     {
-                        cmbEIODevices_LogicAction.SelectedValue = myFunc.getNumeric(dr["ParentId"]);
+                        cmbEIODevices_LogicAction.SelectedValue = dr["ParentId"];
                         cmbOutputTypeLogicAction.SelectedValue = myFunc.getNumeric(myDefs.dbResidence.getDeviceAttribute(deviceId, "EIOOutputType"));
                         cmbActionTypeLogicAction.SelectedValue = action.actionType;
                         txtEIOValue_LogicAction.Text = Convert.ToString(action.value);
