@@ -36,9 +36,12 @@ public static class myDefs
         {
             string schemaDir = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Schema");
             string path = Path.Combine(schemaDir, "ServerEmpty.db");
-            if (!File.Exists(path))
+            string schema = Path.Combine(schemaDir, "residence.sql");
+            if (!File.Exists(path) || File.GetLastWriteTimeUtc(path) < File.GetLastWriteTimeUtc(schema))
             {
-                databaseManager.CreateFromSchema(path + ".tmp", Path.Combine(schemaDir, "residence.sql"));
+                File.Delete(path);
+                File.Delete(path + ".tmp");
+                databaseManager.CreateFromSchema(path + ".tmp", schema);
                 File.Move(path + ".tmp", path);
             }
             return path;
@@ -434,6 +437,7 @@ public static class myDefs
     public static List<KeyValuePair<int, string>> listEIOCommandType = List("On", "Off", "Toggle", "Pulse");
     public static List<KeyValuePair<int, string>> listCombinationLogic = new List<KeyValuePair<int, string>>
     {
+        new KeyValuePair<int, string>(0, "Choose"),
         new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.OR, "Or"),
         new KeyValuePair<int, string>((int)PanelConfigurator.Logic.LogicCombinationCondition.AND, "And"),
     };
