@@ -235,16 +235,16 @@ public static class myDefs
         public const string client = "client";
     }
 
-    /// <summary>Model names as the third line of /boot/version.txt gives them.</summary>
+    /// <summary>Model names as the third line of /boot/version.txt gives them, as "I5-7Plus".</summary>
     public static class AllPanelTypes
     {
-        public const string I5_10 = "I5_10";
-        public const string I5_7 = "I5_7";
-        public const string I5_7Plus = "I5_7Plus";
-        public const string PELVEVEL_10 = "PELVEVEL_10";
-        public const string PELVEVEL_7 = "PELVEVEL_7";
-        public const string PELVEVEL_i7Plus = "PELVEVEL_i7Plus";
-        public const string PELVEVEL_DOOR = "PELVEVEL_DOOR";
+        public const string I5_10 = "I5-10";
+        public const string I5_7 = "I5-7";
+        public const string I5_7Plus = "I5-7Plus";
+        public const string PELVEVEL_10 = "PELVEVEL-10";
+        public const string PELVEVEL_7 = "PELVEVEL-7";
+        public const string PELVEVEL_i7Plus = "PELVEVEL-i7Plus";
+        public const string PELVEVEL_DOOR = "PELVEVEL-DOOR";
     }
 
     // The I/O layouts of the panel models, each listing the model names that have it.
