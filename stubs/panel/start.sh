@@ -10,7 +10,7 @@
 # Usage: start.sh [USER [PASSWORD [DIR]]]   (defaults root, root, /run/standin-panel)
 #   DIR must not be under /tmp: sshd wants every folder above a chroot root-owned and not writable
 #   by others. A USER that does not exist is added (useradd, home /data).
-#   env PORT (22), PANEL_OS (first line of version.txt, 12), PANEL_MODEL (third line, I5-7Plus)
+#   env PORT (22), PANEL_OS (first line of version.txt, 12), PANEL_MODEL (third line, PELVEVEL-10)
 set -e
 U=${1:-root} P=${2:-root} D=${3:-/run/standin-panel} PORT=${PORT:-22}
 R=$D/panel SSHD=$D/standin-panel-$PORT
@@ -29,7 +29,7 @@ for a in $(busybox --list | grep -vx busybox); do ln -sf busybox $R/bin/$a; done
 [ -e $R/dev/null ] || mknod -m 666 $R/dev/null c 1 3
 install -m 755 "$(dirname "$0")/android.sh" $R/system/bin/standin
 for t in pm am screencap reboot; do ln -sf standin $R/system/bin/$t; ln -sf /system/bin/$t $R/bin/$t; done
-printf '%s\n%s\n%s\n' "${PANEL_OS:-12}" "standin $(date +%Y%m%d)" "${PANEL_MODEL:-I5-7Plus}" > $R/boot/version.txt
+printf '%s\n%s\n%s\n' "${PANEL_OS:-12}" "standin $(date +%Y%m%d)" "${PANEL_MODEL:-PELVEVEL-10}" > $R/boot/version.txt
 chown -R "$U" $R/data $R/mnt $R/system $R/$H
 # The sshd: own name (its PAM service), config and host keys
 ln -sf /usr/sbin/sshd $SSHD
