@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Data.SQLite;
-using LanguageDictioneries;
+using PanelConfigurator.Services;
 using PanelConfigurator.Langs;
 
 namespace PanelConfigurator

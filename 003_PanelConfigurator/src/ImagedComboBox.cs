@@ -21,6 +21,8 @@ namespace PanelConfigurator
 
         public ImagedComboBox()
         {
+            // Mono builds the item list after CreateControlsInstance, so the wrapper is pointed at it here.
+            _items.ItemsBase = base.Items;
             DropDownStyle = ComboBoxStyle.DropDownList;
             DrawMode = DrawMode.OwnerDrawVariable;
             DrawItem += ComboBoxDrawItemEvent;

@@ -64,6 +64,9 @@ namespace PanelConfigurator
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
             tvProject.AfterSelect += tvProject_AfterSelect;
+            // Scenarios and start-up jobs
+            tvFlat.NodeMouseDoubleClick += tvFlat_NodeMouseDoubleClick;
+            cmsServer.Items.Add(myFunc._("Startup Jobs"), null, (s, e) => Try(() => AddTabbedForm(new FormStartup(ShitLib.getResidanceInfo()), true)));
 
             Controls.Add(splitMain);
             Controls.Add(menu);
@@ -339,6 +342,17 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // Scenarios (FormScenario): a tvFlat node opens its editor by the node's Name.
+        private void tvFlat_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            switch (e.Node.Name)
+            {
+                case "Scenario":
+                    Try(() => AddTabbedForm(new FormScenario(Convert.ToInt32(e.Node.Tag), e.Node.Text), true));
+                    break;
+            }
         }
     }
 }

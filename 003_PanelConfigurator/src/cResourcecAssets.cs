@@ -245,5 +245,9 @@ namespace PanelConfigurator
 
             return "";
         }
+
+        // FormStartup (start-up jobs): ResourcesAssets ids of fixed icons. The first commit names
+        // only this one and not its id; 1 is the first row of ResourcesAssets.
+        public enum enumResourcesAssets { ResourceJobsShowLog = 1 }
     }
 }

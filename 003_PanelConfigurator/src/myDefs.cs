@@ -74,8 +74,8 @@ public static class myDefs
     public const int languagesCount = 25;
     public const int dscMinOsVersion = 10;
     public const int DSCVersion = 1;
-    public const int jobDefaultInterval = 0;
-    public const int jobDefaultJobDelay = 0;
+    public const string jobDefaultInterval = "0";
+    public const string jobDefaultJobDelay = "0";
     // Input/output count per EIO module type (the "Type" attribute of the module).
     public static readonly int[] DeviceEIOMaxCon = { 0, 8, 12, 8, 12, 12, 2, 4 };
 

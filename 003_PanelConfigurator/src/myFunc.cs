@@ -207,5 +207,14 @@ namespace PanelConfigurator
             int index = Array.IndexOf(parts, "Clients");
             return index >= 0 && index + 1 < parts.Length ? parts[index + 1] : "";
         }
+
+        // FormScenario (scenarios): index of the ImagedComboBox item holding this value, 0 (the
+        // "choose" item) when none does
+        public static int GetValueIndex(ImagedComboBox cmb, int value)
+        {
+            for (int i = 0; i < cmb.Items.Count; i++)
+                if (getNumeric(cmb.Items[i].Value) == value) return i;
+            return 0;
+        }
     }
 }

@@ -1,0 +1,126 @@
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using PanelConfigurator.Enums;
+using PanelConfigurator.Objects;
+using Xunit;
+
+namespace PanelConfigurator.Tests
+{
+    public class ScenarioJobTests
+    {
+        private static string NewResidence()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            File.Copy(myDefs.serverDbEmptyPath, path);
+            myDefs.dbResidence = new databaseManager(path);
+            return path;
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).SetValue(target, value);
+        }
+
+        [Fact]
+        public void ScenarioWithTwoDevicesIsSavedAndReadBack()
+        {
+            NewResidence();
+            using (var conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString))
+            {
+                conn.Open();
+                int scenarioId = new cScenarios { name = "Evening", langId = 40, visibility = 1 }.save(conn.CreateCommand());
+                new cScenariosDevices { parentID = scenarioId, devicesId = 7, function = 1, value = "1", active = 1 }.save(conn.CreateCommand());
+                new cScenariosDevices { parentID = scenarioId, devicesId = 8, function = 4, value = "55", active = 1, actionTime = "21:00" }.save(conn.CreateCommand());
+            }
+            var rows = myDefs.dbResidence.dtfill("SELECT s.Name, d.DeviceId, d.DeviceActionType, d.DeviceSetValue, d.ActionTime, d.Type FROM Scenarios s JOIN ScenarioDevices d ON d.ParentId = s.Id ORDER BY d.DeviceId").Rows;
+            Assert.Equal(2, rows.Count);
+            Assert.Equal("Evening", rows[0]["Name"]);
+            Assert.Equal(new object[] { 7L, 1L, "1", 1L }, new[] { rows[0]["DeviceId"], rows[0]["DeviceActionType"], rows[0]["DeviceSetValue"], rows[0]["Type"] });
+            Assert.Equal(new object[] { 8L, 4L, "55", "21:00" }, new[] { rows[1]["DeviceId"], rows[1]["DeviceActionType"], rows[1]["DeviceSetValue"], rows[1]["ActionTime"] });
+        }
+
+        [Fact]
+        public void StartupListGainsADeviceJobAndACommandLineJob()
+        {
+            string path = NewResidence();
+            myDefs.dbResidence.ExplicitScalar("INSERT INTO Devices (Id, Name, ObjectType, DeviceType) VALUES (5, 'Lamp', 23, 1)");
+            myDefs.dbResidence.ExplicitScalar("INSERT INTO DevicesAttributes (DeviceId, [Key], [Value], isAddress) VALUES (5, 'ReadAddress1', '1/1/1', 1)");
+            using (var startup = new FormStartup(null))
+            {
+                Call(startup, "FormStartup_Load", startup, System.EventArgs.Empty);
+                int jobsId = (int)Field(startup, "jobsId");
+                Assert.NotEqual(0, jobsId);
+
+                // As btnNew_Click opens it, then as "Get Defined Device" leaves it with device 5 picked.
+                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), 0, 0, "", new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                {
+                    job.Show();
+                    SetField(job, "selectedJobType", JobType.DEVICE);
+                    SetField(job, "newDevice", false);
+                    SetField(job, "getDefined", true);
+                    SetField(job, "newJob", true);
+                    job.oJobAction.fillDeviceDefined(5, cEnums.JOB_COMING_FROM_STARTUP);
+                    job.oJobAction.cBoxDeviceAction.SelectedValue = 2;
+                    job.oJobAction.txtDeviceDelayTime.Text = "3";
+                    Call(job, "btnSave_Click", job, System.EventArgs.Empty);
+                    Assert.Equal(DialogResult.OK, job.DialogResult);
+                }
+                Call(startup, "fillImageController", jobsId);
+
+                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), 0, 0, "", new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                {
+                    job.Show();
+                    job.SelectOption(JobType.COMMAND_LINE);
+                    var editor = job.Controls.OfType<DetailForms.Job.JobCommandLine>().Single();
+                    editor.Controls.OfType<TextBox>().First().Text = "reboot";
+                    Call(job, "btnSave_Click", job, System.EventArgs.Empty);
+                }
+                Call(startup, "fillImageController", jobsId);
+
+                var ids = JArray.Parse((string)Field(startup, "jobsValue")).Select(t => (long)t).ToArray();
+                Assert.Equal(2, ids.Length);
+                var device = JsonConvert.DeserializeObject<cJobDevice>(myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString());
+                Assert.Equal(("5", "2", "3"), (device.deviceId, device.jobActionType, device.jobDelay));
+                var line = JsonConvert.DeserializeObject<cJobCommandLine>(myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[1]).ToString());
+                Assert.Equal(("reboot", myDefs.jobDefaultJobDelay), (line.commandLine, line.jobDelay));
+                Assert.Equal((long)JobType.COMMAND_LINE, myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[1]));
+            }
+        }
+
+        [Fact]
+        public void NothingIsDeletedWhileNoItemIsSelected()
+        {
+            NewResidence();
+            using (var startup = new FormStartup(null))
+            {
+                Call(startup, "FormStartup_Load", startup, System.EventArgs.Empty);
+                int jobsId = (int)Field(startup, "jobsId");
+                myDefs.dbResidence.ExplicitScalar("INSERT INTO Job (Id, Name, Type, Parameters) VALUES (9, 'Lamp', 1, '{\"deviceId\":\"5\"}')");
+                myDefs.dbResidence.ExplicitScalar("UPDATE Jobs SET Value='[9]' WHERE Id=" + jobsId);
+                Call(startup, "fillDgvOnStartUpValues");
+
+                // Neither path asks or writes: no item was clicked (lastId 0) and none is selected.
+                Call(startup, "btnDelete_Click_1", startup, System.EventArgs.Empty);
+                Call(startup, "btnDeleteAllOnStartUpValues_Click", startup, System.EventArgs.Empty);
+
+                Assert.Equal("[9]", myDefs.dbResidence.ExplicitScalar("SELECT Value FROM Jobs WHERE Id=" + jobsId));
+                Assert.Equal(1L, myDefs.dbResidence.ExplicitScalar("SELECT COUNT(*) FROM Job"));
+            }
+        }
+    }
+}
