@@ -66,6 +66,9 @@ namespace PanelConfigurator
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
             tvProject.AfterSelect += tvProject_AfterSelect;
+            // Scenarios and start-up jobs
+            tvFlat.NodeMouseDoubleClick += tvFlat_NodeMouseDoubleClick;
+            cmsServer.Items.Add(myFunc._("Startup Jobs"), null, (s, e) => Try(() => AddTabbedForm(new FormStartup(ShitLib.getResidanceInfo()), true)));
 
             Controls.Add(splitMain);
             Controls.Add(menu);
@@ -348,6 +351,17 @@ namespace PanelConfigurator
         {
             cmsProject.Items.Add(myFunc._("Device Map"), null, (s, e) => Try(() => AddTabbedForm(new FormUpload(), true)));
             cmsProject.Items.Add(myFunc._("Set Panel Master Password"), null, (s, e) => Try(() => new Views.FormPanelSetPassword.FormPanelSetPassword().ShowDialog(this)));
+        }
+
+        // Scenarios (FormScenario): a tvFlat node opens its editor by the node's Name.
+        private void tvFlat_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            switch (e.Node.Name)
+            {
+                case "Scenario":
+                    Try(() => AddTabbedForm(new FormScenario(Convert.ToInt32(e.Node.Tag), e.Node.Text), true));
+                    break;
+            }
         }
     }
 }
