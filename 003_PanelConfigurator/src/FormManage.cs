@@ -3,9 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using system.Tools;
 using Dapper;
-using PanelConfigurator.Languages;
 
 namespace PanelConfigurator
 {

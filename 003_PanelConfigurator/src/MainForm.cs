@@ -60,6 +60,7 @@ namespace PanelConfigurator
             cmsServer = new ContextMenuStrip();
             cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
+            AddCamerasFlatsUpdateMenus();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -339,6 +340,49 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // Cameras and door actions, copying a flat, upgrading the residence databases, FormManage (issue 11).
+        private void AddCamerasFlatsUpdateMenus()
+        {
+            cmsServer.Items.Add(myFunc._("Cameras and Door Actions"), null, (s, e) => Try(() => AddTabbedForm(new FormCameras(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(myFunc._("Apply to other flats"), null, (s, e) => Try(ApplyFlat));
+            cmsServer.Items.Add(myFunc._("Manage"), null, (s, e) => Try(Manage));
+            cmsProject.Items.Add(myFunc._("Update Databases"), null, (s, e) => Try(() =>
+            {
+                using (var frm = new PromptDBUpdate(myDefs.dbProject.dtfill("select * from Project")))
+                    frm.ShowDialog(this);
+            }));
+        }
+
+        /// <summary>
+        /// Copies the checked groups of the selected server (a panel stands for its server) to the
+        /// servers ticked in FormApplyFlat.
+        /// </summary>
+        private void ApplyFlat()
+        {
+            if (tvProject.SelectedNode.Level == 4)
+                tvProject.SelectedNode = tvProject.SelectedNode.Parent;
+            using (var frm = new FormApplyFlat(ShitLib.getResidanceInfo()))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    using (var prompt = new PromptApplyFlat(frm.dgvProjectMap))
+                        prompt.ShowDialog(this);
+            }
+        }
+
+        /// <summary>Opens FormManage for the selected panel and its PuTTY session to the panel's IP.</summary>
+        private void Manage()
+        {
+            ResidanceInfo ri = ShitLib.getResidanceInfo();
+            var frm = new FormManage(ri);
+            AddTabbedForm(frm, true);
+            var command = new SQLiteCommand("SELECT OldIp FROM Project WHERE BlockName=@BlockName AND FlatName=@FlatName AND ServerName=@ServerName AND PanelName=@PanelName");
+            command.Parameters.AddWithValue("@BlockName", ri.BlockName);
+            command.Parameters.AddWithValue("@FlatName", ri.FlatName);
+            command.Parameters.AddWithValue("@ServerName", ri.ServerName);
+            command.Parameters.AddWithValue("@PanelName", ri.PanelName);
+            frm.LaunchPutty(myDefs.dbProject.ExplicitScalar(command)?.ToString());
         }
     }
 }

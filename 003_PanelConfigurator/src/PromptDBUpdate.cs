@@ -1,6 +1,5 @@
 using PanelConfigurator.Langs;
 using PanelConfigurator.Objects;
-using PanelConfigurator.Objects.SmartControl;
 using System;
 using System.Collections.Generic;
 using System.Data;

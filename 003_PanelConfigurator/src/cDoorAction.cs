@@ -1,4 +1,3 @@
-using SelleZa.Forms.neoforms;
 using ITMessageBox;
 using Newtonsoft.Json.Linq;
 using System;

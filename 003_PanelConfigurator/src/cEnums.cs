@@ -48,3 +48,16 @@ namespace PanelConfigurator
         }
     }
 }
+
+// Door stations, database upgrade (issue 11). Only the members the code names; the first commit
+// does not give the numbers: Announce sends a value, as KNX action 4 "Value" does.
+namespace PanelConfigurator
+{
+    public enum DeviceActionType { On = 1, Off = 2, Announce = 4 }
+
+    /// <summary>Action types of the old scenario devices that PromptDBUpdate turns into jobs.</summary>
+    public enum eDeviceActionType { RiseStep = 5, DownStep, RiseTime, DownTime, StopRise, StopDown, StopFollowStep1, StopFollowStep2 }
+
+    /// <summary>Job.Type of a job: what it drives.</summary>
+    public enum eJobSelection { SmartHome = 1 }
+}

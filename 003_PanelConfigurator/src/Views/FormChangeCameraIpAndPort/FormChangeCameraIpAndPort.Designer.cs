@@ -6,7 +6,7 @@ using PanelConfigurator.Properties;
 
 namespace PanelConfigurator.Views.FormChangeCameraIpAndPort
 {
-    public class FormChangeCameraIpAndPort : Form
+    public partial class FormChangeCameraIpAndPort : Form
     {
         private System.Windows.Forms.TextBox txtCurrentLocalIp;
         private System.Windows.Forms.TextBox txtCurrentLocalPort;

@@ -1,0 +1,19 @@
+namespace PanelConfigurator
+{
+    /// <summary>The door actions of the selected camera, in oDoorActionCam.</summary>
+    public partial class FormCameras
+    {
+        public oDoorActionCam doorActions;
+
+        partial void HostDoorActions()
+        {
+            doorActions = new oDoorActionCam { Dock = System.Windows.Forms.DockStyle.Fill, BaseType = oDoorActionCam.BASE_MODE.DOORBELL };
+            split.Panel2.Controls.Add(doorActions);
+        }
+
+        partial void ShowDoorActions(int camId)
+        {
+            doorActions.fillDgv(camId);
+        }
+    }
+}
