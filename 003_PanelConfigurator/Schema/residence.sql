@@ -73,4 +73,7 @@ INSERT INTO Settings ([Key], [Value]) VALUES ('DBVersion', '32'), ('NewDb', '1')
 INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0'), ('SendTemperatureSensorToKNX', '0'), ('ControlMethodType', '1'),
   ('HeatSendingCommandValuePeriodically', '0'), ('CoolSendingCommandValuePeriodically', '0'), ('HeatSendIndicationRequired', '0'), ('CoolSendIndicationRequired', '0'),
   ('SetPointSetType', '1'), ('SetPointDifferenceAfterNewMode', '0'), ('TemperatureSourceEnable', '0');
+-- The device types a door action drives (issue 11): oDoorActionCam lists Preset Ids 1, 2, 5 and 10.
+INSERT INTO Preset (Id, PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 1, 'DeviceType', 1, 'KNX', 1), (2, 1, 'DeviceType', 2, 'IO', 1),
+  (5, 1, 'DeviceType', 5, 'URL', 1), (10, 1, 'DeviceType', 10, 'EIO', 1);
 COMMIT;

@@ -8,7 +8,7 @@ namespace PanelConfigurator
         partial void HostDoorActions()
         {
             doorActions = new oDoorActionCam { Dock = System.Windows.Forms.DockStyle.Fill, BaseType = oDoorActionCam.BASE_MODE.DOORBELL };
-            split.Panel2.Controls.Add(doorActions);
+            pnlDoorActions.Controls.Add(doorActions);
         }
 
         partial void ShowDoorActions(int camId)

@@ -18,7 +18,7 @@ namespace PanelConfigurator
         private readonly ResidanceInfo _residanceInfo;
         public DataGridView dgvCams;
         public TextBox txtName, txtIp, txtExternalIp;
-        public SplitContainer split;
+        public Panel pnlCams, pnlDoorActions;
 
         public FormCameras(ResidanceInfo residanceInfo)
         {
@@ -50,10 +50,12 @@ namespace PanelConfigurator
             bar.Controls.AddRange(new Control[] { new Label { Text = LanguageString.Name, AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, txtName,
                 new Label { Text = LanguageString.IP, AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, txtIp,
                 new Label { Text = myFunc._("External IP"), AutoSize = true, Padding = new Padding(0, 6, 0, 0) }, txtExternalIp, btnAdd, btnChange });
-            split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal, SplitterDistance = 160 };
-            split.Panel1.Controls.Add(dgvCams);
-            split.Panel1.Controls.Add(bar);
-            Controls.Add(split);
+            pnlCams = new Panel { Dock = DockStyle.Top, Height = 200 };
+            pnlCams.Controls.Add(dgvCams);
+            pnlCams.Controls.Add(bar);
+            pnlDoorActions = new Panel { Dock = DockStyle.Fill };
+            Controls.Add(pnlDoorActions);
+            Controls.Add(pnlCams);
             Text = myFunc._("Cameras");
             Size = new System.Drawing.Size(1100, 700);
         }
