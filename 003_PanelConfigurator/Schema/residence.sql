@@ -17,7 +17,7 @@ CREATE TABLE FinancialTypes (Id INTEGER PRIMARY KEY AUTOINCREMENT, [Type] VARCHA
 CREATE TABLE Preset (Id INTEGER PRIMARY KEY AUTOINCREMENT, PresetType INTEGER, Definition VARCHAR, PresetId INTEGER, PresetName VARCHAR, LanguageId INTEGER, AuthLevel INTEGER DEFAULT 0,
   ViewOrder INTEGER, Visibility INTEGER, IconResourcesId INTEGER);
 CREATE TABLE PresetLanguages (Id INTEGER PRIMARY KEY, LanguageCode VARCHAR, Memo VARCHAR, Visibility INTEGER);
-CREATE TABLE Languages (Id INTEGER PRIMARY KEY AUTOINCREMENT, ItemId INTEGER, Language VARCHAR, [Value] TEXT, Code VARCHAR);
+CREATE TABLE Languages (Id INTEGER PRIMARY KEY AUTOINCREMENT, ItemId INTEGER, Language VARCHAR, Code VARCHAR, [Value] TEXT);
 CREATE INDEX LanguagesItem ON Languages (ItemId, Language);
 CREATE TABLE Menu (Id INTEGER PRIMARY KEY AUTOINCREMENT, ResidenceNo VARCHAR, ParentId INTEGER, Position VARCHAR, ModulName VARCHAR, Icon VARCHAR, Child INTEGER, SubMenu INTEGER,
   XMLName VARCHAR, ClassName1 VARCHAR, ClassName2 VARCHAR, Visibility INTEGER, ViewOrder INTEGER, MenuName VARCHAR, IconResourcesId INTEGER, Params TEXT, LangId INTEGER,
@@ -73,4 +73,7 @@ INSERT INTO Settings ([Key], [Value]) VALUES ('DBVersion', '32'), ('NewDb', '1')
 INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0'), ('SendTemperatureSensorToKNX', '0'), ('ControlMethodType', '1'),
   ('HeatSendingCommandValuePeriodically', '0'), ('CoolSendingCommandValuePeriodically', '0'), ('HeatSendIndicationRequired', '0'), ('CoolSendIndicationRequired', '0'),
   ('SetPointSetType', '1'), ('SetPointDifferenceAfterNewMode', '0'), ('TemperatureSourceEnable', '0');
+-- The device types a door action drives (issue 11): oDoorActionCam lists Preset Ids 1, 2, 5 and 10.
+INSERT INTO Preset (Id, PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 1, 'DeviceType', 1, 'KNX', 1), (2, 1, 'DeviceType', 2, 'IO', 1),
+  (5, 1, 'DeviceType', 5, 'URL', 1), (10, 1, 'DeviceType', 10, 'EIO', 1);
 COMMIT;
