@@ -1,7 +1,4 @@
 using PanelConfigurator.Langs;
-using PanelConfigurator.myFunctions;
-using iTDevice.Controls;
-using SelleZa.ControlPanel.InterfaceNamespace;
 using ITMessageBox;
 using System;
 using System.Drawing;

@@ -1,16 +1,8 @@
-using SelleZa.Database;
-using SelleZa.EventHandler;
-using SelleZa.EventHandler.EventParams;
-using SelleZa.Forms;
-using SelleZa.Grids;
-using SelleZa.Graphics;
-using SelleZa.Globals;
 using Renci.SshNet;
 using System;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
-using SelleZa;
 using PanelConfigurator.Langs;
 using ListView = System.Windows.Forms.ListView;
 using TextBox = System.Windows.Forms.TextBox;

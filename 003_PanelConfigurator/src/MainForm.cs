@@ -60,6 +60,7 @@ namespace PanelConfigurator
             cmsServer = new ContextMenuStrip();
             cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
+            cmsServer.Items.Add(myFunc._("Thermostat"), null, (s, e) => Try(() => ThermostatOpen()));
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -339,6 +340,13 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // Thermostat screen (FormThermostat)
+        /// <summary>Opens the thermostat of the selected server or panel as a tab.</summary>
+        public void ThermostatOpen()
+        {
+            AddTabbedForm(new FormThermostat(ShitLib.getResidanceInfo()), true);
         }
     }
 }

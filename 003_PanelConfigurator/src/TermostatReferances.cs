@@ -115,5 +115,24 @@ namespace PanelConfigurator
         /// key just above.
         /// </summary>
         public static String TEMPERATURE_SOURCE_OFFSET = "SensorSourceOffset";
+
+        /// <summary>
+        /// The area of the room controller screen whose visibility and texts frmTermostatClickVisiLang
+        /// edits; the numbers are those FormThermostat passes as plain ints.
+        /// </summary>
+        public enum TermostatVisualLanguageType { ROOM_CONTROLLER_GENERAL_MODES_VISUAL_LANGUAGE = 1, ROOM_CONTROLLER_MODES_VISUAL_LANGUAGE, ROOM_CONTROLLER_SET_POINT_VISUAL_LANGUAGE, ROOM_TEMPERATURE_VISUAL_LANGUAGE }
+        /// <summary>
+        /// The external device of a parameter, the same numbers as myDefs.TERMOSTAT_ADDITIONAL_ENTITIES.
+        /// </summary>
+        public enum TermostatJobsType { OPERATION_MODE_PARAMETER_ACTUAL_DEVICE = 1, OPERATION_MODE_PARAMETER_PROCESS_DEVICE = 2, OPERATION_MODE_PARAMETER_SPECIAL_DEVICE = 4, OPERATION_MODE_PARAMETER_STEP_DEVICE = 5 }
+        /// <summary>
+        /// The room controller mode: 1 cooling only, 2 heating only, 3 both (as FormThermostat lays them out).
+        /// </summary>
+        public enum OperationModeParameter { OPERATION_MODE_PARAMETER_COOLING = 1, OPERATION_MODE_PARAMETER_HEATING, OPERATION_MODE_PARAMETER_HVAC }
+        /// <summary>Send types 2 and 3 add a period; 1 sends only on a change.</summary>
+        public enum TemperatureSensorKNXSendType { TEMPERATURE_SENSOR_KNX_SEND_ON_OSCILLATION = 1 }
+        public enum SetpointSendTimeType { SETPOINT_SEND_TIME_TYPE_ON_VALUE_CHANGED = 1 }
+        /// <summary>Sensor source 1 is the panel's own sensor; 2 shows the external device row.</summary>
+        public enum SensorSourceDevice { SENSOR_SOURCE_DEVICE_PHYSICAL_TEMP_SENSOR = 1 }
     }
 }

@@ -1,4 +1,3 @@
-using SelleZa;
 using System;
 using System.Data;
 using System.Data.SQLite;

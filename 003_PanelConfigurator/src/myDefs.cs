@@ -447,8 +447,8 @@ public static class myDefs
     public static List<KeyValuePair<int, string>> listLogicRuleDscPartitionStatus = List("Armed", "Disarmed", "Alarm", "Ready", "Not Ready");
     public static List<KeyValuePair<int, string>> listLogicRuleDscZoneStatus = List("Open", "Closed", "Alarm", "Tamper", "Fault");
 
-    public static List<KeyValuePair<int, string>> listTermostatSetPointSendSetPointTypeCombo = List("Absolute", "Offset");
-    public static List<KeyValuePair<int, string>> listTermostatGeneralRoomControllerTypeCombo = List("Heating", "Cooling", "Heating And Cooling");
+    public static List<KeyValuePair<int, string>> listTermostatSetPointSendSetPointTypeCombo = List("On Change", "Cyclic", "On Change And Cyclic");
+    public static List<KeyValuePair<int, string>> listTermostatGeneralRoomControllerTypeCombo = List("Cooling", "Heating", "Heating And Cooling");
     public static List<KeyValuePair<int, string>> listTermostatSensorSendTypesCombo = List("On Change", "Cyclic", "On Change And Cyclic");
     public static List<KeyValuePair<int, string>> listTemperatureSensorForRoomControllerCombo = List("Internal", "External", "Internal And External");
     public static List<KeyValuePair<int, string>> listTemperatureRoomControllerCalcTempTimeCombo = Numbers(1, 10, " min");
