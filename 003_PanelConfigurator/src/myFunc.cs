@@ -263,5 +263,15 @@ namespace PanelConfigurator
             command.Parameters.AddWithValue("@DeviceId", deviceId);
             return getNumeric(myDefs.dbResidence.ExplicitScalar(command));
         }
+
+
+        // FormScenario (scenarios): index of the ImagedComboBox item holding this value, 0 (the
+        // "choose" item) when none does
+        public static int GetValueIndex(ImagedComboBox cmb, int value)
+        {
+            for (int i = 0; i < cmb.Items.Count; i++)
+                if (getNumeric(cmb.Items[i].Value) == value) return i;
+            return 0;
+        }
     }
 }
