@@ -1,8 +1,10 @@
+using SelleZa.Forms;
 using Renci.SshNet;
 using System;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Windows.Forms;
+using SelleZa;
 using PanelConfigurator.Langs;
 using ListView = System.Windows.Forms.ListView;
 using TextBox = System.Windows.Forms.TextBox;

@@ -1,3 +1,4 @@
+using SelleZa;
 using System;
 using System.Data;
 using System.Data.SQLite;
