@@ -1,10 +1,4 @@
-using SelleZa.Database;
-using SelleZa.EventHandler;
-using SelleZa.EventHandler.EventParams;
 using SelleZa.Forms;
-using SelleZa.Grids;
-using SelleZa.Graphics;
-using SelleZa.Globals;
 using Renci.SshNet;
 using System;
 using System.Data.SQLite;

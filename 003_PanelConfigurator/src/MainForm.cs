@@ -62,6 +62,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
             cmsServer.Items.Add(LanguageString.Logic, null, (s, e) => Try(() => AddTabbedForm(new FormLogic(), true)));
+            cmsServer.Items.Add(myFunc._("Thermostat"), null, (s, e) => Try(() => ThermostatOpen()));
 
             AddCamerasFlatsUpdateMenus();
 
@@ -407,6 +408,13 @@ namespace PanelConfigurator
             command.Parameters.AddWithValue("@ServerName", ri.ServerName);
             command.Parameters.AddWithValue("@PanelName", ri.PanelName);
             frm.LaunchPutty(myDefs.dbProject.ExplicitScalar(command)?.ToString());
+        }
+
+        // Thermostat screen (FormThermostat)
+        /// <summary>Opens the thermostat of the selected server or panel as a tab.</summary>
+        public void ThermostatOpen()
+        {
+            AddTabbedForm(new FormThermostat(ShitLib.getResidanceInfo()), true);
         }
     }
 }
