@@ -77,7 +77,8 @@ namespace PanelConfigurator
             Controls.Add(menu);
             MainMenuStrip = menu;
             Text = "Panel Configurator";
-            Size = new System.Drawing.Size(1200, 800);
+            Size = new System.Drawing.Size(1600, 1000);
+            WindowState = FormWindowState.Maximized;
             splitMain.SplitterDistance = 300;
             Shown += (s, e) =>
             {
@@ -343,7 +344,12 @@ namespace PanelConfigurator
             form.Dock = DockStyle.Fill;
             var page = new TabPage(form.Text);
             page.Controls.Add(form);
-            form.FormClosed += (s, e) => tabForms.TabPages.Remove(page);
+            form.FormClosed += (s, e) =>
+            {
+                // Focus leaves the tab first: Mono fails to move it from a tab page being removed.
+                tvProject.Focus();
+                tabForms.TabPages.Remove(page);
+            };
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
