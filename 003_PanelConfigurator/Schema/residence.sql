@@ -74,3 +74,6 @@ INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0')
   ('HeatSendingCommandValuePeriodically', '0'), ('CoolSendingCommandValuePeriodically', '0'), ('HeatSendIndicationRequired', '0'), ('CoolSendIndicationRequired', '0'),
   ('SetPointSetType', '1'), ('SetPointDifferenceAfterNewMode', '0'), ('TemperatureSourceEnable', '0');
 COMMIT;
+-- FormControls: the device types offered for a control (Preset type 1).
+INSERT INTO Preset (PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 'DeviceType', 1, 'KNX', 1), (1, 'DeviceType', 2, 'IO', 1),
+  (1, 'DeviceType', 5, 'URL', 1), (1, 'DeviceType', 10, 'EIO', 1);

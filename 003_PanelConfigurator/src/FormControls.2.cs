@@ -1,7 +1,5 @@
 using MindFusion.Common;
 using PanelConfigurator.Langs;
-using PanelConfigurator.Modal;
-using PanelConfigurator.Moduls;
 
 namespace PanelConfigurator
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Dapper;
 using GNU.Gettext;
 using nortalio.controls;
-using PanelConfigurator.Classes;
 
 namespace PanelConfigurator
 {

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Dapper;
-using it.controls;
-using PanelConfigurator.Entity;
 using PanelConfigurator.Langs;
 
 

@@ -2,12 +2,9 @@ using Dapper;
 using nortalio.controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PanelConfigurator.Classes;
 using PanelConfigurator.Langs;
-using PanelConfigurator.UseControls;
 using PanelConfigurator.Views.FormEsfFile;
 using PanelConfigurator.Views.FormLocationSelect;
-using PanelConfigurator.Views.FormPanelIoConfig;
 using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
@@ -75,8 +72,8 @@ namespace PanelConfigurator
             // The query is built by joining enum values as integers, so it contains only numbers
             // and no user text.
             string selectQuery = "SELECT id from Devices WHERE PropertyType=" + (int)eAcFunctionGroups.generalFunctionSingular + " AND ObjectType=" + ((int)eControlType.AC).ToString() + " AND LocationId=0";
-            var returnValue = myDefs.dbResidence.Open();
-            returnValue = myDefs.dbResidence.ExplicitScalar(selectQuery);
+            myDefs.dbResidence.Open();
+            var returnValue = myDefs.dbResidence.ExplicitScalar(selectQuery);
             myDefs.dbResidence.Close();
 
             if (returnValue != null)

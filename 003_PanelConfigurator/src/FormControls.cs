@@ -4,13 +4,9 @@ using System.Diagnostics.Eventing.Reader;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using PelvevelDB;
-using PanelConfigurator.Helpers;
 using PanelConfigurator.Langs;
 using nortalio.controls;
-using PanelConfigurator.Classes;
-using PanelConfigurator.Forms;
-using BCrypt.Net;
+using PanelConfigurator.Services;
 
 namespace PanelConfigurator {
     public partial class FormControls : Form {

@@ -1,3 +1,4 @@
+using PanelConfigurator.Services;
 namespace PanelConfigurator
 {
     partial class FormLocations

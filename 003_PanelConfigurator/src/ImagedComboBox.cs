@@ -25,6 +25,8 @@ namespace PanelConfigurator
             DrawMode = DrawMode.OwnerDrawVariable;
             DrawItem += ComboBoxDrawItemEvent;
             MeasureItem += ComboBox1_MeasureItem;
+            // Mono builds the item list after CreateControlsInstance has run.
+            _items.ItemsBase = base.Items;
         }
 
         protected override ControlCollection CreateControlsInstance()

@@ -64,6 +64,7 @@ namespace PanelConfigurator
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
             tvProject.AfterSelect += tvProject_AfterSelect;
+            tvFlat.NodeMouseDoubleClick += tvFlat_NodeMouseDoubleClick;
 
             Controls.Add(splitMain);
             Controls.Add(menu);
@@ -339,6 +340,24 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // FormLocations / FormControls
+        /// <summary>
+        /// A location node of tvFlat opens as a tab: the home (a root node) and a location holding
+        /// other locations open FormLocations, which edits the locations under it; any other
+        /// location opens FormControls, which edits its devices.
+        /// </summary>
+        private void tvFlat_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            if (e.Node.Name != "Location")
+                return;
+            tvFlat.SelectedNode = e.Node;
+            int id = myFunc.getNumeric(e.Node.Tag);
+            if (e.Node.Parent == null || e.Node.Nodes.Count > 0)
+                AddTabbedForm(new FormLocations(id, e.Node.Text), true);
+            else
+                AddTabbedForm(new FormControls(id, e.Node.Text), true);
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using PanelConfigurator.Services;
 
 namespace PanelConfigurator
 {

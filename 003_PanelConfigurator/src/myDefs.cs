@@ -378,7 +378,7 @@ public static class myDefs
     public enum sensorControlTypes { Normal_Button_Bit = 1, Normal_Value, Read_Only_Bit }
     public enum climateTypes { one_bit_controlled = 0 }
     public enum EioOutputFuncs { CurtainFunc = 1, BlindsFunc, AhtSystemFunc }
-    public enum DeviceEncategory { AC = 1 }
+    public enum DeviceEncategory { AC = 4 }
     public enum secondDeviceType { AC = 1 }
     public enum acControlFunc { acTempFunc = 1, cbTempFunc }
 

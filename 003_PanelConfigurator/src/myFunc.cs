@@ -207,5 +207,18 @@ namespace PanelConfigurator
             int index = Array.IndexOf(parts, "Clients");
             return index >= 0 && index + 1 < parts.Length ? parts[index + 1] : "";
         }
+
+        // FormLocations / FormControls
+        /// <summary>
+        /// The index of the item whose Value is value in an ImagedComboBox; 0, the "choose"
+        /// placeholder, when there is none.
+        /// </summary>
+        public static int GetValueIndex(ImagedComboBox cmb, int value)
+        {
+            for (int i = 0; i < cmb.Items.Count; i++)
+                if (getNumeric(cmb.Items[i].Value) == value)
+                    return i;
+            return 0;
+        }
     }
 }
