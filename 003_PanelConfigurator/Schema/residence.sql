@@ -77,3 +77,6 @@ INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0')
 INSERT INTO Preset (Id, PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 1, 'DeviceType', 1, 'KNX', 1), (2, 1, 'DeviceType', 2, 'IO', 1),
   (5, 1, 'DeviceType', 5, 'URL', 1), (10, 1, 'DeviceType', 10, 'EIO', 1);
 COMMIT;
+-- FormControls: the device types offered for a control (Preset type 1).
+INSERT INTO Preset (PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 'DeviceType', 1, 'KNX', 1), (1, 'DeviceType', 2, 'IO', 1),
+  (1, 'DeviceType', 5, 'URL', 1), (1, 'DeviceType', 10, 'EIO', 1);

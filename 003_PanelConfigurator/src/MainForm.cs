@@ -362,13 +362,25 @@ namespace PanelConfigurator
             cmsProject.Items.Add(myFunc._("Set Panel Master Password"), null, (s, e) => Try(() => new Views.FormPanelSetPassword.FormPanelSetPassword().ShowDialog(this)));
         }
 
-        // Scenarios (FormScenario): a tvFlat node opens its editor by the node's Name.
+        /// <summary>
+        /// A tvFlat node opens its editor as a tab by the node's Name: a scenario FormScenario; the
+        /// home (a root node) and a location holding other locations FormLocations, which edits the
+        /// locations under it; any other location FormControls, which edits its devices.
+        /// </summary>
         private void tvFlat_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
+            tvFlat.SelectedNode = e.Node;
+            int id = myFunc.getNumeric(e.Node.Tag);
             switch (e.Node.Name)
             {
                 case "Scenario":
-                    Try(() => AddTabbedForm(new FormScenario(Convert.ToInt32(e.Node.Tag), e.Node.Text), true));
+                    Try(() => AddTabbedForm(new FormScenario(id, e.Node.Text), true));
+                    break;
+                case "Location":
+                    if (e.Node.Parent == null || e.Node.Nodes.Count > 0)
+                        Try(() => AddTabbedForm(new FormLocations(id, e.Node.Text), true));
+                    else
+                        Try(() => AddTabbedForm(new FormControls(id, e.Node.Text), true));
                     break;
             }
         }

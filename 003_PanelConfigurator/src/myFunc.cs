@@ -265,8 +265,8 @@ namespace PanelConfigurator
         }
 
 
-        // FormScenario (scenarios): index of the ImagedComboBox item holding this value, 0 (the
-        // "choose" item) when none does
+        // FormScenario, FormLocations, FormControls: index of the ImagedComboBox item holding this
+        // value, 0 (the "choose" item) when none does
         public static int GetValueIndex(ImagedComboBox cmb, int value)
         {
             for (int i = 0; i < cmb.Items.Count; i++)
