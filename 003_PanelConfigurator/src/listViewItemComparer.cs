@@ -17,5 +17,13 @@ namespace PanelConfigurator
         {
             col = column;
         }
+
+        /// <summary>
+        /// Orders two list view items by the text of the column.
+        /// </summary>
+        public int Compare(object x, object y)
+        {
+            return string.Compare(((ListViewItem)x).SubItems[col].Text, ((ListViewItem)y).SubItems[col].Text);
+        }
     }
 }

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using Res = PanelConfigurator.Langs.Localization;
 namespace PanelConfigurator.Presenter.Generics
 {
     public class GenericMethods
