@@ -21,6 +21,8 @@ namespace PanelConfigurator
 
         public ImagedComboBox()
         {
+            // Under Mono CreateControlsInstance runs in the base constructor, before base.Items exists.
+            if (_items != null) _items.ItemsBase = base.Items;
             DropDownStyle = ComboBoxStyle.DropDownList;
             DrawMode = DrawMode.OwnerDrawVariable;
             DrawItem += ComboBoxDrawItemEvent;

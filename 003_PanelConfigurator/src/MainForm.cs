@@ -60,6 +60,7 @@ namespace PanelConfigurator
             cmsServer = new ContextMenuStrip();
             cmsServer.Items.Add(myFunc._("Add Local Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.LOCAL)));
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
+            cmsServer.Items.Add(LanguageString.Alarms, null, (s, e) => Try(() => AddTabbedForm(new FormAlarm(), true)));
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;

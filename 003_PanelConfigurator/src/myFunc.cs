@@ -207,5 +207,17 @@ namespace PanelConfigurator
             int index = Array.IndexOf(parts, "Clients");
             return index >= 0 && index + 1 < parts.Length ? parts[index + 1] : "";
         }
+
+        // Alarms (FormAlarm)
+        /// <summary>
+        /// The position of the item whose Value is the given id, or 0 (the "choose" entry).
+        /// </summary>
+        public static int GetValueIndex(ImagedComboBox cmb, int value)
+        {
+            for (int i = 0; i < cmb.Items.Count; i++)
+                if (getNumeric(cmb.Items[i].Value?.ToString()) == value)
+                    return i;
+            return 0;
+        }
     }
 }

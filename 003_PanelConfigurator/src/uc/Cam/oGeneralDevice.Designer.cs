@@ -1,5 +1,4 @@
 using PanelConfigurator.Langs;
-using PanelConfigurator.Services;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -88,7 +87,7 @@ namespace PanelConfigurator.uc.Cam
             this.cbControlsDeviceTypes = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.tabPage4 = new System.Windows.Forms.TabPage();
-            this.languageTable = new PanelConfigurator.Services.LanguageTable();
+            this.languageTable = new LanguageTable();
             this.itFlatTabControl2.SuspendLayout();
             this.tabPage3.SuspendLayout();
             this.panelIO.SuspendLayout();

@@ -1,6 +1,5 @@
 using nortalio.controls;
 using PanelConfigurator.Langs;
-using PanelConfigurator.Services;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -86,7 +85,7 @@ namespace PanelConfigurator.uc.Cam
             dt.Columns.Add("Text");
             // The read list and the write list are built with different options.
             // Fill_Controls_Items matches stored gauge values against their Value column.
-            UICommon.CreateIOOptions(dt, ReadNotWrite: true, ReadGAddress: true, false, UICommon.CreateIOOptionsOpts.Col0Short);
+            UICommon.CreateIOOptions(dt, displayInputs: true, displayOutputs: true, false, UICommon.CreateIOOptionsOpts.Col0Short);
             cmbIOReadAdres1.ValueMember = "Value";
             cmbIOReadAdres1.DisplayMember = "Text";
             cmbIOReadAdres1.DataSource = dt;
@@ -96,7 +95,7 @@ namespace PanelConfigurator.uc.Cam
             DataTable dtSwitch = new DataTable();
             dtSwitch.Columns.Add("Value");
             dtSwitch.Columns.Add("Text");
-            UICommon.CreateIOOptions(dtSwitch, ReadNotWrite: false, ReadGAddress: true, false, UICommon.CreateIOOptionsOpts.OutputNumberOnly);
+            UICommon.CreateIOOptions(dtSwitch, displayInputs: false, displayOutputs: true, false, UICommon.CreateIOOptionsOpts.OutputNumberOnly);
             cmbIOSetAdres1.ValueMember = "Value";
             cmbIOSetAdres1.DisplayMember = "Text";
             cmbIOSetAdres1.DataSource = dtSwitch;

@@ -1,0 +1,114 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using PanelConfigurator.uc;
+using Xunit;
+
+namespace PanelConfigurator.Tests
+{
+    public class AlarmTests
+    {
+        private static databaseManager NewResidence()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".db");
+            File.Copy(myDefs.serverDbEmptyPath, path);
+            myDefs.dbResidence = new databaseManager(path);
+            return myDefs.dbResidence;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>A virtual zone: the zone itself (7000) and its active (7001) and passive (7002) objects.</summary>
+        private static oAlarm SaveVirtualZone(string name)
+        {
+            var alarm = new oAlarm();
+            alarm.oLoad();
+            Field<TextBox>(alarm, "txtName").Text = name;
+            Field<nortalio.controls.itDigitTextBox>(alarm, "txtDelayTime").Text = "30";
+            Field<nortalio.controls.itDigitTextBox>(alarm, "txtAlarmPassword").Text = "1234";
+            alarm.Save();
+            return alarm;
+        }
+
+        // The zone is read back as fill_Items reads it, less the device type combo: under Mono
+        // its SelectedValue (int) never equals the Int64 PresetId, so the grid click fails there.
+        [Fact]
+        public void ZoneWithActiveAndPassiveObjectIsSavedAndReadBack()
+        {
+            var db = NewResidence();
+            var alarm = SaveVirtualZone("Door");
+            Assert.Equal("0", Field<TextBox>(alarm, "txtName").Tag.ToString());
+            int zoneId = System.Convert.ToInt32(db.ExplicitScalar("SELECT Id FROM Devices WHERE PropertyType=7000"));
+
+            var zone = new cDevice();
+            zone.load(db, zoneId);
+            Assert.Equal("Door", zone.name);
+            Assert.Equal("30", zone.Attributes["DelayTime"].value);
+            Assert.Equal("1234", zone.Attributes["AlarmPassword"].value);
+            alarm.SetActPasDevID(zone.Attributes["GeneralFunctions"].value);
+            Assert.Equal("Door_Active", Field<nortalio.controls.itButtonEdit>(alarm, "txtActiveObject").Text);
+            Assert.Equal("Door_Passive", Field<nortalio.controls.itButtonEdit>(alarm, "txtPassiveObject").Text);
+            Assert.Equal("Door", db.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + zone.langId + " AND Language='tr'"));
+        }
+
+        [Fact]
+        public void SavingAZoneAgainKeepsItsActiveAndPassiveObjects()
+        {
+            var db = NewResidence();
+            var alarm = SaveVirtualZone("Door");
+            int zoneId = System.Convert.ToInt32(db.ExplicitScalar("SELECT Id FROM Devices WHERE PropertyType=7000"));
+            Field<TextBox>(alarm, "txtName").Tag = zoneId;
+            Field<TextBox>(alarm, "txtName").Text = "Gate";
+            Field<nortalio.controls.itDigitTextBox>(alarm, "txtDelayTime").Text = "30";
+            Field<nortalio.controls.itDigitTextBox>(alarm, "txtAlarmPassword").Text = "1234";
+            alarm.Save();
+            Assert.Equal("Gate,Gate_Active,Gate_Passive", db.ExplicitScalar("SELECT group_concat(Name) FROM (SELECT Name FROM Devices ORDER BY PropertyType)"));
+        }
+
+        [Fact]
+        public void AlarmObjectMailMessageRoundTrips()
+        {
+            var mail = new frmMailMessage();
+            mail.oLoad();
+            mail.cmbMailType.SelectedValue = (int)General.EMailContentType.Html;
+            mail.txtReceivers.Text = "guard@example.com";
+            mail.txtSubject.Text = "Alarm";
+            mail.txtMessage.Text = "Door opened";
+            string json = mail.EmailToJson();
+
+            var read = new frmMailMessage();
+            read.oLoad();
+            read.JsonToEmail(json);
+            Assert.Equal((int)General.EMailContentType.Html, read.cmbMailType.SelectedValue);
+            Assert.Equal("guard@example.com", read.txtReceivers.Text);
+            Assert.Equal("Door opened", read.txtMessage.Text);
+            Assert.Equal(json, read.EmailToJson());
+            read.JsonToEmail("");
+            Assert.Equal("", read.txtSubject.Text);
+        }
+
+        [Fact]
+        public void WarningObjectPicksADeviceThroughFrmGenelDevice()
+        {
+            var db = NewResidence();
+            db.ExplicitNonQuery("INSERT INTO Devices (Id, Name, ObjectType, DeviceType, LangId) VALUES (40, 'Siren', 28, 1, 0), (41, 'Zone', 7, 1, 0)");
+            var frm = new frmGenelDevice(0, 0, true, (int)OWNER_TYPE.PANEL_CONFIGURATOR_SELECT_DEVICE);
+            frm.Show();
+            Assert.Equal(1, frm.dgvDevices.Rows.Count);
+            Call(frm.dgvDevices, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+            Call(frm, "Ok");
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal("40", frm.oGeneralDevice1.txtControlsName.Tag.ToString());
+            Assert.Equal("Siren", frm.oGeneralDevice1.txtControlsName.Text);
+            frm.Close();
+        }
+    }
+}
