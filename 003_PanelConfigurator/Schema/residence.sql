@@ -73,4 +73,7 @@ INSERT INTO Settings ([Key], [Value]) VALUES ('DBVersion', '32'), ('NewDb', '1')
 INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0'), ('SendTemperatureSensorToKNX', '0'), ('ControlMethodType', '1'),
   ('HeatSendingCommandValuePeriodically', '0'), ('CoolSendingCommandValuePeriodically', '0'), ('HeatSendIndicationRequired', '0'), ('CoolSendIndicationRequired', '0'),
   ('SetPointSetType', '1'), ('SetPointDifferenceAfterNewMode', '0'), ('TemperatureSourceEnable', '0');
+-- Alarms (FormAlarm): the bus element types the alarm and general device editors list (PresetType 1).
+INSERT INTO Preset (PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 'DeviceType', 1, 'KNX', 1), (1, 'DeviceType', 2, 'IO', 1),
+  (1, 'DeviceType', 5, 'URL', 1), (1, 'DeviceType', 10, 'EIO', 1);
 COMMIT;
