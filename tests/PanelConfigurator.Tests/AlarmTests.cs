@@ -31,6 +31,8 @@ namespace PanelConfigurator.Tests
         {
             var alarm = new oAlarm();
             alarm.oLoad();
+            var type = Field<ComboBox>(alarm, "cmbDeviceType");
+            type.SelectedIndex = type.Items.Count - 1;
             Field<TextBox>(alarm, "txtName").Text = name;
             Field<nortalio.controls.itDigitTextBox>(alarm, "txtDelayTime").Text = "30";
             Field<nortalio.controls.itDigitTextBox>(alarm, "txtAlarmPassword").Text = "1234";
@@ -65,6 +67,8 @@ namespace PanelConfigurator.Tests
             var db = NewResidence();
             var alarm = SaveVirtualZone("Door");
             int zoneId = System.Convert.ToInt32(db.ExplicitScalar("SELECT Id FROM Devices WHERE PropertyType=7000"));
+            var type = Field<ComboBox>(alarm, "cmbDeviceType");
+            type.SelectedIndex = type.Items.Count - 1;
             Field<TextBox>(alarm, "txtName").Tag = zoneId;
             Field<TextBox>(alarm, "txtName").Text = "Gate";
             Field<nortalio.controls.itDigitTextBox>(alarm, "txtDelayTime").Text = "30";
