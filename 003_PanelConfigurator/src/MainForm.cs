@@ -63,7 +63,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(myFunc._("Add Remote Client"), null, (s, e) => Try(() => PanelAddSelect(myDefs.PANEL_ADD_TYPE.REMOTE)));
             cmsServer.Items.Add(LanguageString.Logic, null, (s, e) => Try(() => AddTabbedForm(new FormLogic(), true)));
             cmsServer.Items.Add(myFunc._("Thermostat"), null, (s, e) => Try(() => ThermostatOpen()));
-
+            cmsServer.Items.Add(LanguageString.Alarms, null, (s, e) => Try(() => AddTabbedForm(new FormAlarm(), true)));
             AddCamerasFlatsUpdateMenus();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;

@@ -2,6 +2,7 @@ using nortalio.controls;
 using MindFusion.Diagramming;
 using MindFusion.Diagramming.Layout;
 using PanelConfigurator.Langs;
+using PanelConfigurator.Services;
 using PanelConfigurator.Views.FormEsfFile;
 using System;
 using System.Collections.Generic;
