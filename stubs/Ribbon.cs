@@ -1,8 +1,10 @@
 // Stand-in for the RibbonWinForms ("officeribbon") controls, which are not served. Like that library
-// it puts them in System.Windows.Forms, so the designer needs no using. The ribbon is a plain control;
-// tabs, panels and buttons only hold what they are given. A button's Click fires on PerformClick().
+// it puts them in System.Windows.Forms, so the designer needs no using. The ribbon shows its buttons as
+// a row of plain buttons; tabs and panels only hold what they are given. A button's Click fires on
+// PerformClick().
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 
 namespace System.Windows.Forms
 {
@@ -21,6 +23,21 @@ namespace System.Windows.Forms
         public Padding TabsMargin { get; set; }
         public int TabSpacing { get; set; }
         public RibbonTheme ThemeColor { get; set; }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            var row = new FlowLayoutPanel { Dock = DockStyle.Fill };
+            foreach (RibbonTab tab in Tabs)
+                foreach (RibbonPanel panel in tab.Panels)
+                    foreach (RibbonButton item in panel.Items.OfType<RibbonButton>())
+                    {
+                        var button = new Button { Text = item.Text, AutoSize = true };
+                        button.Click += (s, a) => item.PerformClick();
+                        row.Controls.Add(button);
+                    }
+            Controls.Add(row);
+        }
     }
 
     public class RibbonOrbDropDown : Control
