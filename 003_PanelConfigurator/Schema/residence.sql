@@ -76,4 +76,8 @@ INSERT INTO Thermostat ([Key], [Value]) VALUES ('ThermostatRoomController', '0')
 -- The bus element types (PresetType 1) that the control, door-action and alarm editors list.
 INSERT INTO Preset (Id, PresetType, Definition, PresetId, PresetName, Visibility) VALUES (1, 1, 'DeviceType', 1, 'KNX', 1), (2, 1, 'DeviceType', 2, 'IO', 1),
   (5, 1, 'DeviceType', 5, 'URL', 1), (10, 1, 'DeviceType', 10, 'EIO', 1);
+-- One blank icon for each icon list the editors fill (images/<folder>/icon.png): locations,
+-- scenarios, alarms, services, site links, air conditioning, general devices, lights, curtains.
+INSERT INTO ResourcesAssets ([Type], Name) VALUES (15, 'icon.png'), (16, 'icon.png'), (17, 'icon.png'), (18, 'icon.png'),
+  (21, 'icon.png'), (27, 'icon.png'), (28, 'icon.png'), (29, 'icon.png'), (30, 'icon.png');
 COMMIT;
