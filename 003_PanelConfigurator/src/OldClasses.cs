@@ -1,4 +1,3 @@
-using SelleZa;
 using System;
 using System.Collections;
 using System.Collections.Generic;

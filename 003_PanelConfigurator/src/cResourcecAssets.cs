@@ -245,5 +245,8 @@ namespace PanelConfigurator
 
             return "";
         }
+
+        // FormSiteManagement: the asset kinds, as Type of ResourcesAssets and index of LOCAL_IMAGE_PATH.
+        public enum eAssetResource { ImageSiteServices = RESOURCES_ASSETS_TYPES.SITE_MANAGE_ITEMS }
     }
 }

@@ -471,4 +471,17 @@ public static class myDefs
     public static List<KeyValuePair<double, string>> listTermostatOscilation = Temperatures(0.1, 2, 0.1);
     public static List<KeyValuePair<double, string>> listSetpointStepValue = Temperatures(0.1, 1, 0.1);
     public static List<KeyValuePair<double, string>> listTemperatureOfset = Temperatures(-5, 5, 0.5);
+
+    // FormSIPSettings: oSipAccount's Back button and Escape go back through FormGeneral.
+    public static FormGeneralHost FormGeneral = new FormGeneralHost();
+    public class FormGeneralHost
+    {
+        /// <summary>Goes back from the screen in front: closes the form of MainForm's selected tab.</summary>
+        public void Back()
+        {
+            TabPage page = MainForm?.tabForms.SelectedTab;
+            if (page != null && page.Controls.Count > 0 && page.Controls[0] is Form form)
+                form.Close();
+        }
+    }
 }

@@ -19,7 +19,7 @@ namespace PanelConfigurator
         /// The translation call. Texts reach it already in the UI language (LanguageString) or as
         /// English literals, so it returns the text as given; null gives "".
         /// </summary>
-        public static string _(string text)
+        public static string _(this string text)
         {
             return text ?? "";
         }
@@ -206,6 +206,18 @@ namespace PanelConfigurator
             string[] parts = path.Split('\\', '/');
             int index = Array.IndexOf(parts, "Clients");
             return index >= 0 && index + 1 < parts.Length ? parts[index + 1] : "";
+        }
+
+        // Residence settings screens (FormServices, FormSiteManagement)
+        /// <summary>
+        /// Index of the item of cmb whose value is value; 0, the "choose" item, when none has it.
+        /// </summary>
+        public static int GetValueIndex(ImagedComboBox cmb, int value)
+        {
+            for (int i = 0; i < cmb.Items.ItemsBase.Count; i++)
+                if (getNumeric(cmb.Items[i].Value.ToString()) == value)
+                    return i;
+            return 0;
         }
     }
 }

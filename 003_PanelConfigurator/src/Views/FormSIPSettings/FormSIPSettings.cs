@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using PanelConfigurator.Langs;
 using System.IO;
 using static myDefs;
-using PanelConfigurator.Helpers;
 
 namespace PanelConfigurator.Views.FormSIPSettings
 {

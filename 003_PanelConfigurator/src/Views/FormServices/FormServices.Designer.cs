@@ -1,7 +1,5 @@
 using nortalio.controls;
-using nortalio.langtools;
-using PanelConfigurator.Models;
-using PanelConfigurator.Objects;
+using PanelConfigurator.Services;
 
 namespace PanelConfigurator.Views.FormServices
 {

@@ -1,10 +1,7 @@
 using BCrypt.Net;
 using nortalio.controls;
-using nortalio.langtools;
 using Newtonsoft.Json;
 using PanelConfigurator.Langs;
-using PanelConfigurator.Models;
-using PanelConfigurator.Objects;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,4 +1,5 @@
 using System;
+using PanelConfigurator.Services;
 
 namespace PanelConfigurator.Views.FormSiteManagement
 {

@@ -1,4 +1,3 @@
-using PanelConfigurator.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -171,7 +170,7 @@ namespace PanelConfigurator.Views.FormSiteManagement
         /// </summary>
         public void fillIconSiteMan()
         {
-            cResourcecAssets.FillImgCmb(ref this.icbIconSiteMan, (int)PanelConfigurator.Helpers.cResourcecAssets.eAssetResource.ImageSiteServices);
+            cResourcecAssets.FillImgCmb(ref this.icbIconSiteMan, (int)cResourcecAssets.eAssetResource.ImageSiteServices);
         }
 
         /// <summary>
