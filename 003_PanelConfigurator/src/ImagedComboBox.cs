@@ -21,6 +21,8 @@ namespace PanelConfigurator
 
         public ImagedComboBox()
         {
+            // Mono makes the item list after CreateControlsInstance has run.
+            _items.ItemsBase = base.Items;
             DropDownStyle = ComboBoxStyle.DropDownList;
             DrawMode = DrawMode.OwnerDrawVariable;
             DrawItem += ComboBoxDrawItemEvent;

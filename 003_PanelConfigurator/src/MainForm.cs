@@ -31,6 +31,7 @@ namespace PanelConfigurator
         public MainForm()
         {
             InitializeComponent();
+            ResidenceSettingsMenuAdd();
             myDefs.MainForm = this;
             ProjectsLoad();
         }
@@ -339,6 +340,44 @@ namespace PanelConfigurator
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        // Residence settings screens: panel config, SIP, services, site links, update URLs, warning types.
+        private void ResidenceSettingsMenuAdd()
+        {
+            cmsServer.Items.Add(new ToolStripSeparator());
+            cmsServer.Items.Add(myFunc._("Config Settings"), null, (s, e) => Try(() => AddTabbedForm(new Views.FormConfigSettings(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(myFunc._("SIP Settings"), null, (s, e) => Try(() => AddTabbedForm(new Views.FormSIPSettings.FormSIPSettings(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(LanguageString.Services, null, (s, e) => Try(() => AddTabbedForm(new Views.FormServices.FormServices(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(myFunc._("Site Management"), null, (s, e) => Try(() => AddTabbedForm(new Views.FormSiteManagement.FormSiteManagement(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(myFunc._("Update Service"), null, (s, e) => Try(() => AddTabbedForm(new Views.FormUpdateService.FormUpdateService(ShitLib.getResidanceInfo()), true)));
+            cmsServer.Items.Add(LanguageString.WarningsItemType, null, (s, e) => Try(WarningTypeNew));
+        }
+
+        /// <summary>Asks a warning item type (FormWarningsNew) and adds a warning of that type.</summary>
+        private void WarningTypeNew()
+        {
+            using (var conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString))
+            using (var frm = new FormWarningsNew(conn.CreateCommand()))
+            {
+                if (frm.ShowDialog(this) == DialogResult.OK)
+                    WarningTypeSave(conn.CreateCommand(), frm);
+            }
+        }
+
+        /// <summary>Stores a warning of the type chosen in frm through cWarnings; returns its id.</summary>
+        public static int WarningTypeSave(SQLiteCommand command, FormWarningsNew frm)
+        {
+            var warning = new cWarnings
+            {
+                warningType = myFunc.getNumeric(frm.cmbSelect.SelectedValue.ToString()),
+                name = frm.cmbSelect.Text,
+                visibility = 1,
+                warningAlarm = new WarningAlarm(),
+            };
+            command.Connection.Open();
+            try { return warning.save(command); }
+            finally { command.Connection.Close(); }
         }
     }
 }

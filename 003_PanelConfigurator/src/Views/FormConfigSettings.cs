@@ -660,13 +660,13 @@ namespace PanelConfigurator.Views
                     {
                         string jsonString = File.ReadAllText(openFileDialog.FileName);
 
-                        // Import reads the keys CloudHost, CloudHostServerPort,
-                        // CloudHostClientPort and CloudHostAccessToken from the chosen file.
+                        // Import reads the keys Host, HostServerPort, HostClientPort and
+                        // HostAccessToken, which export writes, from the chosen file.
                         dynamic jsonObject = JsonConvert.DeserializeObject<object>(jsonString);
-                        txtCloudConfig.Text = jsonObject.CloudHost;
-                        txtCloudHostServerPort.Text = jsonObject.CloudHostServerPort;
-                        txtCloudClientPort.Text = jsonObject.CloudHostClientPort;
-                        txtCloudHostAccessToken.Text = jsonObject.CloudHostAccessToken;
+                        txtCloudConfig.Text = jsonObject.Host;
+                        txtCloudHostServerPort.Text = jsonObject.HostServerPort;
+                        txtCloudClientPort.Text = jsonObject.HostClientPort;
+                        txtCloudHostAccessToken.Text = jsonObject.HostAccessToken;
 
                         MessageBox.Show(Langs.LanguageString.DataImportedSuccessfully, myDefs.MessageBoxCompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
