@@ -336,7 +336,8 @@ namespace PanelConfigurator
             form.Dock = DockStyle.Fill;
             var page = new TabPage(form.Text);
             page.Controls.Add(form);
-            form.FormClosed += (s, e) => tabForms.TabPages.Remove(page);
+            // Focus leaves the page first: Mono fails removing the last page while it holds focus.
+            form.FormClosed += (s, e) => { tvProject.Focus(); tabForms.TabPages.Remove(page); };
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
