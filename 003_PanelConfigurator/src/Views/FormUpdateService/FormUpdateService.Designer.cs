@@ -475,6 +475,10 @@ namespace PanelConfigurator.Views.FormUpdateService
             this.toolStripButton1.Tag = "Back [ESC]";
             this.toolStripButton1.Text = "Back [ESC]";
             this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            // The save buttons and the list were never joined to their handlers.
+            this.btnSaveUpdateServices.Click += new System.EventHandler(this.btnSavUpdateServices_Click);
+            this.toolStripButton3.Click += new System.EventHandler(this.btnSavUpdateServices_Click);
+            this.dgvUpdateServices.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUpdateService_CellClick);
             // 
             // toolStripSeparator1
             // 
