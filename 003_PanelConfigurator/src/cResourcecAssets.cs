@@ -249,5 +249,8 @@ namespace PanelConfigurator
         // FormStartup (start-up jobs): ResourcesAssets ids of fixed icons. The first commit names
         // only this one and not its id; 1 is the first row of ResourcesAssets.
         public enum enumResourcesAssets { ResourceJobsShowLog = 1 }
+
+        // FormSiteManagement: the asset kinds, as Type of ResourcesAssets and index of LOCAL_IMAGE_PATH.
+        public enum eAssetResource { ImageSiteServices = RESOURCES_ASSETS_TYPES.SITE_MANAGE_ITEMS }
     }
 }

@@ -19,7 +19,7 @@ namespace PanelConfigurator
         /// The translation call. Texts reach it already in the UI language (LanguageString) or as
         /// English literals, so it returns the text as given; null gives "".
         /// </summary>
-        public static string _(string text)
+        public static string _(this string text)
         {
             return text ?? "";
         }

@@ -55,6 +55,7 @@ namespace PanelConfigurator.Services
         public void Display(string itemId)
         {
             Clear();
+            Tag = itemId;
             DataTable dt = myDefs.dbResidence.dtfill("SELECT Language, Value FROM Languages WHERE ItemId=" + myFunc.getNumeric(itemId));
             foreach (DataRow row in dt.Rows)
                 foreach (TextBox box in Boxes)
@@ -76,6 +77,31 @@ namespace PanelConfigurator.Services
                 cLanguage.save(command, itemId, box.Tag.ToString(), box.Text == "" ? defaultText : box.Text);
             }
             command.Parameters.Clear();
+            return itemId;
+        }
+
+        /// <summary>
+        /// Saves on a connection of its own. An itemId below 1 saves under the item shown, or
+        /// under a new ItemId (the largest one plus 1) when none is shown. Returns the ItemId.
+        /// </summary>
+        public int Save(int itemId, string defaultText)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString))
+            {
+                conn.Open();
+                SQLiteTransaction transaction = conn.BeginTransaction();
+                SQLiteCommand command = conn.CreateCommand();
+                command.Transaction = transaction;
+                if (itemId < 1)
+                    itemId = myFunc.getNumeric(Tag?.ToString());
+                if (itemId < 1)
+                {
+                    command.CommandText = "SELECT IFNULL(MAX(ItemId), 0) + 1 FROM Languages";
+                    itemId = myFunc.getNumeric(command.ExecuteScalar().ToString());
+                }
+                Save(command, itemId, defaultText);
+                transaction.Commit();
+            }
             return itemId;
         }
 
