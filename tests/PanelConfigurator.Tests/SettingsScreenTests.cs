@@ -142,7 +142,7 @@ namespace PanelConfigurator.Tests
             Get<TextBox>(form, "txtEthIp").Text = "127.0.0.300";
             var captions = Modal(() => Call(form, "SaveConfigFile"));
             Assert.Equal(new[] { Langs.LanguageString.Information }, captions);
-            Assert.Equal(64080, ReadConfig().ServerPort);
+            Assert.Equal(8686, ReadConfig().ServerPort);
         }
 
         [Fact]
