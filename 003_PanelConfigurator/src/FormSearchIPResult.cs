@@ -20,7 +20,6 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Dapper;
 using PanelConfigurator.icObjects;
-using PanelConfigurator.objects.db;
 using Renci.SshNet;
 using Renci.SshNet.Common;
 using Renci.SshNet.Sftp;
@@ -1067,7 +1066,7 @@ namespace PanelConfigurator
                 
                 SshCommand sc = client.RunCommand("cat /boot/version.txt");
                 _result = sc.Result;
-                int exitstatus = sc.ExitStatus;
+                int exitstatus = sc.ExitStatus.GetValueOrDefault();
                 int _err = sc.Error.IndexOf("Failure");
                 int _res = sc.Result.IndexOf("Success");
                 int _cnot = sc.Result.IndexOf("Failure");

@@ -109,3 +109,56 @@ namespace PanelConfigurator
     /// <summary>Job.Type of a job: what it drives.</summary>
     public enum eJobSelection { SmartHome = 1 }
 }
+
+// Migration of old panels (issue 14): the values cMigration writes. The first commit does not give
+// the numbers; the AC function ids follow FormControls.8 (groups 1000-5000, items 1001-4003).
+namespace PanelConfigurator
+{
+    public static class enumACFunction
+    {
+        public const int rootDevice = 1, rootDeviceGenerel = 2;
+        public const int generalButtonGroup = 1000, generalButtonAuto = 1001, generalButtonFanLow = 1002, generalButtonFanMedium = 1003,
+            generalButtonFanHigh = 1004, generalButtonMode = 1005, generalButtonModeDry = 1006, generalButtonModeHeat = 1007, generalButtonModeCool = 1008;
+        public const int ACGroupAc = 2000, ACButtonAction = 2001, ACButtonOff = 2002;
+        public const int categoryAct = 3000, ACActualTemp = 3001;
+        public const int categorySpt = 4000, ACSetTempUp = 4001, ACSetTempDown = 4002, ACSetTemp = 4003;
+        public const int generalFunctionGroup = 5000, generalFunctionAll = 5001;
+    }
+
+    /// <summary>The text cOldAirCond gives a null group address.</summary>
+    public static class enumMigrate
+    {
+        public const string migNull = "null";
+    }
+
+    public enum enumIsAddress { not = 0, address = 1 }
+
+    public enum enumACLoops { H }
+
+    /// <summary>AirConditions.ItemType of the old database.</summary>
+    public enum enumHVACTypes { ON, OFF, ACT, SPT, PSPSU, PSPSD, FAN, FANA, FANL, FANM, FANH, MOD, MODF, MODD, MODH, MODC }
+
+    public enum enumDevIconId
+    {
+        onOffSwitch = 1, onButton, offButton, degree, degreeSet, degreeSetDown, unit, acDefaultOverflow,
+        acFanLow, acFanMedium, acFanHigh, acModeFan, acModeDray, acModeHeat, acModeCool
+    }
+
+    /// <summary>Devices.SecondType of an AC device and its groups and buttons.</summary>
+    public enum enumAcParameterDeviceType { rootDevice = 1, childGroup = 2, childButton = 3 }
+
+    public enum enumDeviceType { indoor = 1 }
+
+    /// <summary>ObjectTypes of AirConditions rows and Devices.ObjectType of the AC devices.</summary>
+    public enum enumObjectType { heating = 3, airCond = 4 }
+
+    public enum DoorActionDeviceLockType { DRLocked = 1, DRUnlocked = 2 }
+
+    public enum DoorActiontype { OnlyToggleMomentaryOperate = 1, WithFeedBackToggle = 2 }
+
+    public static class Network
+    {
+        /// <summary>ConfigObject.EthMode: the index of FormConfigSettings' cmbEthMode, 0 STATIC.</summary>
+        public enum EthernetMode { Manual = 0 }
+    }
+}

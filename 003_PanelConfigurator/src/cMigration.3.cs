@@ -11,7 +11,6 @@ using Renci.SshNet.Common;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
-using it.controls;
 
 namespace PanelConfigurator
 {

@@ -575,7 +575,7 @@ namespace PanelConfigurator
                             device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "SetAddress1", value = InputName, isAddress = 0 });
                             device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "ReadAddress1", value = address, isAddress = 1 });
                             // The EIO output type is derived from the old OutputTypes value.
-                            device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "EIOOutputType", value = getEIOTypeFunctionMigr(device_2.deviceType,OutputTypes).ToString(), isAddress = 0 });
+                            device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "EIOOutputType", value = getEIOTypeFunctionMigr(device_2.deviceType,OutputTypes, 0).ToString(), isAddress = 0 });
                         }
                         // Relays always use "01" for active and "00" for passive, whatever the
                         // alarm's own values are.
@@ -827,7 +827,7 @@ namespace PanelConfigurator
 
                             device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "SetAddress1", value = InputName, isAddress = 0 });
                             device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "ReadAddress1", value = address, isAddress = 1 });
-                            device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "EIOOutputType", value = getEIOTypeFunctionMigr(device_2.deviceType, OutputTypes).ToString(), isAddress = 0 });
+                            device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "EIOOutputType", value = getEIOTypeFunctionMigr(device_2.deviceType, OutputTypes, 0).ToString(), isAddress = 0 });
                         }
                         device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "ActiveValue1", value = "01", isAddress = 0 });
                         device_2.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId_2, key = "PassiveValue1", value = "00", isAddress = 0 });

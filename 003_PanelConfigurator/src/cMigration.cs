@@ -1,11 +1,9 @@
-using SelleZa.Database;
 using ITMessageBox;
 using MindFusion.Common;
 using MindFusion.Diagramming;
 using MindFusion.Drawing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PanelConfigurator.myDef.dev.logic;
 using Renci.SshNet;
 using System;
 using System.Collections;

@@ -19,7 +19,7 @@ namespace PanelConfigurator
         /// The translation call. Texts reach it already in the UI language (LanguageString) or as
         /// English literals, so it returns the text as given; null gives "".
         /// </summary>
-        public static string _(string text)
+        public static string _(this string text)
         {
             return text ?? "";
         }
@@ -272,6 +272,21 @@ namespace PanelConfigurator
             for (int i = 0; i < cmb.Items.Count; i++)
                 if (getNumeric(cmb.Items[i].Value) == value) return i;
             return 0;
+        }
+
+        // Migration of old panels (issue 14): the same look-up on the migration's command, inside
+        // its transaction on the new residence database.
+        public static int chcekLogicRuleDeviceReadAddressIsExist(string readAddress, int deviceType, string parentId, System.Data.SQLite.SQLiteCommand command)
+        {
+            command.CommandText = "SELECT Devices.Id FROM Devices JOIN DevicesAttributes ON DevicesAttributes.DeviceId = Devices.Id " +
+                "WHERE [Key]='ReadAddress1' AND [Value]=@Value AND DeviceType=@DeviceType AND (ParentId = @ParentId OR (@ParentId = '' AND IFNULL(ParentId, 0) IN (0, ''))) ORDER BY Devices.Id LIMIT 1";
+            command.Parameters.Clear();
+            command.Parameters.AddWithValue("@Value", readAddress);
+            command.Parameters.AddWithValue("@DeviceType", deviceType);
+            command.Parameters.AddWithValue("@ParentId", parentId ?? "");
+            int id = getNumeric(command.ExecuteScalar());
+            command.Parameters.Clear();
+            return id;
         }
     }
 }
