@@ -122,6 +122,7 @@ namespace PanelConfigurator
             cmbBlock.Visible = false;
             btnLog.Visible = false;
             setGrid();
+            testsButtonAdd();
         }
 
         /// <summary>
@@ -1335,11 +1336,12 @@ namespace PanelConfigurator
             _selectColumn.Name = "Select";
             _selectColumn.HeaderText = "";
             _selectColumn.FlatStyle = FlatStyle.Standard;
-            _selectColumn.Selected = false;
             _selectColumn.Width = 30;
 
             dgv.Columns.RemoveAt(0);
             dgv.Columns.Insert(0, _selectColumn);
+            // Set once the column is in the grid: Mono refuses it on a column standing alone.
+            _selectColumn.Selected = false;
 
             cboBoxColumn.HeaderText = "Blocks";
             cboBoxColumn.Name = "SetBlocks";
@@ -2000,5 +2002,79 @@ namespace PanelConfigurator
         private System.Windows.Forms.Button btnAbort;
 
         #endregion
+
+        // Panel, stability and demo database tests (issue 14): the Tests button lists them; each
+        // runs on the checked rows one after the other behind its prompt, logs every panel's
+        // result and shows the log. A panel that does not answer is logged and skipped.
+        private System.Windows.Forms.Button btnTests;
+
+        private void testsButtonAdd()
+        {
+            var cmsTests = new ContextMenuStrip();
+            cmsTests.Items.Add(Langs.LanguageString.PanelTest, null, (s, e) =>
+            {
+                var prompt = new PrompPanelTestThread { formsearchIPResult = this };
+                panelTestsRun(prompt, prompt.lblProgressMain, "PanelTest", ci => { var t = new Model.cPanelTest(ci); return t.Run(m => prompt.lblProgressMain.Text = m) + "|" + t.Result; });
+            });
+            cmsTests.Items.Add(Langs.LanguageString.NetworkStabilityControl, null, (s, e) =>
+            {
+                var prompt = new PrompStabilityTestThread { formsearchIPResult = this };
+                panelTestsRun(prompt, prompt.lblProgressMain, "StabilityTest", ci => { var t = new Model.cStabilityTest(ci, 10); return t.Run(m => prompt.lblProgressMain.Text = m) + "|" + t.Result; });
+            });
+            cmsTests.Items.Add(myFunc._("Demo Database Test"), null, (s, e) =>
+            {
+                var prompt = new PrompDemoDbTestThread { formsearchIPResult = this };
+                panelTestsRun(prompt, prompt.lblProgressMain, "DemoDbTest", ci => { var t = new Model.cDemoDbTest(ci); return t.Run(m => prompt.lblProgressMain.Text = m) + "|" + t.Result; });
+            });
+            btnTests = new System.Windows.Forms.Button { Text = myFunc._("Tests"), Font = btnLog.Font, Size = btnLog.Size,
+                Location = new Point(btnLog.Left - btnLog.Width - 10, btnLog.Top), Anchor = btnLog.Anchor };
+            btnTests.Click += (s, e) => cmsTests.Show(btnTests, new Point(0, btnTests.Height));
+            btnLog.Parent.Controls.Add(btnTests);
+        }
+
+        /// <summary>
+        /// The IPs of the checked rows, each tested on theMainFunctionThread (so abortProcesses
+        /// stops it) with test, which returns "True|result" or "False|result".
+        /// </summary>
+        private void panelTestsRun(Form prompt, Label lblProgress, string name, Func<ConnectionInfo, string> test)
+        {
+            List<string> ips = new List<string>();
+            foreach (DataGridViewRow dr in dgv.Rows)
+                if (dr.Cells["Select"].Value != null && myFunc.getBool(dr.Cells["Select"].Value.ToString()))
+                    ips.Add(dr.Cells["IP"].Value.ToString());
+            if (ips.Count == 0)
+            {
+                MsgBilgi.Goster(myFunc._("Please select panel"));
+                return;
+            }
+            logFilePath = logFileDir + "\\" + name + "_" + myFunc.GenerateDateID() + "_log.txt";
+            logFile = new StreamWriter(logFilePath, true);
+            theMainFunctionThread = new Thread(() =>
+            {
+                panelTestsRunAll(ips, lblProgress, test);
+                Invoke(new MethodInvoker(() => { logFile.Close(); prompt.Close(); btnLog.Visible = true; btnLog.PerformClick(); }));
+            });
+            prompt.Shown += (s, e) => theMainFunctionThread.Start();
+            prompt.ShowDialog();
+        }
+
+        private void panelTestsRunAll(List<string> ips, Label lblProgress, Func<ConnectionInfo, string> test)
+        {
+            foreach (string ip in ips)
+            {
+                lblProgress.Text = ip;
+                TimeOutSocket tcp = new TimeOutSocket();
+                tcp.Connect(ip, myDefs.SSHPnlPort, 2000);
+                if (!tcp.IsConnectionSuccessful)
+                {
+                    writeProcessLogFile(myFunc._("Panel does not answer"), 1, ip);
+                    continue;
+                }
+                var connectionInfo = new ConnectionInfo(ip, myDefs.SSHPnlPort, myDefs.SSHPnlUser, new PasswordAuthenticationMethod(myDefs.SSHPnlUser, myDefs.SSHPnlPass));
+                connectionInfo.Timeout = TimeSpan.FromSeconds(15d);
+                string[] result = test(connectionInfo).Split(new[] { '|' }, 2);
+                writeProcessLogFile(result[1], result[0] == "True" ? 2 : 1, ip);
+            }
+        }
     }
 }

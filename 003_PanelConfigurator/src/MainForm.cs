@@ -64,6 +64,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(LanguageString.Logic, null, (s, e) => Try(() => AddTabbedForm(new FormLogic(), true)));
 
             AddCamerasFlatsUpdateMenus();
+            SearchPanelsMenuAdd();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -407,6 +408,12 @@ namespace PanelConfigurator
             command.Parameters.AddWithValue("@ServerName", ri.ServerName);
             command.Parameters.AddWithValue("@PanelName", ri.PanelName);
             frm.LaunchPutty(myDefs.dbProject.ExplicitScalar(command)?.ToString());
+        }
+
+        // Searching panels on the LAN, migrating and recovering them, the panel tests (issue 14).
+        private void SearchPanelsMenuAdd()
+        {
+            cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => AddTabbedForm(new FormSearchIPResult(), true)));
         }
     }
 }

@@ -1,0 +1,203 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PanelConfigurator.Model;
+using Renci.SshNet;
+using Xunit;
+
+namespace PanelConfigurator.Tests
+{
+    /// <summary>
+    /// Searching, migrating, recovering and testing panels against the stand-in panel
+    /// (stubs/panel) at 127.0.0.1, port 22; its files are below PanelRoot.
+    /// </summary>
+    public class SearchMigrationTests
+    {
+        private const string PanelRoot = "/run/standin-panel/panel";
+
+        static SearchMigrationTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "panel", "start.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            var start = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "panel", "start.sh") + " " + myDefs.SSHPnlUser + " " + myDefs.SSHPnlPass) { UseShellExecute = false });
+            start.WaitForExit();
+            Assert.Equal(0, start.ExitCode);
+        }
+
+        private static ConnectionInfo Panel(int port = myDefs.SSHPnlPort)
+        {
+            return new ConnectionInfo("127.0.0.1", port, myDefs.SSHPnlUser, new PasswordAuthenticationMethod(myDefs.SSHPnlUser, myDefs.SSHPnlPass)) { Timeout = TimeSpan.FromSeconds(5) };
+        }
+
+        /// <summary>The search form of a new project "Residence", loaded.</summary>
+        private static FormSearchIPResult OpenSearch()
+        {
+            myDefs.ProjectsDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/");
+            var main = new MainForm();
+            main.ProjectCreate("Residence");
+            var form = new FormSearchIPResult();
+            form.Show();
+            return form;
+        }
+
+        private static object Call(object form, string method, params object[] args)
+        {
+            return form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(form, args);
+        }
+
+        private static void Set(object form, string field, object value)
+        {
+            form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, value);
+        }
+
+        private static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>
+        /// An old panel database holding the tables cMigration reads, with the settings row and
+        /// one location "Salon"; at version 14, so cOldUpdateDb leaves it as it is.
+        /// </summary>
+        private static void OldPanelDatabase(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.Delete(path);
+            using (var conn = new SQLiteConnection("Data Source=" + path))
+            {
+                conn.Open();
+                string[] tables =
+                {
+                    "Settings (Version, MobilePort, ProjectId, ProjectName, ResidenceNo, Blok, DoorbellMP3, DoorbellSIP, DoorbellStep, NewsRssFeedId, FinancialTypes, PowerOnEthernet, SystemPass, BackHomeOnCam, knxDelay, isReadOnBoot, Notes, Lang, ScreenSaver, ScreenSaverTimer, ScreenSaverPassword, ScreenSaverPassEnable, CityNo, City, AlarmPass, LocalAlarmMP3)",
+                    "Locations (Id, Name, Icon, ViewOrder)", "Coordinates (Id, StateName, Latitude, Longitude)",
+                    "Network (IP, Subnet, Gateway, DNS)", "DevicesTypes (Id, Name, IP, NetBios)", "Advertisement (AdvertisementIcon)",
+                    "AirConditions (Id, LocationId, ObjectTypes, ItemType, AirType, SetGroupAddress, ReadGroupAddress)",
+                    "Door (Id, ContactId, Name, Type, Value, ViewOrder)", "Contact (Id)", "Logic (Id)", "LogicDevices (Id, LogicId, DeviceId, SendValue)",
+                    "DoorModul (Id)", "Alarm (Id, Name, Type)", "Cams (Id)", "Controls (Id)", "Menu (Id)", "ObjectTypes (Id)", "ScenarioDevices (Id)",
+                    "Scenarios (Id)", "Services (Id)", "SiteManagement (Id)", "Timer (Id)", "TimerDevices (Id)", "Warnings (Id)"
+                };
+                foreach (string table in tables)
+                    new SQLiteCommand("CREATE TABLE " + table, conn).ExecuteNonQuery();
+                new SQLiteCommand("INSERT INTO Settings (Version, MobilePort, ProjectName, ResidenceNo, Blok, knxDelay) VALUES (14, 8080, 'Old', '5', 'A', 10)", conn).ExecuteNonQuery();
+                new SQLiteCommand("INSERT INTO Locations (Id, Name, Icon, ViewOrder) VALUES (1, 'Salon', 1, 1)", conn).ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>The program's default files the migration copies: doorbell sounds and the folders.</summary>
+        private static void DefaultFiles()
+        {
+            string dir = myDefs.DefSmartHomeFiles.Replace('\\', '/') + "smarthome/";
+            foreach (string sub in new[] { "audio/doorbell", "audio/sip", "audio/alarm", "config", "images/logo", "images/wallpaper", "language/en" })
+                Directory.CreateDirectory(dir + sub);
+            File.WriteAllText(dir + "audio/doorbell/doorbell_20.mp3", "bell");
+            File.WriteAllText(dir + "audio/doorbell/doorbell_23.mp3", "sip bell");
+        }
+
+        [Fact]
+        public void SearchOverARangeListsTheStandInPanelWithItsVersion()
+        {
+            var form = OpenSearch();
+            Get<MaskedTextBox>(form, "txtFirstIP").Text = "127.0.0.1";
+            Get<MaskedTextBox>(form, "txtLastIP").Text = "127.0.0.1";
+            Call(form, "btnSearchGeneral_Click", null, EventArgs.Empty);
+            var dt = Get<DataTable>(form, "dt");
+            var watch = Stopwatch.StartNew();
+            while (dt.Rows.Count == 0 && watch.Elapsed.TotalSeconds < 60)
+                Application.DoEvents();
+
+            DataRow row = Assert.Single(dt.Rows.Cast<DataRow>());
+            Assert.Equal("127.0.0.1", row["IP"]);
+            Assert.Equal("OK", row["SSH_UA"]);
+            Assert.Equal("PELVEVEL-10", row["Type"]);
+            Assert.Equal(myFunc.getDeviceTypeNet("PELVEVEL-10").ToString(), row["NDT"].ToString());
+            form.Close();
+        }
+
+        [Fact]
+        public void MigrationAddsFoldersDatabaseAndProjectRowAndTheTreeShowsIt()
+        {
+            OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
+            DefaultFiles();
+            var form = OpenSearch();
+            string log = Path.Combine(myDefs.ProjectsDirectory.FullName, "migration.log");
+            Set(form, "logFile", new StreamWriter(log) { AutoFlush = true });
+            Set(form, "migType", myDefs.MigrationType.OnlyDBMigration);
+            form.frmMigrationPrompt.main = form;
+            myDefs.dbProject.Open();
+            Call(form, "flatServerAdd", "A", "Flat1", "Server_1", "127.0.0.1");
+            Call(form, "migProcessFunctions", (object)new object[] { "A", "Flat1", "127.0.0.1", "Server_1" });
+            Get<StreamWriter>(form, "logFile").Close();
+            myDefs.MainForm.ProjectDisplay("Residence");
+
+            string server = Path.Combine(myDefs.ProjectsDirectory.FullName, "Residence", "A", "Flat1", "Server_1");
+            Assert.True(Directory.Exists(Path.Combine(server, "Clients", myDefs.strLOCAL)));
+            Assert.True(File.Exists(Path.Combine(server, "orgDB", "pelvevel.db")));
+            Assert.DoesNotContain("...Failure", File.ReadAllText(log));
+            using (var db = new SQLiteConnection("Data Source=" + Path.Combine(server, "Server_1.db")))
+            {
+                db.Open();
+                Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM Locations WHERE Name = 'Salon'", db).ExecuteScalar());
+                Assert.Equal("5", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ResidenceNo'", db).ExecuteScalar());
+            }
+            Assert.Equal("127.0.0.1", myDefs.dbProject.dtfill("SELECT OldIp FROM Project WHERE BlockName = 'A' AND FlatName = 'Flat1' AND ServerName = 'Server_1'").Rows[0][0]);
+            TreeNode root = myDefs.MainForm.tvProject.Nodes[0];
+            Assert.Equal("Server_1", root.Nodes["A"]?.Nodes["Flat1"]?.Nodes[0].Text ?? root.Nodes[0].Nodes[0].Nodes[0].Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void RecoveryPushesItsFiles()
+        {
+            var form = OpenSearch();
+            Directory.CreateDirectory(myDefs.DefApkFiles.Replace('\\', '/'));
+            Directory.CreateDirectory(myDefs.DefConfFiles.Replace('\\', '/'));
+            File.WriteAllText((myDefs.DefApkFiles + "SipHome_v38.apk").Replace('\\', '/'), "sip apk");
+            File.WriteAllText((myDefs.DefApkFiles + "PELVEVEL_v38.apk").Replace('\\', '/'), "ui apk");
+            File.WriteAllText((myDefs.DefConfFiles + "config_recovery.json").Replace('\\', '/'), "{\"recovery\":1}");
+            File.Delete(PanelRoot + "/mnt/sdcard/smarthome/config/config.json");
+            string log = Path.Combine(myDefs.ProjectsDirectory.FullName, "recovery.log");
+            Set(form, "logFile", new StreamWriter(log) { AutoFlush = true });
+            form.frmRecoveryPrompt.main = form;
+
+            Call(form, "recoveryProcessFunctions", (object)new object[] { "127.0.0.1", null });
+            Get<StreamWriter>(form, "logFile").Close();
+
+            Assert.Equal("sip apk", File.ReadAllText(PanelRoot + "/mnt/sdcard/pelvevelAPK/SipHomePro.apk"));
+            Assert.Equal("ui apk", File.ReadAllText(PanelRoot + "/mnt/sdcard/pelvevelAPK/PELVEVEL.apk"));
+            Assert.Equal("{\"recovery\":1}", File.ReadAllText(PanelRoot + "/mnt/sdcard/smarthome/config/config.json"));
+            Assert.Contains("Recovery Complated", File.ReadAllText(log));
+            form.Close();
+        }
+
+        [Fact]
+        public void PanelTestRunsToItsResult()
+        {
+            var test = new cPanelTest(Panel());
+            var steps = new System.Collections.Generic.List<string>();
+
+            Assert.True(test.Run(steps.Add));
+            Assert.Equal("Connection: OK; Version: OK 12 PELVEVEL-10; SD card: OK", test.Result);
+            Assert.Equal(new[] { "Connection", "Panel version", "SD card" }, steps);
+        }
+
+        [Fact]
+        public void AnAddressThatDoesNotAnswerIsReportedAndSkipped()
+        {
+            var probe = new TimeOutSocket();
+            probe.Connect("127.0.0.1", 1, 2000);
+            Assert.False(probe.IsConnectionSuccessful);
+
+            var test = new cPanelTest(Panel(1));
+            var steps = new System.Collections.Generic.List<string>();
+            Assert.False(test.Run(steps.Add));
+            Assert.StartsWith("Connection: NOK", test.Result);
+            Assert.Equal(new[] { "Connection" }, steps);
+        }
+    }
+}
