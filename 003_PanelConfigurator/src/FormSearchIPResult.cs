@@ -2027,9 +2027,10 @@ namespace PanelConfigurator
                 panelTestsRun(prompt, prompt.lblProgressMain, "DemoDbTest", ci => { var t = new Model.cDemoDbTest(ci); return t.Run(m => prompt.lblProgressMain.Text = m) + "|" + t.Result; });
             });
             btnTests = new System.Windows.Forms.Button { Text = myFunc._("Tests"), Font = btnLog.Font, Size = btnLog.Size,
-                Location = new Point(btnLog.Left - btnLog.Width - 10, btnLog.Top), Anchor = btnLog.Anchor };
+                Location = new Point(chkSeq.Left - btnLog.Width - 20, chkSeq.Top + (chkSeq.Height - btnLog.Height) / 2) };
             btnTests.Click += (s, e) => cmsTests.Show(btnTests, new Point(0, btnTests.Height));
-            btnLog.Parent.Controls.Add(btnTests);
+            chkSeq.Parent.Controls.Add(btnTests);
+            btnTests.BringToFront();
         }
 
         /// <summary>
