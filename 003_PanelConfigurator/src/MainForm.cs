@@ -66,6 +66,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(myFunc._("Thermostat"), null, (s, e) => Try(() => ThermostatOpen()));
             cmsServer.Items.Add(LanguageString.Alarms, null, (s, e) => Try(() => AddTabbedForm(new FormAlarm(), true)));
             AddCamerasFlatsUpdateMenus();
+            SearchPanelsMenuAdd();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -472,6 +473,12 @@ namespace PanelConfigurator
             command.Connection.Open();
             try { return warning.save(command); }
             finally { command.Connection.Close(); }
+        }
+
+        // Searching panels on the LAN, migrating and recovering them, the panel tests (issue 14).
+        private void SearchPanelsMenuAdd()
+        {
+            cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => AddTabbedForm(new FormSearchIPResult(), true)));
         }
     }
 }
