@@ -475,10 +475,11 @@ namespace PanelConfigurator
             finally { command.Connection.Close(); }
         }
 
-        // Searching panels on the LAN, migrating and recovering them, the panel tests (issue 14).
+        // Searching panels on the LAN, migrating and recovering them, the panel tests (issue 14): a
+        // window of its own, at the size its buttons are laid out for.
         private void SearchPanelsMenuAdd()
         {
-            cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => AddTabbedForm(new FormSearchIPResult(), true)));
+            cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => new FormSearchIPResult().Show(this)));
         }
     }
 }
