@@ -77,13 +77,3 @@ namespace PanelConfigurator.Views.FormGetPanelScreenshot
         }
     }
 }
-
-namespace PanelConfigurator.Views.FormNodeGeneral
-{
-    public class FormNodeGeneral : Form
-    {
-        public FormNodeGeneral(string ipAddress, string port)
-        {
-        }
-    }
-}

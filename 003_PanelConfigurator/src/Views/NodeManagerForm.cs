@@ -2,14 +2,8 @@ using GNU.Gettext;
 using GNU.Gettext.WinForms;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PanelConfigurator.EasyTabs;
 using PanelConfigurator.Langs;
-using PanelConfigurator.Nodes;
 using PanelConfigurator.Properties;
-using PanelConfigurator.Tabs;
-using PanelConfigurator.Tabs.Templates;
-using PanelConfigurator.Target;
-using PanelConfigurator.Validator.Common;
 using SharpCompress.Archives;
 using SharpCompress.Archives.Tar;
 using SharpCompress.Common;
@@ -33,7 +27,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using ICSharpCode.SharpZipLib.Core;
 using static SharpCompress.Common.ArchiveEncoding;
-using myProgress;
 using System.Runtime.InteropServices;
 
 namespace PanelConfigurator.Views
@@ -262,6 +255,7 @@ namespace PanelConfigurator.Views
                             moduleNames.Clear();
 
                             string[] fileNames = Directory.GetFiles(releasePackagesPath).Select(Path.GetFileName).ToArray();
+                            Invoke(new Action(() => dgvNodeManager.Rows.Clear()));
                             foreach (var fileName in fileNames)
                             {
                                 var (nameFromFileName, versionFromFileName) = GetModuleNameAndVersion(fileName);
