@@ -1,12 +1,8 @@
 using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
-using PanelConfigurator.Classes.Panel;
 using PanelConfigurator.Code;
-using PanelConfigurator.Code.Panel;
 using PanelConfigurator.Code.Shit;
-using PanelConfigurator.ComboItems;
 using PanelConfigurator.Langs;
-using SshClient;
 using SshCommons;
 using System;
 using System.Data;
@@ -22,10 +18,6 @@ namespace PanelConfigurator
 {
     public partial class FormPanelUpload : Form, IStartStoppable
     {
-        /// <summary>
-        /// This field is public and is replaced each time mainFunctionStart runs.
-        /// </summary>
-        public Thread thMainFunctionThread;
 
         private void btnIPConfigSet_Click(object sender, EventArgs e)
         {

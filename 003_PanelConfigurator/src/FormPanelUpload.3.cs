@@ -1,4 +1,3 @@
-using BCrypt.Net;
 using MindFusion.Common.Utilities;
 using Newtonsoft.Json;
 using PanelConfigurator.Code.Shit;

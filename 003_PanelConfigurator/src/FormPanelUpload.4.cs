@@ -28,21 +28,11 @@ namespace PanelConfigurator
 
         #region Local  global Var Objects
 
-        private DataGridViewCellMouseEventArgs mouseButton;
-        public System.Threading.Thread thMainFunctionThread;
         #endregion
         #region Local  Control Objects
-        private DataGridView dgvProjectMap;
-        private ListView lvProcessList;
-        private CheckBox chkSeq;
         #endregion
 
         #region public  global Var Objects
-        private int dgvProjeMapSelectedId;
-        private int checkProcessStartIndex;
-        private string sqlScripFilePath;
-        List<Thread> threadAll;
-        public PrompUploadPanels frmPrompt;
         #endregion
 
         #region local functions

@@ -1,5 +1,4 @@
 using PanelConfigurator.Code;
-using PanelConfigurator.Forms;
 using PanelConfigurator.Langs;
 using Renci.SshNet;
 using System;

@@ -1,7 +1,6 @@
 using MindFusion.Common;
 using Newtonsoft.Json;
 using PanelConfigurator.Code;
-using PanelConfigurator.Code.Shit.Select;
 using PanelConfigurator.icObjects;
 using PanelConfigurator.Langs;
 using QRCoder;
@@ -170,7 +169,6 @@ namespace PanelConfigurator
             logDisplay.Tag = "ProcesslogDisplay";
             logDisplay.HeaderText = myFunc._("Process Log Disp");
             logDisplay.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            logDisplay.Selected = false;
             logDisplay.Width = 27;
             // UseColumnTextForButtonValue below makes every row's button show the same log label,
             // with no value needed per cell.
@@ -178,6 +176,7 @@ namespace PanelConfigurator
             logDisplay.Text = LanguageString.log;
             logDisplay.UseColumnTextForButtonValue = true;
             this.dgvProjectMap.Columns.Add(logDisplay);
+            logDisplay.Selected = false;
 
             DataGridViewCheckBoxColumn selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             DatagridViewCheckBoxHeaderCell headerCell;
@@ -194,9 +193,9 @@ namespace PanelConfigurator
             selection.Tag = "deleteResources";
             selection.HeaderText = myFunc._("Delete Resources");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -207,9 +206,9 @@ namespace PanelConfigurator
             selection.Tag = "uploadResources";
             selection.HeaderText = myFunc._("Upload Resources");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -220,9 +219,9 @@ namespace PanelConfigurator
             selection.Tag = "Config_File";
             selection.HeaderText = myFunc._("Client Config_File");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -236,9 +235,9 @@ namespace PanelConfigurator
             // The colours mark the receive and send database jobs apart in the grid.
             selection.DefaultCellStyle.BackColor = System.Drawing.Color.OrangeRed;
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -248,9 +247,9 @@ namespace PanelConfigurator
             selection.Tag = "Get_Log";
             selection.HeaderText = myFunc._("Get_Log");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -262,9 +261,9 @@ namespace PanelConfigurator
             selection.DefaultCellStyle.BackColor = System.Drawing.Color.SpringGreen;
             selection.HeaderText = myFunc._("Send_Database");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -274,9 +273,9 @@ namespace PanelConfigurator
             selection.Tag = "SERVER_APP";
             selection.HeaderText = myFunc._("SERVER_APP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -286,9 +285,9 @@ namespace PanelConfigurator
             selection.Tag = "SIP_APP";
             selection.HeaderText = myFunc._("SIP_APP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -298,9 +297,9 @@ namespace PanelConfigurator
             selection.Tag = "KEYBOARD_APP";
             selection.HeaderText = myFunc._("KEYBOARD_APP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -310,9 +309,9 @@ namespace PanelConfigurator
             selection.Tag = "SIP_Settings";
             selection.HeaderText = myFunc._("SIP_Settings");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -322,9 +321,9 @@ namespace PanelConfigurator
             selection.Tag = "UI_APP";
             selection.HeaderText = myFunc._("UI_APP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -334,9 +333,9 @@ namespace PanelConfigurator
             selection.Tag = "Launcher_APP";
             selection.HeaderText = myFunc._("Launcher_APP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -346,9 +345,9 @@ namespace PanelConfigurator
             selection.Tag = "Restart_PanelAPP";
             selection.HeaderText = myFunc._("Restart_PanelAPP");
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 
@@ -358,9 +357,9 @@ namespace PanelConfigurator
             selection.HeaderText = myFunc._("Cleanup");
 
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
 
             selection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             headerCell = new DatagridViewCheckBoxHeaderCell();
@@ -371,9 +370,9 @@ namespace PanelConfigurator
             selection.HeaderText = myFunc._("Reboot");
 
             selection.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            selection.Selected = false;
             selection.Width = width;
             this.dgvProjectMap.Columns.Add(selection);
+            selection.Selected = false;
             dgvProjectMap.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.EnableResizing;
             // A header height of 50 gives space for the job titles in columns only 25 pixels wide.
             dgvProjectMap.ColumnHeadersHeight = 50;
@@ -411,8 +410,8 @@ namespace PanelConfigurator
                     DataGridViewTextBoxColumn co = new DataGridViewTextBoxColumn();
                     co.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     co.Name = column.ColumnName;
-                    co.Selected = false;
                     dgvProjectMap.Columns.Add(co);
+                    co.Selected = false;
 
                     if (column.ColumnName == "ProductType" || column.ColumnName == "ProductContent" || column.ColumnName == "ProductSize" || column.ColumnName == "ServerName" || column.ColumnName == "Id" || column.ColumnName == "isServer" ||
                         column.ColumnName == "isServer" || column.ColumnName == "ChangeIP" || column.ColumnName == "hasSipConfigFile" || column.ColumnName == "isRemoteClient" || column.ColumnName == "hasLocalClient" ||

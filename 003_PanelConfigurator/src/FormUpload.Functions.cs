@@ -503,41 +503,136 @@ namespace PanelConfigurator
             ExecuteWork(SpecialListItem.Work.ShellCommand, arg: "cat /sys/class/thermal/thermal_zone*/temp", notify: false);
         }
 
-        // The panel tools of issue 13 (I/O test, real-time control, device info) fill these.
+        /// <summary>
+        /// The one selected panel's address and SSH port, as the connection type chooses: local
+        /// is its own IP and local port, external the project's external IP and its external
+        /// port. Null (after a message) unless exactly one panel is selected.
+        /// </summary>
+        private Tuple<string, int> SelectedPanelAddress()
+        {
+            if (listView1.SelectedItems.Count != 1)
+            {
+                MessageBox.Show(LanguageString.PleaseSelectOnlyOneItemForThisAction, myDefs.MessageBoxCompanyName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return null;
+            }
+            var item = (SpecialListItem)listView1.SelectedItems[0];
+            if (radioExternal.Checked)
+            {
+                myDefs.dbProject.Open();
+                object externalIp = myDefs.dbProject.ExplicitScalar("SELECT Value FROM ProjectSettings WHERE Key = 'ExternalIp'");
+                myDefs.dbProject.Close();
+                return Tuple.Create(Convert.ToString(externalIp), item.projectServer.ExternalPort);
+            }
+            return Tuple.Create(item.projectServer.CurrentIP, item.projectServer.LocalPort);
+        }
+
         private void InputOutputDiagnosticMenuItem_Click(object sender, EventArgs e)
         {
+            var address = SelectedPanelAddress();
+            if (address == null)
+                return;
+            var frm = new FormGetInputOutputTest(address.Item1, address.Item2);
+            frm.Text = "I/O : " + address.Item1;
+            frm.Show();
         }
+
+        // Real-time control: the panel's screen mirrored (scrcpy over adb on TCP port 5555).
+        private const int realTimeAdbPort = 5555;
 
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            var address = SelectedPanelAddress();
+            if (address != null && !bgWorkerRealTime.IsBusy)
+                bgWorkerRealTime.RunWorkerAsync(address);
         }
 
         private void shortcutsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            new Views.DroidAtScreenShortKeys.FormRealTimeShortcutKey().Show();
         }
 
         private void multipleDisconnectToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (listView1.SelectedItems.Count < 1)
+            {
+                MessageBox.Show(LanguageString.PleaseSelectSingleItem, myDefs.MessageBoxCompanyName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            if (!bgWorkerDisconnect.IsBusy)
+                bgWorkerDisconnect.RunWorkerAsync(listView1.SelectedItems.Cast<SpecialListItem>().Select(i => i.projectServer.CurrentIP).ToList());
         }
 
+        /// <summary>
+        /// Reads /proc/cpuinfo of the one selected panel and shows its "key: value" lines.
+        /// </summary>
         private void btnDeviceInfo_Click(object sender, EventArgs e)
         {
+            var address = SelectedPanelAddress();
+            if (address == null)
+                return;
+            string result = "";
+            try
+            {
+                using (var ssh = new SshClient(new ConnectionInfo(address.Item1, address.Item2, myDefs.SSHPnlUser, new PasswordAuthenticationMethod(myDefs.SSHPnlUser, myDefs.SSHPnlPass)) { Timeout = TimeSpan.FromSeconds(4) }))
+                    runSSHCmd(ssh, myDefs.SSH_COMMANDS.cpuInfo, ref result);
+            }
+            catch (Exception ex)
+            {
+                ErrorLog(address.Item1, ex);
+                return;
+            }
+            Log(address.Item1, LanguageString.CpuInfoReceived);
+            FromDeviceInfo(result);
         }
 
+        /// <summary>
+        /// Starts adb on TCP on the panel over SSH, then mirrors its screen until the window closes.
+        /// </summary>
         private void bgWorkerRealTime_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            var address = (Tuple<string, int>)e.Argument;
+            string result = "";
+            using (var ssh = new SshClient(new ConnectionInfo(address.Item1, address.Item2, myDefs.SSHPnlUser, new PasswordAuthenticationMethod(myDefs.SSHPnlUser, myDefs.SSHPnlPass)) { Timeout = TimeSpan.FromSeconds(4) }))
+                runSSHCmd(ssh, "setprop service.adb.tcp.port " + realTimeAdbPort + "; stop adbd; start adbd", ref result);
+            Log(address.Item1, myFunc._("Real time control") + " : " + LanguageString.ConnectedDeviceIpAddress + " " + address.Item1);
+            using (var scrcpy = System.Diagnostics.Process.Start("scrcpy", "--tcpip=" + address.Item1 + ":" + realTimeAdbPort + " --window-title=" + address.Item1))
+                scrcpy.WaitForExit();
+            e.Result = address.Item1;
         }
 
         private void bgWorkerRealTime_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                ErrorLog(myFunc._("Real time control"), e.Error);
+            else
+                Log((string)e.Result, myFunc._("Real time control") + " " + myFunc._("closed"));
         }
 
+        /// <summary>
+        /// Drops the adb connection of every panel given; one that fails does not stop the others.
+        /// </summary>
         private void bgWorkerDisconnect_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            foreach (string ip in (System.Collections.Generic.List<string>)e.Argument)
+            {
+                try
+                {
+                    using (var adb = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("adb", "disconnect " + ip + ":" + realTimeAdbPort) { UseShellExecute = false, RedirectStandardOutput = true, CreateNoWindow = true }))
+                    {
+                        Log(ip, adb.StandardOutput.ReadToEnd().Trim());
+                        adb.WaitForExit();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ErrorLog(ip, ex);
+                }
+            }
         }
 
         private void bgWorkerDisconnect_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            Log(LanguageString.MultipleDisconnect, e.Error == null ? LanguageString.Successful : e.Error.Message);
         }
     }
 }

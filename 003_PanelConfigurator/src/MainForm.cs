@@ -64,6 +64,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(LanguageString.Logic, null, (s, e) => Try(() => AddTabbedForm(new FormLogic(), true)));
 
             AddCamerasFlatsUpdateMenus();
+            PanelUploadMenuAdd();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -407,6 +408,12 @@ namespace PanelConfigurator
             command.Parameters.AddWithValue("@ServerName", ri.ServerName);
             command.Parameters.AddWithValue("@PanelName", ri.PanelName);
             frm.LaunchPutty(myDefs.dbProject.ExplicitScalar(command)?.ToString());
+        }
+
+        // Panel tools (issue 13): the project menu's "Panel upload" opens the older grid Device Map.
+        private void PanelUploadMenuAdd()
+        {
+            cmsProject.Items.Add(LanguageString.PanelUpload, null, (s, e) => Try(() => AddTabbedForm(new FormPanelUpload(), true)));
         }
     }
 }

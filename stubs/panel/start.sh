@@ -4,13 +4,15 @@
 # to a folder laid out like a panel: /boot/version.txt, /mnt/sdcard, /system/app, /system/bin, /data.
 # A busybox-static shell runs the commands; pm, am, screencap and reboot are android.sh, which logs
 # every call to /data/standin.log in the panel (DIR/panel/data/standin.log). SFTP is internal-sftp.
+# io.py answers the live I/O socket on 127.0.0.1:IO_PORT (4444), its inputs and outputs kept in
+# DIR/panel/data/io (see io.py); /proc/cpuinfo and the LEDs (/sys/class/leds/*/brightness) are files.
 # The password is checked by PAM (pam_exec, own service file) against DIR/password; no account
 # password is changed.
 # Needs: openssh-server busybox-static (and root). Idempotent; stop with stop.sh [DIR].
 # Usage: start.sh [USER [PASSWORD [DIR]]]   (defaults root, root, /run/standin-panel)
 #   DIR must not be under /tmp: sshd wants every folder above a chroot root-owned and not writable
 #   by others. A USER that does not exist is added (useradd, home /data).
-#   env PORT (22), PANEL_OS (first line of version.txt, 12), PANEL_MODEL (third line, PELVEVEL-10)
+#   env PORT (22), IO_PORT (4444), PANEL_OS (first line of version.txt, 12), PANEL_MODEL (third line, PELVEVEL-10)
 set -e
 U=${1:-root} P=${2:-root} D=${3:-/run/standin-panel} PORT=${PORT:-22}
 R=$D/panel SSHD=$D/standin-panel-$PORT
@@ -30,7 +32,11 @@ for a in $(busybox --list | grep -vx busybox); do ln -sf busybox $R/bin/$a; done
 install -m 755 "$(dirname "$0")/android.sh" $R/system/bin/standin
 for t in pm am screencap reboot; do ln -sf standin $R/system/bin/$t; ln -sf /system/bin/$t $R/bin/$t; done
 printf '%s\n%s\n%s\n' "${PANEL_OS:-12}" "standin $(date +%Y%m%d)" "${PANEL_MODEL:-PELVEVEL-10}" > $R/boot/version.txt
-chown -R "$U" $R/data $R/mnt $R/system $R/$H
+mkdir -p $R/data/io $R/sys/class/leds/red $R/sys/class/leds/green $R/sys/class/leds/blue
+[ -f $R/data/io/inputs ] || seq 10 | sed 's/$/ 0/' > $R/data/io/inputs
+for l in red green blue; do [ -f $R/sys/class/leds/$l/brightness ] || echo 0 > $R/sys/class/leds/$l/brightness; done
+[ -f $R/proc/cpuinfo ] || printf 'Processor\t: ARMv7 Processor rev 5 (v7l)\nHardware\t: standin\nSerial\t\t: 0000000000000000\n' > $R/proc/cpuinfo
+chown -R "$U" $R/data $R/sys $R/mnt $R/system $R/$H
 # The sshd: own name (its PAM service), config and host keys
 ln -sf /usr/sbin/sshd $SSHD
 for k in ed25519 rsa; do [ -f $D/host_$k ] || ssh-keygen -q -t $k -N '' -f $D/host_$k; done
@@ -56,5 +62,7 @@ X11Forwarding no
 PrintMotd no
 CFG
 if up; then kill -HUP "$(cat $D/sshd.pid)"; sleep 0.5; else $SSHD -f $D/sshd_config -E $D/sshd.log; fi
-for i in $(seq 50); do up && open && exit 0; sleep 0.2; done
+install -m 755 "$(dirname "$0")/io.py" $D/io.py
+[ -f $D/io.pid ] && kill -0 "$(cat $D/io.pid)" 2> /dev/null || { setsid python3 $D/io.py $R/data/io ${IO_PORT:-4444} > $D/io.log 2>&1 < /dev/null & echo $! > $D/io.pid; }
+for i in $(seq 50); do up && open && (: < /dev/tcp/127.0.0.1/${IO_PORT:-4444}) 2> /dev/null && exit 0; sleep 0.2; done
 echo "standin panel: port $PORT not open, see $D/sshd.log" >&2; exit 1

@@ -3,5 +3,6 @@
 D=${1:-/run/standin-panel}
 [ -f $D/sshd.pid ] && kill "$(cat $D/sshd.pid)" 2> /dev/null
 for s in $D/standin-panel-*; do rm -f /etc/pam.d/${s##*/}; done
-rm -f $D/sshd.pid
+[ -f $D/io.pid ] && kill "$(cat $D/io.pid)" 2> /dev/null
+rm -f $D/sshd.pid $D/io.pid
 exit 0

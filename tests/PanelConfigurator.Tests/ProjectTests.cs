@@ -43,7 +43,7 @@ namespace PanelConfigurator.Tests
                 Assert.True(Directory.Exists(((DirectoryInfo)panel.Tag).FullName));
                 var rows = myDefs.dbProject.dtfill("SELECT PanelName, isServer, isRemoteClient FROM Project ORDER BY Id").Rows;
                 Assert.Equal(2, rows.Count);
-                Assert.Equal("Remote1|0|1", string.Join("|", rows[1].ItemArray));
+                Assert.Equal("Remote1|False|True", string.Join("|", rows[1].ItemArray));
 
                 form.tvProject.SelectedNode = server;
                 Assert.Equal(myDefs.lastDbVersion.ToString(), myDefs.dbResidence.GetSetting("DBVersion"));

@@ -102,7 +102,7 @@ namespace PanelConfigurator.Views.FormGetPanelScreenshot
             {
                 // Bilgisayarın geçici dosya dizinini al
                 string tempPath = Path.GetTempPath();  // Windows'ta: C:\Users\<kullanıcı adı>\AppData\Local\Temp\
-                string localFilePath = tempPath + "\\PanelScreenshot.png";
+                string localFilePath = Path.Combine(tempPath, "PanelScreenshot.png");
 
                 // Hazırda olan resmi kapat
                 picturePanel.Image = null;
