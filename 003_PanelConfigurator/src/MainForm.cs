@@ -67,6 +67,7 @@ namespace PanelConfigurator
             cmsServer.Items.Add(LanguageString.Alarms, null, (s, e) => Try(() => AddTabbedForm(new FormAlarm(), true)));
             AddCamerasFlatsUpdateMenus();
             SearchPanelsMenuAdd();
+            PanelUploadMenuAdd();
 
             tvProject.NodeMouseClick += (s, e) => tvProject.SelectedNode = e.Node;
             tvProject.NodeMouseDoubleClick += tvProject_NodeMouseDoubleClick;
@@ -480,6 +481,12 @@ namespace PanelConfigurator
         private void SearchPanelsMenuAdd()
         {
             cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => new FormSearchIPResult().Show(this)));
+        }
+
+        // Panel tools (issue 13): the project menu's "Panel upload" opens the older grid Device Map.
+        private void PanelUploadMenuAdd()
+        {
+            cmsProject.Items.Add(LanguageString.PanelUpload, null, (s, e) => Try(() => AddTabbedForm(new FormPanelUpload(), true)));
         }
     }
 }

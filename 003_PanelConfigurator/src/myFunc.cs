@@ -19,7 +19,7 @@ namespace PanelConfigurator
         /// The translation call. Texts reach it already in the UI language (LanguageString) or as
         /// English literals, so it returns the text as given; null gives "".
         /// </summary>
-        public static string _(this string text)
+        public static string _(string text)
         {
             return text ?? "";
         }
@@ -287,6 +287,18 @@ namespace PanelConfigurator
             int id = getNumeric(command.ExecuteScalar());
             command.Parameters.Clear();
             return id;
+        }
+    }
+
+    /// <summary>
+    /// myFunc._ as an extension, for the callers that write text._(); the others import myFunc
+    /// statically and write _(text).
+    /// </summary>
+    public static class myFuncExtensions
+    {
+        public static string _(this string text)
+        {
+            return myFunc._(text);
         }
     }
 }
