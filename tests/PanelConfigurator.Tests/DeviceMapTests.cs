@@ -21,6 +21,12 @@ namespace PanelConfigurator.Tests
 
         static DeviceMapTests()
         {
+            StartPanel();
+        }
+
+        /// <summary>Starts the stand-in panel with the program's panel user and password.</summary>
+        internal static void StartPanel()
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "panel", "start.sh")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));

@@ -22,12 +22,7 @@ namespace PanelConfigurator.Tests
 
         static PanelToolTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "panel", "start.sh")))
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var start = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "panel", "start.sh") + " " + myDefs.SSHPnlUser + " " + myDefs.SSHPnlPass) { UseShellExecute = false });
-            start.WaitForExit();
-            Assert.Equal(0, start.ExitCode);
+            DeviceMapTests.StartPanel();
         }
 
         /// <summary>
