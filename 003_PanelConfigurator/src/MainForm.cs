@@ -226,7 +226,7 @@ namespace PanelConfigurator
                 else
                     tvFlat.Nodes.Add(node);
             }
-            TreeNode scenarios = tvFlat.Nodes.Add(LanguageString.Scenarios);
+            TreeNode scenarios = tvFlat.Nodes.Add("Scenario", LanguageString.Scenarios);
             foreach (DataRow row in myDefs.dbResidence.dtfill("SELECT Id, Name FROM Scenarios ORDER BY ViewOrder, Id").Rows)
                 scenarios.Nodes.Add(new TreeNode(row["Name"].ToString()) { Tag = row["Id"], Name = "Scenario" });
             tvFlat.ExpandAll();
@@ -366,7 +366,8 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// A tvFlat node opens its editor as a tab by the node's Name: a scenario FormScenario; the
+        /// A tvFlat node opens its editor as a tab by the node's Name: a scenario, or the Scenarios root
+        /// with none chosen (id 0), FormScenario; the
         /// home (a root node) and a location holding other locations FormLocations, which edits the
         /// locations under it; any other location FormControls, which edits its devices.
         /// </summary>

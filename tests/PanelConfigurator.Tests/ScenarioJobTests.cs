@@ -55,6 +55,42 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void FirstScenariosAreMadeFromTheScenariosRoot()
+        {
+            NewResidence();
+            myDefs.ProjectsDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            Properties.Settings.Default.ShowUpdateCheck = false;
+            using (var main = new MainForm())
+            {
+                main.Show();
+                main.tvProject.SelectedNode = main.tvProject.Nodes.Add("Villa").Nodes.Add("Server");
+                main.TreeViewLocalDisplay(main.tvProject.SelectedNode);
+                TreeNode root = main.tvFlat.Nodes.Cast<TreeNode>().Last();
+                Call(main, "tvFlat_NodeMouseDoubleClick", main.tvFlat, new TreeNodeMouseClickEventArgs(root, MouseButtons.Left, 2, 0, 0));
+                var form = (FormScenario)main.tabForms.SelectedTab.Controls[0];
+                var icons = (ImagedComboBox)Field(form, "icbIconLoc");
+                foreach (var (name, order) in new[] { ("Movie Night", "2"), ("Good Morning", "1") })
+                {
+                    icons.Items.Add(new ComboBoxItem(10 + int.Parse(order), new System.Drawing.Bitmap(8, 8)));
+                    icons.SelectedIndex = icons.Items.Count - 1;
+                    ((TextBox)Field(form, "txtScenarioName")).Text = name;
+                    ((TextBox)Field(form, "txtScenarioOrder")).Text = order;
+                    Call(form, "SaveScenario");
+                }
+
+                root = main.tvFlat.Nodes.Cast<TreeNode>().Last();
+                Assert.Equal(new[] { "Good Morning", "Movie Night" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                foreach (TreeNode node in root.Nodes)
+                {
+                    ((ComboBox)Field(form, "cbScenarios")).SelectedValue = System.Convert.ToInt64(node.Tag);
+                    Call(form, "FillScenarioDetails");
+                    string order = ((TextBox)Field(form, "txtScenarioOrder")).Text;
+                    Assert.Equal((node.Text, 10 + int.Parse(order)), (((TextBox)Field(form, "txtScenarioName")).Text, (int)((ComboBoxItem)icons.SelectedItem).Value));
+                }
+            }
+        }
+
+        [Fact]
         public void StartupListGainsADeviceJobAndACommandLineJob()
         {
             string path = NewResidence();
