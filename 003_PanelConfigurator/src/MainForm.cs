@@ -133,14 +133,20 @@ namespace PanelConfigurator
             ProjectDisplay(projectName);
         }
 
-        /// <summary>Renames the open project's folder and database, then opens it again.</summary>
+        /// <summary>
+        /// Renames the open project's folder and database, then opens it again. The editor tabs,
+        /// which work on a residence database in the folder, are closed first.
+        /// </summary>
         public void ProjectRename(string newName)
         {
             if (newName == null || selectedProjeName == null || newName == selectedProjeName)
                 return;
             ProjectInfo pi = ShitLib.getProjectInfo();
+            for (int i = tabForms.TabPages.Count - 1; i >= 0; i--)
+                (tabForms.TabPages[i].Controls[0] as Form)?.Close();
             myDefs.dbProject.Close();
             myDefs.dbResidence?.Close();
+            myDefs.dbResidence = null;
             SQLiteConnection.ClearAllPools();
             string newDir = Path.Combine(myDefs.ProjectsDirectory.FullName, newName);
             Directory.Move(pi.ProjectDir, newDir);

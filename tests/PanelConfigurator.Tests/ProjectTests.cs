@@ -51,17 +51,38 @@ namespace PanelConfigurator.Tests
             }
         }
 
+        /// <summary>Double-clicks a node of the residence tree, as the user opens an editor tab.</summary>
+        private static void OpenEditor(MainForm form, TreeNode node)
+        {
+            typeof(MainForm).GetMethod("tvFlat_NodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form.tvFlat, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+        }
+
         [Fact]
         public void RenameMovesTheFolderAndTheDatabase()
         {
             using (MainForm form = NewProject("Villa"))
             {
+                Settings.Default.ShowUpdateCheck = false;
+                form.Show();
                 form.PanelAdd("A", "12", "Server1", Product(myDefs.PANEL_ADD_TYPE.SERVER, "Server1"));
+                form.tvProject.SelectedNode = form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                OpenEditor(form, form.tvFlat.Nodes[0]);
+                OpenEditor(form, form.tvFlat.Nodes[form.tvFlat.Nodes.Count - 1]);
+                Assert.Equal(2, form.tabForms.TabPages.Count);
+
                 form.ProjectRename("Castle");
+                Assert.Empty(form.tabForms.TabPages);
                 Assert.Equal("Castle", form.tvProject.Nodes[0].Text);
                 Assert.True(File.Exists(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle", "Castle_db.db")));
                 Assert.False(Directory.Exists(Path.Combine(myDefs.ProjectsDirectory.FullName, "Villa")));
-                Assert.Equal("Server1", form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Text);
+                TreeNode server = form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                Assert.Equal("Server1", server.Text);
+
+                form.tvProject.SelectedNode = server;
+                OpenEditor(form, form.tvFlat.Nodes[0]);
+                Assert.StartsWith(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle"), myDefs.dbResidence.dbName);
+                Assert.Single(form.tabForms.TabPages);
             }
         }
 
