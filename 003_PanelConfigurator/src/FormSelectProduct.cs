@@ -277,24 +277,30 @@ namespace PanelConfigurator
             DialogResult = DialogResult.OK;
         }
         /// <summary>
-        /// Validating on each selection change writes the new value into Product at once, not only
-        /// when focus leaves. The other three lists do the same.
+        /// Each selection change writes the new value into Product at once, not only when focus
+        /// leaves, and reads the lists that depend on it again: Type > Model > UI app > Form. A
+        /// binding that is not added yet (during Load) is skipped.
         /// </summary>
         private void CmbSelectProduct_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Validate();
+            cmbSelectProduct.DataBindings["SelectedItem"]?.WriteValue();
+            cmbProductSize.DataBindings["DataSource"]?.ReadValue();
+            panelProductApp.DataBindings["Visible"]?.ReadValue();
         }
         private void CmbProductSize_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Validate();
+            cmbProductSize.DataBindings["SelectedItem"]?.WriteValue();
+            cmbProductDetail.DataBindings["DataSource"]?.ReadValue();
         }
         private void CmbProductDetail_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Validate();
+            cmbProductDetail.DataBindings["SelectedItem"]?.WriteValue();
+            cmbProductForm.DataBindings["DataSource"]?.ReadValue();
+            cmbProductForm.DataBindings["Enabled"]?.ReadValue();
         }
         private void CmbProductForm_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Validate();
+            cmbProductForm.DataBindings["SelectedItem"]?.WriteValue();
         }
         private void FormSelectProduct_Load(object sender, EventArgs e)
         {
@@ -320,8 +326,10 @@ namespace PanelConfigurator
             cmbProductForm.DataBindings.Add("Enabled", this, "ValidFormsVisibility");
             cmbProductForm.DataBindings.Add("DataSource", this, "ValidForms");
             cmbProductForm.DataBindings.Add("SelectedItem", this, "ProductForm");
-            // Writes the controls' initial values back into Product once the bindings exist.
+            // Writes the controls' initial values back into Product once the bindings exist, then
+            // reads the lists after the type again, as a choice of type does.
             ValidateChildren();
+            CmbSelectProduct_SelectedIndexChanged(this, EventArgs.Empty);
         }
         private void FormSelectProduct_KeyDown(object sender, KeyEventArgs e)
         {

@@ -97,6 +97,25 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void ServerModelIsPickedAfterItsTypeAndStored()
+        {
+            using (MainForm main = NewProject("Villa"))
+            using (var form = new FormSelectProduct(Product(myDefs.PANEL_ADD_TYPE.SERVER, "")))
+            {
+                form.Show();
+                T Field<T>(string name) => (T)typeof(FormSelectProduct).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Field<ComboBox>("cmbSelectProduct").SelectedItem = myDefs.Product_Type.SERVER;
+                Assert.Equal("HOME_SERVER iS1_SERVER iS12_SERVER iNode_Logic", string.Join(" ", Field<ComboBox>("cmbProductSize").Items.Cast<object>()));
+                Field<ComboBox>("cmbProductSize").SelectedItem = myDefs.Product_Size.iNode_Logic;
+                Field<Button>("button1").PerformClick();
+
+                main.PanelAdd("A", "12", form.Product.Name, form.Product);
+                var row = myDefs.dbProject.dtfill("SELECT ServerName, ProductType, ProductSize, ProductContent, ProductForm FROM Project").Rows[0];
+                Assert.Equal("Server1|2|11|4|1", string.Join("|", row.ItemArray));
+            }
+        }
+
+        [Fact]
         public void LanguageChoiceIsKeptInSettings()
         {
             using (var form = new FormLanguageSelect())
