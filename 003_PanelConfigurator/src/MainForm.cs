@@ -133,14 +133,20 @@ namespace PanelConfigurator
             ProjectDisplay(projectName);
         }
 
-        /// <summary>Renames the open project's folder and database, then opens it again.</summary>
+        /// <summary>
+        /// Renames the open project's folder and database, then opens it again. The editor tabs,
+        /// which work on a residence database in the folder, are closed first.
+        /// </summary>
         public void ProjectRename(string newName)
         {
             if (newName == null || selectedProjeName == null || newName == selectedProjeName)
                 return;
             ProjectInfo pi = ShitLib.getProjectInfo();
+            for (int i = tabForms.TabPages.Count - 1; i >= 0; i--)
+                (tabForms.TabPages[i].Controls[0] as Form)?.Close();
             myDefs.dbProject.Close();
             myDefs.dbResidence?.Close();
+            myDefs.dbResidence = null;
             SQLiteConnection.ClearAllPools();
             string newDir = Path.Combine(myDefs.ProjectsDirectory.FullName, newName);
             Directory.Move(pi.ProjectDir, newDir);
@@ -226,7 +232,7 @@ namespace PanelConfigurator
                 else
                     tvFlat.Nodes.Add(node);
             }
-            TreeNode scenarios = tvFlat.Nodes.Add(LanguageString.Scenarios);
+            TreeNode scenarios = tvFlat.Nodes.Add("Scenario", LanguageString.Scenarios);
             foreach (DataRow row in myDefs.dbResidence.dtfill("SELECT Id, Name FROM Scenarios ORDER BY ViewOrder, Id").Rows)
                 scenarios.Nodes.Add(new TreeNode(row["Name"].ToString()) { Tag = row["Id"], Name = "Scenario" });
             tvFlat.ExpandAll();
@@ -366,7 +372,8 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// A tvFlat node opens its editor as a tab by the node's Name: a scenario FormScenario; the
+        /// A tvFlat node opens its editor as a tab by the node's Name: a scenario, or the Scenarios root
+        /// with none chosen (id 0), FormScenario; the
         /// home (a root node) and a location holding other locations FormLocations, which edits the
         /// locations under it; any other location FormControls, which edits its devices.
         /// </summary>

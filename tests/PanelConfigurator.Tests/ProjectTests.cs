@@ -51,17 +51,38 @@ namespace PanelConfigurator.Tests
             }
         }
 
+        /// <summary>Double-clicks a node of the residence tree, as the user opens an editor tab.</summary>
+        private static void OpenEditor(MainForm form, TreeNode node)
+        {
+            typeof(MainForm).GetMethod("tvFlat_NodeMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(form, new object[] { form.tvFlat, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0) });
+        }
+
         [Fact]
         public void RenameMovesTheFolderAndTheDatabase()
         {
             using (MainForm form = NewProject("Villa"))
             {
+                Settings.Default.ShowUpdateCheck = false;
+                form.Show();
                 form.PanelAdd("A", "12", "Server1", Product(myDefs.PANEL_ADD_TYPE.SERVER, "Server1"));
+                form.tvProject.SelectedNode = form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                OpenEditor(form, form.tvFlat.Nodes[0]);
+                OpenEditor(form, form.tvFlat.Nodes[form.tvFlat.Nodes.Count - 1]);
+                Assert.Equal(2, form.tabForms.TabPages.Count);
+
                 form.ProjectRename("Castle");
+                Assert.Empty(form.tabForms.TabPages);
                 Assert.Equal("Castle", form.tvProject.Nodes[0].Text);
                 Assert.True(File.Exists(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle", "Castle_db.db")));
                 Assert.False(Directory.Exists(Path.Combine(myDefs.ProjectsDirectory.FullName, "Villa")));
-                Assert.Equal("Server1", form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0].Text);
+                TreeNode server = form.tvProject.Nodes[0].Nodes[0].Nodes[0].Nodes[0];
+                Assert.Equal("Server1", server.Text);
+
+                form.tvProject.SelectedNode = server;
+                OpenEditor(form, form.tvFlat.Nodes[0]);
+                Assert.StartsWith(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle"), myDefs.dbResidence.dbName);
+                Assert.Single(form.tabForms.TabPages);
             }
         }
 
@@ -72,6 +93,25 @@ namespace PanelConfigurator.Tests
             {
                 Assert.Equal("RemoteClient1", form.Product.Name);
                 Assert.Equal(new[] { myDefs.Product_Type.TOUCH_PANEL }, form.ValidProducts);
+            }
+        }
+
+        [Fact]
+        public void ServerModelIsPickedAfterItsTypeAndStored()
+        {
+            using (MainForm main = NewProject("Villa"))
+            using (var form = new FormSelectProduct(Product(myDefs.PANEL_ADD_TYPE.SERVER, "")))
+            {
+                form.Show();
+                T Field<T>(string name) => (T)typeof(FormSelectProduct).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                Field<ComboBox>("cmbSelectProduct").SelectedItem = myDefs.Product_Type.SERVER;
+                Assert.Equal("HOME_SERVER iS1_SERVER iS12_SERVER iNode_Logic", string.Join(" ", Field<ComboBox>("cmbProductSize").Items.Cast<object>()));
+                Field<ComboBox>("cmbProductSize").SelectedItem = myDefs.Product_Size.iNode_Logic;
+                Field<Button>("button1").PerformClick();
+
+                main.PanelAdd("A", "12", form.Product.Name, form.Product);
+                var row = myDefs.dbProject.dtfill("SELECT ServerName, ProductType, ProductSize, ProductContent, ProductForm FROM Project").Rows[0];
+                Assert.Equal("Server1|2|11|4|1", string.Join("|", row.ItemArray));
             }
         }
 
