@@ -262,6 +262,12 @@ namespace PanelConfigurator
             this.lblControlsControlTypes.Text = "Control Type";
             this.lblControlsControlTypes.Location = this.controlLabelRow3;
             this.cbControlsControlTypes.Location = this.controlObjectRow3;
+            // The lists bound to these two are key/value pairs: their members are named before the
+            // first binding, whose SelectedIndexChanged already reads SelectedValue as the key.
+            this.cbControlsControlTypes.ValueMember = "Key";
+            this.cbControlsControlTypes.DisplayMember = "Value";
+            this.cmbEIOOutputFunc.ValueMember = "Key";
+            this.cmbEIOOutputFunc.DisplayMember = "Value";
             this.lblCopyClimate.Text = "Copy Climate";
             this.lblCopyClimate.Location = new Point(5, 475);
             this.lblCopyClimate.Visible = false;
@@ -269,6 +275,28 @@ namespace PanelConfigurator
             this.lblMainItemVisible.Text = "Visible";
             this.lblLocations.Text = "Location";
             this.lblIcon.Text = "Icon";
+            this.lblReadValue.Text = "Read Value";
+            this.lblImageReverse.Text = "Image Reverse";
+            this.lblControlUrlSecurity.Text = "Security";
+            this.lblControlUrlUserName.Text = "User Name";
+            this.lblControlUrlPassword.Text = "Password";
+            // IO addresses and values
+            this.lblIOSetAdres1.Text = "Set Address";
+            this.lblIOReadAdres1.Text = "Read Address";
+            this.lblIOReverseTime.Text = "Reverse Time";
+            this.lblIOUpAddress.Text = "Up Address";
+            this.lblIOUpStatusAddress.Text = "Up Status Address";
+            this.lblIODownAddress.Text = "Down Address";
+            this.lblIODownStatusAddress.Text = "Down Status Address";
+            this.lblIOCurtainShutterDelayTime.Text = "Delay Time";
+            this.lblIOCurtainShutterUpActiveValue.Text = "Up Active Value";
+            this.lblIOCurtainShutterUpPassiveValue.Text = "Up Passive Value";
+            this.lblIOCurtainShutterDownActiveValue.Text = "Down Active Value";
+            this.lblIOCurtainShutterDownPassiveValue.Text = "Down Passive Value";
+            this.lblReverseSwitchTime.Text = "Reverse Switch Time";
+            // EIO module and output function; setEIOLabel names the four EIO address rows
+            this.lblEioDevices.Text = "EIO Devices";
+            this.lblOutputTypes.Text = "Output Type";
             this.linePnl.Visible = false;
             foreach (Button b in new[] { this.btnOnOffAddress, this.btnOnOffAddressStatus, this.btnStopAddress, this.btnMoveAddress, this.btnValueAddressEsf, this.btnValueAddresStatus, this.btnFunctionSetAddress, this.btnFunctionReadAdress })
                 b.Text = "...";

@@ -375,12 +375,19 @@ public static class myDefs
     public enum uiControlType { Manual = 0, lightControl, lightDimmerControl, IconControl }
     public enum uiDeviceType { EIO = 10 }
     public enum uiDevicesList { Interlock_Control_Modul = 1 }
-    public enum objectTypes { Light = 1, Curtain, Climate, AC, Timer, IirMaster, IOInterfaceMaster, EIOInterface, Lighting, eBlock }
-    public enum deviceTypes { Button = 1, Light, Curtain, Roller, Climate, Sensor }
-    public enum controlTypes { normalButtonBit = 1, normalButtonWord, normalValue, readOnlyStatus, triggerButton, openClose, curtainWithStatus, rollerWithPercent, rollerWithPercentAndStatus }
+    // FormControls.checkFieldsForSave: the categories are the device type (Preset) ids, 1 KNX with typed
+    // addresses, 2 IO, 5 URL, 10 EIO; within EIO the object type ids, 1 lighting, 2 curtain, 3 shutter,
+    // 5 general; AC is object type 4.
+    public enum objectTypes { IirMaster = 1, IOInterfaceMaster = 2, AC = 4, Light = 5, Timer = 6, EIOInterface = 10, Lighting = 1, Climate = 2, eBlock = 3, Curtain = 5 }
+    // The object type ids within the KNX and IO categories: IO's Light is the general object.
+    public enum deviceTypes { Button = 1, Curtain, Roller, Climate, Sensor, Light = 5 }
+    // The control type ids FormControls.2.cs lays out: curtain 5 and 8, shutter 3 and 6.
+    public enum controlTypes { normalButtonBit = 1, normalButtonWord, normalValue, readOnlyStatus, triggerButton, openClose = 5, curtainWithStatus = 8, rollerWithPercent = 3, rollerWithPercentAndStatus = 6 }
     public enum sensorControlTypes { Normal_Button_Bit = 1, Normal_Value, Read_Only_Bit }
-    public enum climateTypes { one_bit_controlled = 0 }
-    public enum EioOutputFuncs { CurtainFunc = 1, BlindsFunc, AhtSystemFunc }
+    // cmbClimateType's index 1 shows the status address and the cool and heat values.
+    public enum climateTypes { one_bit_controlled = 1 }
+    // The output functions eioSave writes: dimmers 5 and 6, shutters 3.
+    public enum EioOutputFuncs { CurtainFunc = 5, BlindsFunc = 6, AhtSystemFunc = 3 }
     public enum DeviceEncategory { AC = 4 }
     public enum secondDeviceType { AC = 1 }
     public enum acControlFunc { acTempFunc = 1, cbTempFunc }

@@ -149,6 +149,71 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void IoCurtainEioLightAndAcWithGroupsAreSavedAndReadBack()
+        {
+            MainForm main = NewResidence();
+            int salon = AddLocation("Salon", 1);
+            // An EIO module as the migration writes it: a device of type 10 with its address and model.
+            myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Devices (Name, DeviceType, LangId) VALUES ('Module', 10, 0)");
+            long module = Convert.ToInt64(myDefs.dbResidence.ExplicitScalar("SELECT MAX(Id) FROM Devices"));
+            myDefs.dbResidence.ExplicitNonQuery("INSERT INTO DevicesAttributes (DeviceId, [Key], Value) VALUES (" + module + ", 'Address', '127.0.0.1'), (" + module + ", 'Type', '1')");
+            main.TreeViewLocalDisplay(main.tvProject.SelectedNode);
+            var form = Open<FormControls>(main, main.tvFlat.Nodes[0].Nodes[0]);
+
+            Call(form, "btnCurtain_Click", form, EventArgs.Empty);
+            Get<TextBox>(form, "txtControlsName").Text = "Blind";
+            Get<ComboBox>(form, "cbControlsDeviceTypes").SelectedValue = 2L;
+            string[] io = { "cmbIOCuratinShutterUpAddress", "cmbIOCuratinShutterUpAddressStatus", "cmbIOCuratinShutterDownAddress", "cmbIOCuratinShutterDownAddressStatus" };
+            int[] picked = { 1, 1, 2, 2 };
+            for (int i = 0; i < io.Length; i++)
+                Get<ComboBox>(form, io[i]).SelectedIndex = picked[i];
+            Get<ComboBox>(form, "cmbIOCurtainShutterDelayTime").SelectedItem = "2";
+            foreach (string value in new[] { "UpActiveValue", "UpPassiveValue", "DownActiveValue", "DownPassiveValue" })
+                Get<ComboBox>(form, "cmbIOCurtainShutter" + value).SelectedItem = value.Contains("Active") ? "01" : "00";
+            Get<TextBox>(form, "txtReverseSwitchTime").Text = "15";
+            PickIcon(form, "icbIconControl");
+            Call(form, "save");
+            int blind = Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Blind' AND DeviceType=2"));
+            Call(form, "newAdd");
+            Call(form, "fillControlsItems", blind);
+            Assert.Equal(new[] { "OUTPUT2", "INPUT2", "OUTPUT3", "INPUT3" }, io.Select(c => Get<ComboBox>(form, c).Text));
+            Assert.Equal("2", Get<ComboBox>(form, "cmbIOCurtainShutterDelayTime").Text);
+            Assert.Equal("01", Get<ComboBox>(form, "cmbIOCurtainShutterDownActiveValue").Text);
+            Assert.Equal("15", Get<TextBox>(form, "txtReverseSwitchTime").Text);
+
+            Call(form, "btnLight_Click", form, EventArgs.Empty);
+            Get<TextBox>(form, "txtControlsName").Text = "Lamp";
+            Get<ComboBox>(form, "cbControlsDeviceTypes").SelectedValue = 10L;
+            Assert.Contains(Get<ComboBox>(form, "cmbEIODevices").Items.Cast<DataRowView>(), r => r["Name"].ToString() == "Module");
+            Get<ComboBox>(form, "cmbEIODevices").SelectedValue = module;
+            Get<ComboBox>(form, "cmbEIOA1").SelectedIndex = 2;
+            Get<ComboBox>(form, "cmbEIOA2").SelectedIndex = 3;
+            string a1 = Get<ComboBox>(form, "cmbEIOA1").Text, a2 = Get<ComboBox>(form, "cmbEIOA2").Text;
+            PickIcon(form, "icbIconControl");
+            Call(form, "save");
+            DataRow lamp = myDefs.dbResidence.dtfill("SELECT * FROM Devices WHERE Name='Lamp'").Rows[0];
+            Assert.Equal(module.ToString(), lamp["ParentId"].ToString());
+            Call(form, "newAdd");
+            Call(form, "fillControlsItems", Convert.ToInt32(lamp["Id"]));
+            Assert.Equal(module, Get<ComboBox>(form, "cmbEIODevices").SelectedValue);
+            Assert.Equal(new[] { a1, a2 }, new[] { Get<ComboBox>(form, "cmbEIOA1").Text, Get<ComboBox>(form, "cmbEIOA2").Text });
+
+            Call(form, "btnAirConditions_Click", form, EventArgs.Empty);
+            Get<TextBox>(form, "txtControlsName").Text = "Kitchen AC";
+            Call(form, "save");
+            long ac = Convert.ToInt64(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Kitchen AC' AND ObjectType=4 AND LocationId=" + salon));
+            Get<ComboBox>(form, "cmbACs").SelectedValue = ac;
+            Call(form, "acFuncContAdd", (int)eAcFunctionGroups.power, 0, "", 0);
+            Call(form, "acFuncContAdd", (int)eAcFunctionGroups.roomTemperature, 0, "", 0);
+            Assert.Equal(new[] { "POWER", "ROOM TEMPERATURE" }, myDefs.dbResidence.dtfill("SELECT Name FROM Devices WHERE ParentId=" + ac + " ORDER BY Id").Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+            Call(form, "acLoad", (int)ac);
+            Assert.Equal("Kitchen AC", Get<TextBox>(form, "txtControlsName").Text);
+            Assert.Equal(2, Get<Panel>(form, "pnlACBase").Controls.Count);
+            form.Close();
+            main.Dispose();
+        }
+
+        [Fact]
         public void SelectedItemsMoveToTheOtherLocation()
         {
             MainForm main = NewResidence();
