@@ -172,6 +172,7 @@ namespace PanelConfigurator.Tests
                 Get<ComboBox>(form, "cmbIOCurtainShutter" + value).SelectedItem = value.Contains("Active") ? "01" : "00";
             Get<TextBox>(form, "txtReverseSwitchTime").Text = "15";
             PickIcon(form, "icbIconControl");
+            Assert.True((bool)Call(form, "checkFieldsForSave"));
             Call(form, "save");
             int blind = Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Blind' AND DeviceType=2"));
             Call(form, "newAdd");
@@ -190,6 +191,7 @@ namespace PanelConfigurator.Tests
             Get<ComboBox>(form, "cmbEIOA2").SelectedIndex = 3;
             string a1 = Get<ComboBox>(form, "cmbEIOA1").Text, a2 = Get<ComboBox>(form, "cmbEIOA2").Text;
             PickIcon(form, "icbIconControl");
+            Assert.True((bool)Call(form, "checkFieldsForSave"));
             Call(form, "save");
             DataRow lamp = myDefs.dbResidence.dtfill("SELECT * FROM Devices WHERE Name='Lamp'").Rows[0];
             Assert.Equal(module.ToString(), lamp["ParentId"].ToString());
@@ -200,6 +202,7 @@ namespace PanelConfigurator.Tests
 
             Call(form, "btnAirConditions_Click", form, EventArgs.Empty);
             Get<TextBox>(form, "txtControlsName").Text = "Kitchen AC";
+            Assert.True((bool)Call(form, "checkFieldsForSave"));
             Call(form, "save");
             long ac = Convert.ToInt64(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Kitchen AC' AND ObjectType=4 AND LocationId=" + salon));
             Get<ComboBox>(form, "cmbACs").SelectedValue = ac;
