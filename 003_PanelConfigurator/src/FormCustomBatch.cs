@@ -1,6 +1,6 @@
 // The Device Map's custom batch: the works ticked here run together on the selected panels; OK
-// gives them back joined in Result. Works that need an argument or a dialog of their own are not
-// offered.
+// gives them back joined in Result. Works that need an argument or a dialog of their own, and
+// GetLog, which no worker step carries out, are not offered.
 using System;
 using System.Drawing;
 using System.Linq;
@@ -18,7 +18,7 @@ namespace PanelConfigurator
         {
             clbWorks = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
             foreach (Work w in Enum.GetValues(typeof(Work)))
-                if (w != 0 && w != Work.ShellCommand && w != Work.SetKNXPhysicalAddress && w != Work.SetDeviceId && w != Work.SetPanelPassword)
+                if (w != 0 && w != Work.GetLog && w != Work.ShellCommand && w != Work.SetKNXPhysicalAddress && w != Work.SetDeviceId && w != Work.SetPanelPassword)
                     clbWorks.Items.Add(w);
             var pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 38 };
             var btnOk = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(118, 6), Size = new Size(80, 27) };

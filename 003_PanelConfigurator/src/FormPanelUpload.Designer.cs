@@ -107,7 +107,6 @@ namespace PanelConfigurator
             dgvProjectMap.RowHeadersWidth = 24;
             dgvProjectMap.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgvProjectMap.CellPainting += dgvProjectMap_CellPainting;
-            dgvProjectMap.CellEnter += dgvProjectMap_CellEnter;
             dgvProjectMap.CellContentClick += dgvProjectMap_CellContentClick;
             dgvProjectMap.CellMouseClick += dgvProjectMap_CellMouseClick;
             dgvProjectMap.ColumnHeaderMouseClick += dgvProjectMap_ColumnHeaderMouseClick;

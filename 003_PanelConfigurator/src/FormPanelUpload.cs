@@ -133,6 +133,9 @@ namespace PanelConfigurator
 
             txtResidanceName.Focus();
             fillProjectMap();
+            // Wired once the rows are in: under Mono, CellEnter fires while a row is being added,
+            // before its Id is set.
+            dgvProjectMap.CellEnter += dgvProjectMap_CellEnter;
 
             // This must run after fillProjectMap, because it needs the finished column set. The
             // remainder is the number of job checkboxes. Example: 19 query columns + 2 extra

@@ -205,8 +205,7 @@ namespace PanelConfigurator
                     OldIP = row["OldIp"].ToString(),
                     CurrentIP = row["OldIp"].ToString(),
                     New_IP = row["NewIP"].ToString(),
-                    // Only a set flag asks DoSomeWork to move the panel to New_IP.
-                    ChangeIP = myFunc.getNumeric(row["ChangeIP"]) > 0 ? "1" : "",
+                    ChangeIP = row["ChangeIP"].ToString(),
                     ProductType = myFunc.getNumeric(row["ProductType"]),
                     ProductContent = myFunc.getNumeric(row["ProductContent"]),
                     ProductSize = myFunc.getNumeric(row["ProductSize"]),

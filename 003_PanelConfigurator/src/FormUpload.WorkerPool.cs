@@ -102,9 +102,9 @@ namespace PanelConfigurator
                 String residanceDbPath = sitem.projectServer.ResidanceDBPath;
                 String[] UserManualPath = new string[] { "language" };
                 String[] WarningsPath = new string[] { "warnings" };
-                // Any non-empty ChangeIP marks that the IP should be changed to New_IP during the
-                // config step.
-                isAlreadyAssignedTheIp = !string.IsNullOrEmpty(sitem.projectServer.ChangeIP);
+                // Only a ticked Change IP ("1") with a New IP changes the IP to New_IP during the
+                // config step; after a change, or unticked, ChangeIP is "0".
+                isAlreadyAssignedTheIp = myFunc.getNumeric(sitem.projectServer.ChangeIP) > 0 && !string.IsNullOrEmpty(sitem.projectServer.New_IP);
                 newIp = sitem.projectServer.New_IP;
 
                 // Server panels use files in the server folder and get a language, warnings and DB
@@ -2663,10 +2663,11 @@ namespace PanelConfigurator
                 // Stop is safe to call twice, so the timer is also stopped when an exception
                 // skipped the stop above.
                 stopWatch.Stop();
-                // Marked done in every case so the queue moves on. SetDone is called only on
-                // success, so an item with an error keeps its error state.
-                sitem.QueueState = SpecialListItem.QueueFlags.QueueDone;
+                // SetDone is called only on success, so an item with an error keeps its error
+                // state. Then, in every case, the item is marked queued-done: its state is final
+                // by the time anyone sees it done.
                 if (!bIsError) sitem.SetDone();
+                sitem.QueueState = SpecialListItem.QueueFlags.QueueDone;
 
             }
 

@@ -107,6 +107,19 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void UntickedChangeIpKeepsTheAddressForTheNextRuns()
+        {
+            using (var map = OpenDeviceMap(22))
+            {
+                // FormPanelProperties stores "0" when Change IP is unticked, as an IP change does after it.
+                ((SpecialListItem)map.listView1.Items[0]).projectServer.ChangeIP = "0";
+                Assert.Equal("", Run(map, SpecialListItem.Work.SendDatabase).Single().GetError());
+                Assert.Equal("", Run(map, SpecialListItem.Work.Reboot).Single().GetError());
+                Assert.Equal("127.0.0.1", myDefs.dbProject.ExplicitScalar("SELECT OldIp FROM Project"));
+            }
+        }
+
+        [Fact]
         public void InstallingTheServerAppUploadsItsApkAndAsksPmToInstallIt()
         {
             string apk = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".apk");

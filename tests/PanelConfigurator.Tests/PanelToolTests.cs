@@ -166,7 +166,21 @@ namespace PanelConfigurator.Tests
             File.WriteAllText(PanelRoot + "/data/standin.log", "");
             using (var frm = new FormPanelUpload())
             {
-                Call(frm, "FormPanelUpload_Load", null, EventArgs.Empty);
+                // It opens with no message box; one would be answered at once and counted.
+                int boxes = 0;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        boxes++;
+                        f.DialogResult = DialogResult.OK;
+                    }
+                };
+                timer.Start();
+                frm.Show();
+                timer.Dispose();
+                Assert.Equal(0, boxes);
                 var grid = Field<DataGridView>(frm, "dgvProjectMap");
                 Assert.Equal(1, grid.Rows.Count);
                 DataGridViewRow row = grid.Rows[0];
