@@ -290,7 +290,7 @@ namespace PanelConfigurator
                 languageTable.Display(drow["LangId"].ToString());
 
                 int deviceTypeId = myFunc.getNumeric(drow["DeviceType"].ToString());
-                cbControlsDeviceTypes.SelectedValue = deviceTypeId;
+                cbControlsDeviceTypes.SelectedValue = (long)deviceTypeId;
 
                 int propertyTypeId = myFunc.getNumeric(drow["PropertyType"].ToString());
                 cbControlsControlTypes.SelectedValue = propertyTypeId;

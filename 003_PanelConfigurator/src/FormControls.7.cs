@@ -548,7 +548,7 @@ namespace PanelConfigurator
                 // Index 0 is selected first, and the selection then moves to the main location by
                 // value.
                 cmbLocations.SelectedIndex = 0;
-                cmbLocations.SelectedValue = mainSelectedLocationID;
+                cmbLocations.SelectedValue = (long)mainSelectedLocationID;
                 icbIconControl.Visible = false;
             }
             else

@@ -170,7 +170,7 @@ namespace PanelConfigurator
                 }
                 else if (DeviceType == 10)
                 {
-                    cmbEIOLogicRuleDevice.SelectedValue = myFunc.getNumeric(dr["ParentId"].ToString());
+                    cmbEIOLogicRuleDevice.SelectedValue = (long)myFunc.getNumeric(dr["ParentId"].ToString());
                     // IndexOf returns -1 for an address not in the list, which leaves the combo
                     // with no selection.
                     cmbEIO_IOReadAdres1.SelectedIndex = cmbEIO_IOReadAdres1.Items.IndexOf(dr["ReadAddress1"].ToString());
@@ -463,11 +463,11 @@ namespace PanelConfigurator
                 {
                     if (logicCombinations.left != null)
                     {
-                        cmbRule1.SelectedValue=myFunc.getNumeric(logicCombinations.left.id.ToString());
+                        cmbRule1.SelectedValue=(long)myFunc.getNumeric(logicCombinations.left.id.ToString());
                     }
                     if (logicCombinations.right != null)
                     {
-                        cmbRule2.SelectedValue = myFunc.getNumeric(logicCombinations.right.id.ToString());
+                        cmbRule2.SelectedValue = (long)myFunc.getNumeric(logicCombinations.right.id.ToString());
                     }
                     // A logic value of 0 or less leaves the condition combo as cleared.
                     if(logicCombinations.logic>0)
@@ -478,7 +478,7 @@ namespace PanelConfigurator
                 }
                 else
                 {
-                    cmbRule1.SelectedValue = myFunc.getNumeric(logicCombinations.id.ToString());
+                    cmbRule1.SelectedValue = (long)myFunc.getNumeric(logicCombinations.id.ToString());
                 }
             }
             catch (Exception ex)

@@ -7,9 +7,10 @@ using PanelConfigurator.uc.Cam;
 namespace PanelConfigurator
 {
     /// <summary>
-    /// Dialog around oGeneralDevice. With selectDevice the general devices (ObjectType 27, 28)
-    /// are listed and a click loads one; OK then returns it. Otherwise OK saves the device shown,
-    /// in locationId, with ownerType as oGeneralDevice.Save's wForm.
+    /// Dialog around oGeneralDevice. With selectDevice the devices an alarm object can act on
+    /// are listed: the KNX, IO and EIO devices of the devices editor (ObjectType 1, 2, 3, 5) and
+    /// the general devices (27, 28); a click loads one, and OK then returns it. Otherwise OK saves
+    /// the device shown, in locationId, with ownerType as oGeneralDevice.Save's wForm.
     /// </summary>
     public class frmGenelDevice : Form
     {
@@ -53,7 +54,7 @@ namespace PanelConfigurator
                 dgvDevices.RowHeadersVisible = false;
                 dgvDevices.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
                 dgvDevices.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-                dgvDevices.DataSource = myDefs.dbResidence.dtfill("select Id, Name from Devices where ObjectType in (27,28) order by Name");
+                dgvDevices.DataSource = myDefs.dbResidence.dtfill("select Id, Name from Devices where ObjectType in (1,2,3,5,27,28) and DeviceType in (1,2,10) order by Name");
                 dgvDevices.CellClick += (s, e) => { if (e.RowIndex >= 0) oGeneralDevice1.Fill_Controls_Items(myFunc.getNumeric(dgvDevices.Rows[e.RowIndex].Cells[0].Value.ToString())); };
                 Controls.Add(dgvDevices);
             }

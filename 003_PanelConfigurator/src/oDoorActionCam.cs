@@ -302,7 +302,7 @@ namespace PanelConfigurator
                 }
                 txtName.Text = device.name;
                 langTab.Display(device.langId.ToString());
-                cmbDeviceType.SelectedValue = device.deviceType;
+                cmbDeviceType.SelectedValue = (long)device.deviceType;
                 // Fields that define a linked control are locked, since this screen only writes
                 // the link row for it.
                 cmbDeviceType.Enabled = false;
@@ -317,7 +317,7 @@ namespace PanelConfigurator
                 }
                 else if (device.deviceType == 2)
                 {
-                    cmbIO_Address.SelectedValue = myFunc.getNumeric(device.Attributes["SetAddress1"].value);
+                    cmbIO_Address.SelectedValue = myFunc.getNumeric(device.Attributes["SetAddress1"].value).ToString();
 
                     cmbIO_Address.Enabled = false;
                 }
@@ -528,7 +528,7 @@ namespace PanelConfigurator
 
                     // Setting the type raises cmbDeviceType_SelectedIndexChanged, which shows the
                     // group box matching the loaded device.
-                    cmbDeviceType.SelectedValue = device.deviceType;
+                    cmbDeviceType.SelectedValue = (long)device.deviceType;
 
                     if (device.deviceType == 1)
                     {
@@ -554,7 +554,7 @@ namespace PanelConfigurator
                     {
                         cmbIO_Func.SelectedValue = function;
 
-                        cmbIO_Address.SelectedValue = myFunc.getNumeric(device.Attributes["SetAddress1"].value);
+                        cmbIO_Address.SelectedValue = myFunc.getNumeric(device.Attributes["SetAddress1"].value).ToString();
 
                         if (mFromVirtual == 2)
                         {
@@ -576,7 +576,7 @@ namespace PanelConfigurator
                         // Selecting the EIO device first raises SelectedIndexChanged, which
                         // rebuilds the VIN list for that device; the address lookup below only
                         // finds its text after that rebuild.
-                        cmbEIO_Devices.SelectedValue = device.parentId;
+                        cmbEIO_Devices.SelectedValue = (long)device.parentId;
 
                         cmbEIO_OutputFunc.SelectedValue = myFunc.getNumeric(device.Attributes["EIOOutputType"].value);
 

@@ -144,6 +144,9 @@ namespace PanelConfigurator.Tests
             Assert.Equal("Ceiling", Get<TextBox>(form, "txtControlsName").Text);
             Assert.Equal("1/2/3", Get<TextBox>(form, "txtSetAddress1").Text);
             Assert.Equal("1/2/4", Get<TextBox>(form, "txtReadAdress1").Text);
+            Assert.Equal(1L, Get<ComboBox>(form, "cbControlsDeviceTypes").SelectedValue);
+            Assert.Equal(1, Get<ComboBox>(form, "cbControlsControlTypes").SelectedValue);
+            Assert.True(Get<TextBox>(form, "txtSetAddress1").Visible);
             form.Close();
             main.Dispose();
         }

@@ -92,6 +92,13 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(motion.ToString(), (string)value["left"]["id"]);
                 Assert.Equal(night.ToString(), (string)value["right"]["id"]);
                 Assert.Equal((int)LogicCombinationCondition.AND, (int)value["logic"]);
+
+                form.Fill_LogicCombination_Items(Convert.ToInt32(db.ExplicitScalar("SELECT Id FROM LogicCombination")));
+                Assert.Equal(motion, form.cmbRule1.SelectedValue);
+                Assert.Equal(night, form.cmbRule2.SelectedValue);
+                form.txtNameLogicComb.Text = "Motion by night";
+                form.btnSaveLogicComp.PerformClick();
+                Assert.Equal("Motion by night", db.ExplicitScalar("SELECT group_concat(Name) FROM LogicCombination"));
             }
         }
 

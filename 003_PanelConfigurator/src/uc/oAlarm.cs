@@ -240,7 +240,7 @@ namespace PanelConfigurator.uc
                 // Setting SelectedValue raises SelectedIndexChanged, which already calls
                 // SetScreen, but only when the index actually changes; the explicit SetScreen
                 // below covers reloading an alarm of the same type as the one shown before.
-                cmbDeviceType.SelectedValue = dev.deviceType;
+                cmbDeviceType.SelectedValue = (long)dev.deviceType;
                 SetScreen();
 
                 if (dev.deviceType == 2)

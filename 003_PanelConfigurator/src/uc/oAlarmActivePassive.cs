@@ -90,11 +90,11 @@ namespace PanelConfigurator.uc
                     // Setting the device type fires cmbDeviceType_SelectedIndexChanged, which
                     // rebuilds the value-type list and resets it to index 0. It must come before
                     // cmbValueType is set below, or that choice would be wiped.
-                    cmbDeviceType.SelectedValue = 10;
+                    cmbDeviceType.SelectedValue = 10L;
                 }
                 else
                 {
-                    cmbDeviceType.SelectedValue = device.deviceType;
+                    cmbDeviceType.SelectedValue = (long)device.deviceType;
                 }
                 if (device.deviceType == 1)
                 {
@@ -114,7 +114,7 @@ namespace PanelConfigurator.uc
                 else if (device.deviceType == 2)
                 {
                     cmbIOSetAdres1.SelectedValue = device.Attributes[ "SetAddress1"].value;
-                    cmbIOSetValue.SelectedValue = myFunc.getNumeric(device.Attributes[ "SetValue1"].value);
+                    cmbIOSetValue.SelectedValue = myFunc.getNumeric(device.Attributes[ "SetValue1"].value).ToString();
 
                     string isRev = device.Attributes["IsReverse"].value;
                     string revVal = device.Attributes["ReverseWaitTime"].value;
@@ -129,7 +129,7 @@ namespace PanelConfigurator.uc
                 {
                     // Select the module first. Its change handler rebuilds cmbEIOA1 from that
                     // module's channel count.
-                    cmbEIODevices.SelectedValue = device.parentId;
+                    cmbEIODevices.SelectedValue = (long)device.parentId;
                     // Matches on display text such as "VIN3" or "OUTPUT2", the same text save()
                     // writes.
                     cmbEIOA1.SelectedIndex = cmbEIOA1.Items.IndexOf(device.Attributes["SetAddress1"].value);
@@ -138,7 +138,7 @@ namespace PanelConfigurator.uc
                     cmbIOSetValue.SelectedIndex = myFunc.getNumeric(device.Attributes["SetValue1"].value);
                     // Changing the output function rebuilds the channel list and selects the
                     // stored address again.
-                    cmbEIOOutputFunc.SelectedValue = myFunc.getNumeric(device.Attributes[ "EIOOutputType"].value);
+                    cmbEIOOutputFunc.SelectedValue = myFunc.getNumeric(device.Attributes[ "EIOOutputType"].value).ToString();
 
                     setEIOLabel();
                 }

@@ -382,6 +382,7 @@ namespace PanelConfigurator.uc
             this.btnMailMessage.TabIndex = 12;
             this.btnMailMessage.Tag = "Mail Message";
             this.btnMailMessage.Text = "Mail Message";
+            this.btnMailMessage.Click += new System.EventHandler(this.btnMailMessage_Click);
             // 
             // icbIconControl
             // 

@@ -258,7 +258,7 @@ namespace PanelConfigurator.uc
                 txtName.Tag = id;
                 txtName.Text = cDev.name;
                 txtViewOrder.Text = cDev.viewOrder.ToString();
-                cmbDeviceType.SelectedValue = cDev.deviceType;
+                cmbDeviceType.SelectedValue = (long)cDev.deviceType;
                 icbIconControl.SelectedIndex = myFunc.GetValueIndex(icbIconControl, cDev.iconResourcesId);
                 cDevice cDevSelectItem = new cDevice();
                 // The DeviceId attribute links to the target device. That device is loaded for its
@@ -283,9 +283,9 @@ namespace PanelConfigurator.uc
                 cmbActionType.SelectedValue = myFunc.getNumeric(cDev.Attributes["DeviceActionType"].value);
                 txtSetValue.Text = cDev.Attributes["DeviceSetValue"].value;
 
-                cmbRunTime.SelectedValue = myFunc.getNumeric(cDev.Attributes["RunTime"].value);
+                cmbRunTime.SelectedValue = myFunc.getNumeric(cDev.Attributes["RunTime"].value).ToString();
                 _frmMailMessage.JsonToEmail(cDev.Attributes["MailMessage"].value);
-                cmbDelayTime.SelectedValue = myFunc.getNumeric(cDev.Attributes["DelayTime"].value);
+                cmbDelayTime.SelectedValue = myFunc.getNumeric(cDev.Attributes["DelayTime"].value).ToString();
                 txtSound.Text = cDev.Attributes["Sound"].value;
                 txtSound.Tag = cDev.Attributes["Sound"].value;
                 if (cDev.deviceType == (int)DEVICE_TYPE.IO)
@@ -324,7 +324,7 @@ namespace PanelConfigurator.uc
                     // Setting the EIO device fires cmbEIODevices_SelectedIndexChanged, which
                     // refills cmbEIOAdress. The address lookup below therefore searches the new
                     // list.
-                    cmbEIODevices.SelectedValue = cDev.parentId;
+                    cmbEIODevices.SelectedValue = (long)cDev.parentId;
                     // The EIO address is stored as item text, e.g. "OUTPUT3". If it is not found,
                     // IndexOf returns -1 and the selection is cleared.
                     cmbEIOAdress.SelectedIndex = cmbEIOAdress.Items.IndexOf(cDev.Attributes["ReadAddress1"].value);

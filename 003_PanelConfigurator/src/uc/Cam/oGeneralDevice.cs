@@ -601,7 +601,7 @@ namespace PanelConfigurator.uc.Cam
                 // Setting the type raises cbControlsDeviceTypes_SelectedIndexChanged, which
                 // rearranges the panels and resets the 00/01 combos. It therefore runs before any
                 // field below is filled.
-                cbControlsDeviceTypes.SelectedValue = number;
+                cbControlsDeviceTypes.SelectedValue = (long)number;
                 int proType = myFunc.getNumeric(dr["PropertyType"].ToString());
 
                 string ReadAdres1 = "";

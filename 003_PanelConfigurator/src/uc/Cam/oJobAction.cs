@@ -133,7 +133,7 @@ namespace PanelConfigurator.uc.Cam
 
         static void Select(ComboBox cmb, object value)
         {
-            if (value != null) cmb.SelectedValue = myFunc.getNumeric(value.ToString());
+            if (value != null) cmb.SelectedValue = cmb.DataSource is DataTable ? (object)(long)myFunc.getNumeric(value.ToString()) : myFunc.getNumeric(value.ToString());
         }
 
         public void CloseOpts()
