@@ -1007,7 +1007,7 @@ namespace PanelConfigurator
 
                 TimeOutSocket tcpLocal = new TimeOutSocket();
                 // Two-second TCP probe on the SSH port. A closed port ends the thread here. The
-                // slot keeps sshPortIsOpen false, and the thread still counts as Stopped in
+                // slot keeps sshPortIsOpen false, and the ended thread still counts as done in
                 // timer1_Tick.
                 tcpLocal.Connect(srcDevice.ip, myDefs.SSHPnlPort, 2000);
                 if (!tcpLocal.IsConnectionSuccessful)
@@ -1049,8 +1049,8 @@ namespace PanelConfigurator
             }
             catch
             {
-                // Any other failure also ends the thread; the timer waits only for the Stopped
-                // state, not for a result.
+                // Any other failure also ends the thread; the timer waits only for the thread to
+                // end, not for a result.
                 Thread.CurrentThread.Abort();
             }
         }
@@ -1183,7 +1183,7 @@ namespace PanelConfigurator
             pgrsbrSearch.Value = 0;
             int cThread;
             // Busy-waits on the UI thread, pumping messages with DoEvents, until every scan thread
-            // is Stopped. A null entry can only come from btnAbort_Click, and it ends the tick at
+            // has ended. A null entry can only come from btnAbort_Click, and it ends the tick at
             // once without filling the grid.
             do
             {
@@ -1196,7 +1196,7 @@ namespace PanelConfigurator
                         break;
                     }
 
-                    if (!(threadAll[i].ThreadState == System.Threading.ThreadState.Stopped)) continue;
+                    if (threadAll[i].IsAlive) continue;
                     cThread++;
                 }
                 if (bTestErr) return;

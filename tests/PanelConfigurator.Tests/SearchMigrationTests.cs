@@ -22,10 +22,18 @@ namespace PanelConfigurator.Tests
 
         static SearchMigrationTests()
         {
+            StartPanel(null);
+        }
+
+        /// <summary>Starts the stand-in panel; with app, as a migrated panel running it (PANEL_APP).</summary>
+        private static void StartPanel(string app)
+        {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "stubs", "panel", "start.sh")))
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            var start = Process.Start(new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "panel", "start.sh") + " " + myDefs.SSHPnlUser + " " + myDefs.SSHPnlPass) { UseShellExecute = false });
+            var info = new ProcessStartInfo("bash", Path.Combine(dir, "stubs", "panel", "start.sh") + " " + myDefs.SSHPnlUser + " " + myDefs.SSHPnlPass) { UseShellExecute = false };
+            info.EnvironmentVariables["PANEL_APP"] = app ?? "";
+            var start = Process.Start(info);
             start.WaitForExit();
             Assert.Equal(0, start.ExitCode);
         }
@@ -99,23 +107,79 @@ namespace PanelConfigurator.Tests
             File.WriteAllText(dir + "audio/doorbell/doorbell_23.mp3", "sip bell");
         }
 
-        [Fact]
-        public void SearchOverARangeListsTheStandInPanelWithItsVersion()
+        /// <summary>Runs one search button's search from first to last and waits for its end.</summary>
+        private static DataTable Search(FormSearchIPResult form, string button, string first, string last)
         {
-            var form = OpenSearch();
-            Get<MaskedTextBox>(form, "txtFirstIP").Text = "127.0.0.1";
-            Get<MaskedTextBox>(form, "txtLastIP").Text = "127.0.0.1";
-            Call(form, "btnSearchGeneral_Click", null, EventArgs.Empty);
-            var dt = Get<DataTable>(form, "dt");
-            var watch = Stopwatch.StartNew();
-            while (dt.Rows.Count == 0 && watch.Elapsed.TotalSeconds < 60)
+            Get<MaskedTextBox>(form, "txtFirstIP").Text = first;
+            Get<MaskedTextBox>(form, "txtLastIP").Text = last;
+            // After a minute the scan threads are let go and ABORT is pressed, so that a search that
+            // does not end fails: the search's own wait pumps this timer too and stops on a let-go thread.
+            bool aborted = false;
+            var abort = new Timer { Interval = 60000 };
+            abort.Tick += (s, e) =>
+            {
+                abort.Stop();
+                aborted = true;
+                var threads = Get<System.Collections.Generic.List<System.Threading.Thread>>(form, "threadAll");
+                for (int i = 0; i < threads.Count; i++)
+                    threads[i] = null;
+                Call(form, "btnAbort_Click", null, EventArgs.Empty);
+            };
+            abort.Start();
+            Call(form, button, null, EventArgs.Empty);
+            while (!Get<Button>(form, "btnSearchGeneral").Enabled)
                 Application.DoEvents();
+            abort.Dispose();
+            Assert.False(aborted, "the search did not end");
+            return Get<DataTable>(form, "dt");
+        }
+
+        [Fact]
+        public void SearchOverARangeEndsAndListsTheStandInPanelWithItsVersionBlockAndFlat()
+        {
+            OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
+            var form = OpenSearch();
+            // Nothing answers at 127.0.0.2 and .3: their scan threads end at the port probe.
+            DataTable dt = Search(form, "btnSearchGeneral_Click", "127.0.0.1", "127.0.0.3");
 
             DataRow row = Assert.Single(dt.Rows.Cast<DataRow>());
             Assert.Equal("127.0.0.1", row["IP"]);
             Assert.Equal("OK", row["SSH_UA"]);
             Assert.Equal("PELVEVEL-10", row["Type"]);
             Assert.Equal(myFunc.getDeviceTypeNet("PELVEVEL-10").ToString(), row["NDT"].ToString());
+            Assert.Equal("A", row["Block"]);
+            Assert.Equal("5", row["FlatNo"]);
+            Assert.Equal("", row["Migr"]);
+            form.Close();
+        }
+
+        [Fact]
+        public void SearchForRecoveryListsOnlyAPanelRunningTheNewApp()
+        {
+            string db = PanelRoot + "/mnt/sdcard/smarthome/database/" + myDefs.Panel_DB_Name;
+            Directory.CreateDirectory(Path.GetDirectoryName(db));
+            File.Delete(db);
+            using (var conn = new SQLiteConnection("Data Source=" + db))
+            {
+                conn.Open();
+                new SQLiteCommand("CREATE TABLE Settings (Key, Value)", conn).ExecuteNonQuery();
+                new SQLiteCommand("INSERT INTO Settings VALUES ('ResidenceNo', '7'), ('Blok', 'B')", conn).ExecuteNonQuery();
+            }
+            var form = OpenSearch();
+            try
+            {
+                StartPanel("com.pelvevel.mini");
+                DataRow row = Assert.Single(Search(form, "btnSearchRecovery_Click", "127.0.0.1", "127.0.0.1").Rows.Cast<DataRow>());
+                Assert.Equal("OK", row["Migr"]);
+                Assert.Equal("B", row["Block"]);
+                Assert.Equal("7", row["FlatNo"]);
+                Assert.True(Get<Button>(form, "btnRecovery").Visible);
+            }
+            finally
+            {
+                StartPanel(null);
+            }
+            Assert.Empty(Search(form, "btnSearchRecovery_Click", "127.0.0.1", "127.0.0.1").Rows);
             form.Close();
         }
 
