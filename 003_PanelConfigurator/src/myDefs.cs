@@ -60,7 +60,8 @@ public static class myDefs
     public const string SSHPnlPass = "pelvevel";
     public const int SSHPnlPort = 22;
 
-    public const string strLOCAL = "LOCAL";
+    // The local client's folder under a server's Clients; cSipConfigFile skips it by this name.
+    public const string strLOCAL = "Local";
     public const string activeValue = "1";
     public const string passiveValue = "0";
     // The folders of the default files shipped beside the program; each ends with "\".

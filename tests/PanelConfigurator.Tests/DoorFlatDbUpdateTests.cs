@@ -12,9 +12,21 @@ namespace PanelConfigurator.Tests
 {
     public class DoorFlatDbUpdateTests
     {
+        /// <summary>
+        /// Points the program's default files at the shipped ones beside the tests: under the test
+        /// host, StartupPath is the host's folder, not the program's.
+        /// </summary>
+        internal static void ShippedDefaultFiles()
+        {
+            myDefs.DefSmartHomeFiles = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "DefaultFiles") + "/";
+            myDefs.DefApkFiles = myDefs.DefSmartHomeFiles + "apk/";
+            myDefs.DefConfFiles = myDefs.DefSmartHomeFiles + "config/";
+        }
+
         /// <summary>A project with a server in each of two flats; the first server is selected and open.</summary>
         private static MainForm NewProject()
         {
+            ShippedDefaultFiles();
             myDefs.ProjectsDirectory = new DirectoryInfo(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/");
             var form = new MainForm();
             form.ProjectCreate("Site");
@@ -98,18 +110,21 @@ namespace PanelConfigurator.Tests
                 Assert.False((bool)frm.GetType().GetMethod("ValidateInput", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null));
         }
 
+        /// <summary>The second flat's door-phone file comes from the shipped default files.</summary>
         [Fact]
-        public void ApplyingAFlatCopiesItsCamerasToTheSecondFlat()
+        public void ApplyingAFlatCopiesItsCamerasAndDoorDevicesToTheSecondFlat()
         {
             using (var form = NewProject())
             {
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO ResourcesCamera (Id, Name, IP, LangId, Visibility) VALUES (4, 'Door', '10.0.0.5:554', 7, 1)");
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Languages (ItemId, Language, Value) VALUES (7, 'en', 'Front door')");
+                myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Devices (ObjectType, Name, DeviceType, Visibility) VALUES (25, 'Gate lock', 1, 1)");
                 using (var frm = new FormApplyFlat(ShitLib.getResidanceInfo()))
                 {
                     DataGridViewRow row = Assert.Single(frm.dgvProjectMap.Rows.Cast<DataGridViewRow>());
                     Assert.Equal("SF2", row.Cells["ServerName"].Value);
                     row.Cells["Cameras"].Value = true;
+                    row.Cells["Devices"].Value = true;
                     using (var prompt = new PromptApplyFlat(frm.dgvProjectMap))
                         Run(prompt, "timer1_Tick", null, null);
                 }
@@ -117,6 +132,7 @@ namespace PanelConfigurator.Tests
                 DataTable cams = target.dtfill("SELECT Id, IP, LangId FROM ResourcesCamera");
                 Assert.Equal("10.0.0.5:554", Assert.Single(cams.Rows.Cast<DataRow>())["IP"]);
                 Assert.Equal("Front door", target.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + cams.Rows[0]["LangId"]));
+                Assert.Equal("Gate lock", target.ExplicitScalar("SELECT Name FROM Devices WHERE ObjectType=25"));
             }
         }
 

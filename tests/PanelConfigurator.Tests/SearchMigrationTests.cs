@@ -89,16 +89,6 @@ namespace PanelConfigurator.Tests
             }
         }
 
-        /// <summary>The program's default files the migration copies: doorbell sounds and the folders.</summary>
-        private static void DefaultFiles()
-        {
-            string dir = myDefs.DefSmartHomeFiles.Replace('\\', '/') + "smarthome/";
-            foreach (string sub in new[] { "audio/doorbell", "audio/sip", "audio/alarm", "config", "images/logo", "images/wallpaper", "language/en" })
-                Directory.CreateDirectory(dir + sub);
-            File.WriteAllText(dir + "audio/doorbell/doorbell_20.mp3", "bell");
-            File.WriteAllText(dir + "audio/doorbell/doorbell_23.mp3", "sip bell");
-        }
-
         [Fact]
         public void SearchOverARangeListsTheStandInPanelWithItsVersion()
         {
@@ -123,7 +113,7 @@ namespace PanelConfigurator.Tests
         public void MigrationAddsFoldersDatabaseAndProjectRowAndTheTreeShowsIt()
         {
             OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
-            DefaultFiles();
+            DoorFlatDbUpdateTests.ShippedDefaultFiles();
             var form = OpenSearch();
             string log = Path.Combine(myDefs.ProjectsDirectory.FullName, "migration.log");
             Set(form, "logFile", new StreamWriter(log) { AutoFlush = true });
@@ -138,6 +128,7 @@ namespace PanelConfigurator.Tests
             string server = Path.Combine(myDefs.ProjectsDirectory.FullName, "Residence", "A", "Flat1", "Server_1");
             Assert.True(Directory.Exists(Path.Combine(server, "Clients", myDefs.strLOCAL)));
             Assert.True(File.Exists(Path.Combine(server, "orgDB", "pelvevel.db")));
+            Assert.True(File.Exists(Path.Combine(server, "smarthome", "audio", "sip", "doorbell_23.mp3")));
             Assert.DoesNotContain("...Failure", File.ReadAllText(log));
             using (var db = new SQLiteConnection("Data Source=" + Path.Combine(server, "Server_1.db")))
             {
@@ -154,12 +145,10 @@ namespace PanelConfigurator.Tests
         [Fact]
         public void RecoveryPushesItsFiles()
         {
+            DoorFlatDbUpdateTests.ShippedDefaultFiles();
             var form = OpenSearch();
-            Directory.CreateDirectory(myDefs.DefApkFiles.Replace('\\', '/'));
-            Directory.CreateDirectory(myDefs.DefConfFiles.Replace('\\', '/'));
-            File.WriteAllText((myDefs.DefApkFiles + "SipHome_v38.apk").Replace('\\', '/'), "sip apk");
-            File.WriteAllText((myDefs.DefApkFiles + "PELVEVEL_v38.apk").Replace('\\', '/'), "ui apk");
-            File.WriteAllText((myDefs.DefConfFiles + "config_recovery.json").Replace('\\', '/'), "{\"recovery\":1}");
+            File.Delete(PanelRoot + "/mnt/sdcard/pelvevelAPK/SipHomePro.apk");
+            File.Delete(PanelRoot + "/mnt/sdcard/pelvevelAPK/PELVEVEL.apk");
             File.Delete(PanelRoot + "/mnt/sdcard/smarthome/config/config.json");
             string log = Path.Combine(myDefs.ProjectsDirectory.FullName, "recovery.log");
             Set(form, "logFile", new StreamWriter(log) { AutoFlush = true });
@@ -168,9 +157,9 @@ namespace PanelConfigurator.Tests
             Call(form, "recoveryProcessFunctions", (object)new object[] { "127.0.0.1", null });
             Get<StreamWriter>(form, "logFile").Close();
 
-            Assert.Equal("sip apk", File.ReadAllText(PanelRoot + "/mnt/sdcard/pelvevelAPK/SipHomePro.apk"));
-            Assert.Equal("ui apk", File.ReadAllText(PanelRoot + "/mnt/sdcard/pelvevelAPK/PELVEVEL.apk"));
-            Assert.Equal("{\"recovery\":1}", File.ReadAllText(PanelRoot + "/mnt/sdcard/smarthome/config/config.json"));
+            Assert.True(File.Exists(PanelRoot + "/mnt/sdcard/pelvevelAPK/SipHomePro.apk"));
+            Assert.True(File.Exists(PanelRoot + "/mnt/sdcard/pelvevelAPK/PELVEVEL.apk"));
+            Assert.Equal(File.ReadAllText(myDefs.DefConfFiles + "config_recovery.json"), File.ReadAllText(PanelRoot + "/mnt/sdcard/smarthome/config/config.json"));
             Assert.Contains("Recovery Complated", File.ReadAllText(log));
             form.Close();
         }
