@@ -19,18 +19,20 @@ namespace PanelConfigurator.Views.FormApplicationInformationPage
             InitializeComponent();
         }
 
+        // The guide opens in the desktop's viewer: Windows' shell, or xdg-open, which Mono's own
+        // shell execute does not reach.
         private void btnOpenPDF_Click(object sender, EventArgs e)
         {
             if (Settings.Default.Lang == LanguageEnum.tk.ToString())
             {
                 string path = myDefs.LOCAL_PATH.ProjectsGuidesPath + "ApplicationInformation.pdf";
-                System.Diagnostics.Process.Start(path);
+                System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : path, Environment.OSVersion.Platform == PlatformID.Unix ? "\"" + path + "\"" : "");
 
             }
             else
             {
                 string path = myDefs.LOCAL_PATH.ProjectsGuidesPath + "ApplicationInformationEN.pdf";
-                System.Diagnostics.Process.Start(path);
+                System.Diagnostics.Process.Start(Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : path, Environment.OSVersion.Platform == PlatformID.Unix ? "\"" + path + "\"" : "");
 
             }
         }
