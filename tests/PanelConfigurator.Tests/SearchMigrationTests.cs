@@ -179,17 +179,32 @@ namespace PanelConfigurator.Tests
             OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
             DoorFlatDbUpdateTests.ShippedDefaultFiles();
             var form = OpenSearch();
-            string log = Path.Combine(myDefs.ProjectsDirectory.FullName, "migration.log");
-            Set(form, "logFile", new StreamWriter(log) { AutoFlush = true });
+            // Block A is in the project before the search, so the search form lists it with Id 1.
+            myDefs.dbProject.Open();
+            Call(form, "flatServerAdd", "A", "1", "Server1", "");
+            myDefs.MainForm.ProjectDisplay("Residence");
+            Search(form, "btnSearchMigration_Click", "127.0.0.1", "127.0.0.1");
+            // As a user does: block A in the Blocks box above the grid, the row ticked, one panel
+            // after the other; the run's closing message is answered at once.
+            Get<ComboBox>(form, "cmbBlock").SelectedIndex = 1;
+            Get<DataGridView>(form, "dgv").Rows[0].Cells["Select"].Value = true;
+            Get<CheckBox>(form, "chkSeq").Checked = true;
             Set(form, "migType", myDefs.MigrationType.OnlyDBMigration);
             form.frmMigrationPrompt.main = form;
+            var answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    f.DialogResult = DialogResult.OK;
+            };
+            answer.Start();
+            Call(form, "processMigrationStart");
+            answer.Dispose();
+            string log = Get<string>(form, "logFilePath");
             myDefs.dbProject.Open();
-            Call(form, "flatServerAdd", "A", "Flat1", "Server_1", "127.0.0.1");
-            Call(form, "migProcessFunctions", (object)new object[] { "A", "Flat1", "127.0.0.1", "Server_1" });
-            Get<StreamWriter>(form, "logFile").Close();
-            myDefs.MainForm.ProjectDisplay("Residence");
 
-            string server = Path.Combine(myDefs.ProjectsDirectory.FullName, "Residence", "A", "Flat1", "Server_1");
+            // Filed under the block's name and the panel's flat number (ResidenceNo 5).
+            string server = Path.Combine(myDefs.ProjectsDirectory.FullName, "Residence", "A", "5", "Server_1");
             Assert.True(Directory.Exists(Path.Combine(server, "Clients", myDefs.strLOCAL)));
             Assert.True(File.Exists(Path.Combine(server, "orgDB", "pelvevel.db")));
             Assert.True(File.Exists(Path.Combine(server, "smarthome", "audio", "sip", "doorbell_23.mp3")));
@@ -200,9 +215,10 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM Locations WHERE Name = 'Salon'", db).ExecuteScalar());
                 Assert.Equal("5", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ResidenceNo'", db).ExecuteScalar());
             }
-            Assert.Equal("127.0.0.1", myDefs.dbProject.dtfill("SELECT OldIp FROM Project WHERE BlockName = 'A' AND FlatName = 'Flat1' AND ServerName = 'Server_1'").Rows[0][0]);
-            TreeNode root = myDefs.MainForm.tvProject.Nodes[0];
-            Assert.Equal("Server_1", root.Nodes["A"]?.Nodes["Flat1"]?.Nodes[0].Text ?? root.Nodes[0].Nodes[0].Nodes[0].Text);
+            Assert.Equal("127.0.0.1", myDefs.dbProject.dtfill("SELECT OldIp FROM Project WHERE BlockName = 'A' AND FlatName = '5' AND ServerName = 'Server_1'").Rows[0][0]);
+            TreeNode block = Assert.Single(myDefs.MainForm.tvProject.Nodes[0].Nodes.Cast<TreeNode>());
+            Assert.Equal("A", block.Text);
+            Assert.Contains(block.Nodes.Cast<TreeNode>(), flat => flat.Text == "5" && flat.Nodes[0].Text == "Server_1");
             form.Close();
         }
 
