@@ -71,6 +71,8 @@ namespace PanelConfigurator
             // This runs after the combo boxes are filled because it selects index 0 of the icon
             // list, which needs at least one item.
             CleanItems();
+            // A scenario node opens its own scenario, as picking it in cbScenarios does.
+            if (mainSelectedId > 0) { cbScenarios.SelectedValue = (long)mainSelectedId; FillScenarioDetails(); }
         }
         private void btnSave_Click(object sender, EventArgs e)
         {

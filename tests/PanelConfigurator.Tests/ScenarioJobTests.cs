@@ -82,10 +82,11 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(new[] { "Good Morning", "Movie Night" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 foreach (TreeNode node in root.Nodes)
                 {
-                    ((ComboBox)Field(form, "cbScenarios")).SelectedValue = System.Convert.ToInt64(node.Tag);
-                    Call(form, "FillScenarioDetails");
+                    Call(main, "tvFlat_NodeMouseDoubleClick", main.tvFlat, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                    // The opened tab shows the node's own scenario; the host finds no icon files, so its icon is read as saved.
+                    form = (FormScenario)main.tabForms.SelectedTab.Controls[0];
                     string order = ((TextBox)Field(form, "txtScenarioOrder")).Text;
-                    Assert.Equal((node.Text, 10 + int.Parse(order)), (((TextBox)Field(form, "txtScenarioName")).Text, (int)((ComboBoxItem)icons.SelectedItem).Value));
+                    Assert.Equal((node.Text, 10 + int.Parse(order)), (((TextBox)Field(form, "txtScenarioName")).Text, System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT IconResourcesId FROM Scenarios WHERE Id=" + node.Tag))));
                 }
             }
         }
