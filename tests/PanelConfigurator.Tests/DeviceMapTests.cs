@@ -168,6 +168,51 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void RefusedNewIpKeepsTheIpDialogOpenUntilItIsCorrected()
+        {
+            using (var map = OpenDeviceMap(22))
+            {
+                var item = (SpecialListItem)map.listView1.Items[0];
+                using (var frm = new FormPanelProperties(item))
+                {
+                    frm.Show();
+                    string kept = null;
+                    // Types a refused New IP, answers "Invalid IP address", then corrects it in the same dialog.
+                    var timer = new Timer { Interval = 200 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !(f is FormSetIPConfig));
+                        var dlg = Application.OpenForms.OfType<FormSetIPConfig>().SingleOrDefault();
+                        if (box != null)
+                            box.DialogResult = DialogResult.OK;
+                        else if (dlg == null)
+                            return;
+                        else if (kept == null)
+                        {
+                            kept = "";
+                            dlg.txtEthNetmask.Text = "255.255.0.0";
+                            dlg.txtNewIP.Text = "10.0.0";
+                            dlg.BeginInvoke((Action)dlg.AcceptButton.PerformClick);
+                        }
+                        else if (kept == "")
+                        {
+                            kept = dlg.txtEthNetmask.Text + " " + dlg.txtNewIP.Text;
+                            dlg.txtNewIP.Text = "10.0.0.17";
+                            dlg.BeginInvoke((Action)dlg.AcceptButton.PerformClick);
+                        }
+                    };
+                    timer.Start();
+                    typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    timer.Dispose();
+                    Assert.Equal("255.255.0.0 10.0.0", kept);
+                }
+                Assert.Equal("10.0.0.17", myDefs.dbProject.ExplicitScalar("SELECT NewIP FROM Project WHERE Id = " + item.projectServer.Id));
+                string config = Path.Combine(item.projectServer.ResidanceDir, "smarthome", "config", "config.json");
+                Assert.Equal("255.255.0.0", (string)JObject.Parse(File.ReadAllText(config))["EthNetmask"]);
+            }
+        }
+
+        [Fact]
         public void MasterPasswordIsStored()
         {
             using (OpenDeviceMap())
