@@ -265,13 +265,13 @@ namespace PanelConfigurator
             catch { }
         }
 
-        // The log: every line goes to the console and the last one to the status bar.
+        // The log: every line goes to the console and the log pane, and the last one to the status bar.
         private void Log(string text)
         {
             Console.WriteLine(text);
             string plain = System.Text.RegularExpressions.Regex.Replace(text, "\x1B\\[[0-9;]*m", "");
             if (IsHandleCreated)
-                BeginInvoke(new MethodInvoker(() => toolStripStatusLabel1.Text = plain.Replace("\r\n", " ")));
+                BeginInvoke(new MethodInvoker(() => { toolStripStatusLabel1.Text = plain.Replace("\r\n", " "); terminalControl1.WriteLine(text); }));
         }
 
         private void Log(string panel, string text)

@@ -149,6 +149,16 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
+        public void RefusedPanelIsShownInTheLogPane()
+        {
+            using (var map = OpenDeviceMap(1))
+            {
+                Run(map, SpecialListItem.Work.IPLink);
+                Assert.Contains("A-Flat1 Error: Connection refused", map.terminalControl1.Controls[0].Text);
+            }
+        }
+
+        [Fact]
         public void NewIpIsWrittenToProjectAndConfigJson()
         {
             using (var map = OpenDeviceMap(22))
