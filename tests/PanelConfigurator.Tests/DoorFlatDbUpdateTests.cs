@@ -103,6 +103,40 @@ namespace PanelConfigurator.Tests
             Assert.Equal("10.0.0.7:80", cams.Rows[2]["IP"]);
         }
 
+        /// <summary>After a camera is added, the highlighted first camera's door actions are the ones shown and saved.</summary>
+        [Fact]
+        public void DoorActionIsSavedUnderTheHighlightedCameraAfterAnotherIsAdded()
+        {
+            using (var form = NewProject())
+            using (var frm = new FormCameras(ShitLib.getResidanceInfo()))
+            {
+                Properties.Settings.Default.ShowUpdateCheck = false;
+                form.Show();
+                form.AddTabbedForm(frm, true);
+                foreach (string name in new[] { "Entrance Cam", "Parking Cam" })
+                {
+                    frm.txtName.Text = name;
+                    Run(frm, "addCam");
+                }
+                Assert.Equal("Entrance Cam", frm.dgvCams.CurrentRow.Cells["Name"].Value);
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        f.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+                Run(frm.doorActions, "btnNew_Click", null, null);
+                timer.Dispose();
+                frm.doorActions.Controls.Find("txtName", true).Single().Text = "Gate";
+                ((ComboBox)frm.doorActions.Controls.Find("cmbDeviceType", true).Single()).SelectedIndex = 2;
+                frm.doorActions.Controls.Find("txtUrlAddress", true).Single().Text = "http://127.0.0.1/open";
+                Run(frm.doorActions, "btnSave_Click", null, null);
+                Assert.Equal("Entrance Cam", myDefs.dbResidence.ExplicitScalar("SELECT ResourcesCamera.Name FROM DoorActions INNER JOIN ResourcesCamera ON ResourcesCamera.Id = DoorActions.Id"));
+                Assert.Equal("Gate", frm.doorActions.dgvList.Rows[0].Cells["Name"].Value);
+            }
+        }
+
         [Fact]
         public void CameraDialogRefusesAPortOutOfRange()
         {
