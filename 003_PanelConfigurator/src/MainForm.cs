@@ -345,12 +345,16 @@ namespace PanelConfigurator
                 allContLang(child);
         }
 
-        /// <summary>Hosts a form as a tab and selects it; the tab goes when the form closes.</summary>
+        /// <summary>
+        /// Hosts a form as a tab and selects it; the tab goes when the form closes. The form has its own
+        /// BindingContext, so editors bound to one myDefs list don't share its position.
+        /// </summary>
         public void AddTabbedForm(Form form, bool closable)
         {
             form.TopLevel = false;
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
+            form.BindingContext = new BindingContext();
             var page = new TabPage(form.Text);
             page.Controls.Add(form);
             form.FormClosed += (s, e) =>

@@ -162,10 +162,18 @@ namespace PanelConfigurator.Tests
             Assert.Single(Get<DataGridView>(sip, "dgvList").Rows);
         }
 
-        [Fact]
-        public void ServiceWithAChoiceItemIsStored()
+        /// <summary>Opens Services from the server menu, as a tab of the main window.</summary>
+        private FormServices OpenServices()
         {
-            var form = Shown(new FormServices(ShitLib.getResidanceInfo()));
+            Modal(main.Show);
+            Modal(main.cmsServer.Items.Cast<ToolStripItem>().First(i => i.Text == Langs.LanguageString.Services).PerformClick);
+            return (FormServices)main.tabForms.SelectedTab.Controls[0];
+        }
+
+        [Fact]
+        public void ServiceWithAChoiceItemIsStoredAndEachServiceLoadsWhenTheEditorIsOpenedAgain()
+        {
+            var form = OpenServices();
             var icon = Get<ImagedComboBox>(form, "icbIconService");
             icon.Items.Add(new ComboBoxItem(4, new Bitmap(8, 8)));
             icon.SelectedIndex = 1;
@@ -192,6 +200,27 @@ namespace PanelConfigurator.Tests
             Assert.Equal("Room", Assert.Single(items).title);
             Assert.Equal(new[] { "Case 1", "Case 2", "Case 3" }, items[0].sourceData.Select(s => s.name));
             Assert.Equal("Room", myDefs.dbResidence.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + items[0].LangId));
+
+            Click(form, "btnNewServices_Click");
+            icon.SelectedIndex = 1;
+            Get<TextBox>(form, "txtNameServices").Text = "Laundry";
+            Get<TextBox>(form, "txtServicesViewOrder").Text = "1";
+            Get<ComboBox>(form, "cbTypeServices").SelectedValue = ServiceType.Complaint;
+            Get<TextBox>(form, "txtServiceRemoteAddress").Text = "http://127.0.0.1/laundry";
+            Modal(() => Click(form, "btnSaveServices_Click"));
+
+            // Closed and opened again, the editor loads each service's own fields.
+            Click(form, "tStripBtnBack3_Click");
+            form = OpenServices();
+            Get<ComboBox>(form, "cmbServices").SelectedIndex = 2;
+            Assert.Equal("Laundry", Get<TextBox>(form, "txtNameServices").Text);
+            Assert.Equal(ServiceType.Complaint, Get<ComboBox>(form, "cbTypeServices").SelectedValue);
+            Assert.Equal("http://127.0.0.1/laundry", Get<TextBox>(form, "txtServiceRemoteAddress").Text);
+            Get<ComboBox>(form, "cmbServices").SelectedIndex = 1;
+            Assert.Equal("Spa", Get<TextBox>(form, "txtNameServices").Text);
+            Assert.Equal(1, Get<ComboBox>(form, "cbTypeServices").SelectedValue);
+            Assert.Equal("", Get<TextBox>(form, "txtServiceRemoteAddress").Text);
+            Assert.Equal("Room", Get<Panel>(form, "pnlServicesItems").Controls.OfType<oServiceITem>().Single().lblName.Text);
         }
 
         [Fact]
