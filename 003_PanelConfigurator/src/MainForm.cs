@@ -135,7 +135,8 @@ namespace PanelConfigurator
 
         /// <summary>
         /// Renames the open project's folder and database, then opens it again. The editor tabs,
-        /// which work on a residence database in the folder, are closed first.
+        /// which work on a residence database in the folder, are closed first; when the move is
+        /// refused, the project opens again under its own name and the move's message is passed on.
         /// </summary>
         public void ProjectRename(string newName)
         {
@@ -149,7 +150,20 @@ namespace PanelConfigurator
             myDefs.dbResidence = null;
             SQLiteConnection.ClearAllPools();
             string newDir = Path.Combine(myDefs.ProjectsDirectory.FullName, newName);
-            Directory.Move(pi.ProjectDir, newDir);
+            try { Directory.Move(pi.ProjectDir, newDir); }
+            catch
+            {
+                // Refused (the name is taken): the project opens again from its own folder, the same node selected.
+                string path = tvProject.SelectedNode?.FullPath ?? "";
+                ProjectDisplay(selectedProjeName);
+                TreeNode found = null;
+                foreach (string text in path.Split('\\'))
+                    foreach (TreeNode node in found?.Nodes ?? tvProject.Nodes)
+                        if (node.Text == text)
+                            found = node;
+                tvProject.SelectedNode = found;
+                throw;
+            }
             File.Move(Path.Combine(newDir, selectedProjeName + "_db.db"), Path.Combine(newDir, newName + "_db.db"));
             ProjectDisplay(newName);
         }

@@ -83,6 +83,13 @@ namespace PanelConfigurator.Tests
                 OpenEditor(form, form.tvFlat.Nodes[0]);
                 Assert.StartsWith(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle"), myDefs.dbResidence.dbName);
                 Assert.Single(form.tabForms.TabPages);
+
+                Directory.CreateDirectory(Path.Combine(myDefs.ProjectsDirectory.FullName, "Harbor"));
+                Assert.Throws<IOException>(() => form.ProjectRename("Harbor"));
+                Assert.Equal("Castle", form.tvProject.Nodes[0].Text);
+                OpenEditor(form, form.tvFlat.Nodes[0]);
+                Assert.StartsWith(Path.Combine(myDefs.ProjectsDirectory.FullName, "Castle"), myDefs.dbResidence.dbName);
+                Assert.Single(form.tabForms.TabPages);
             }
         }
 
