@@ -367,13 +367,15 @@ public static class myDefs
     public enum WebGuideType { Kurumsal = 1, QRMenu, Tahakkuk }
     public enum SiteType { Site = 1 }
     public enum objectType { Device = 1, Scenario, Senaryo = Scenario, Curtain, Panel }
+    // The output function ids eioSave and checkFieldsForSave test: switched 1, 2 and 7, dimmers 5 and 6, shutters 3 and 4.
     public enum eioOutputType
     {
-        NONE = 0, OUTPUT, PULSE_OUTPUT, PULSE_OUTPUT_RETRIGGER, ANALOG_OUTPUT, TIMED_ANALOG_OUTPUT,
-        INTERNAL_TIMED_3_RELAIS, INTERNAL_TIMED_4_RELAIS, INTERNAL_TIMED_3_5_RELAIS, INTERNAL_TIMED_3_5_RELAIS_WITH_INPUTS
+        NONE = 0, OUTPUT, PULSE_OUTPUT, PULSE_OUTPUT_RETRIGGER = 7, ANALOG_OUTPUT = 5, TIMED_ANALOG_OUTPUT,
+        INTERNAL_TIMED_3_RELAIS = 3, INTERNAL_TIMED_4_RELAIS, INTERNAL_TIMED_3_5_RELAIS = 8, INTERNAL_TIMED_3_5_RELAIS_WITH_INPUTS
     }
-    public enum uiObjectType { Light = 1, LightDimmer, Cover, Fan }
-    public enum uiControlType { Manual = 0, lightControl, lightDimmerControl, IconControl }
+    // The object and control type ids FormControls.2.cs lays out: lighting 1, curtain 2, blind 3, others 5; Switch 1, Analog Scene 2, Level 3, Status 4.
+    public enum uiObjectType { Light = 1, LightDimmer = 5, Cover = 2, Fan }
+    public enum uiControlType { Manual = 4, lightControl = 1, lightDimmerControl, IconControl }
     public enum uiDeviceType { EIO = 10 }
     public enum uiDevicesList { Interlock_Control_Modul = 1 }
     // FormControls.checkFieldsForSave: the categories are the device type (Preset) ids, 1 KNX with typed
@@ -383,7 +385,7 @@ public static class myDefs
     // The object type ids within the KNX and IO categories: IO's Light is the general object.
     public enum deviceTypes { Button = 1, Curtain, Roller, Climate, Sensor, Light = 5 }
     // The control type ids FormControls.2.cs lays out: curtain 5 and 8, shutter 3 and 6.
-    public enum controlTypes { normalButtonBit = 1, normalButtonWord, normalValue, readOnlyStatus, triggerButton, openClose = 5, curtainWithStatus = 8, rollerWithPercent = 3, rollerWithPercentAndStatus = 6 }
+    public enum controlTypes { normalButtonBit = 1, normalButtonWord, normalValue, readOnlyStatus, triggerButton = 4, openClose = 5, curtainWithStatus = 8, rollerWithPercent = 3, rollerWithPercentAndStatus = 6 }
     public enum sensorControlTypes { Normal_Button_Bit = 1, Normal_Value, Read_Only_Bit }
     // cmbClimateType's index 1 shows the status address and the cool and heat values.
     public enum climateTypes { one_bit_controlled = 1 }
@@ -433,10 +435,10 @@ public static class myDefs
         return list;
     }
 
-    public static List<KeyValuePair<int, string>> listControlType_Light = List("Switch", "Dimmer", "Switch With Status", "Dimmer With Status");
-    public static List<KeyValuePair<int, string>> listControlType_Blind = List("Open/Close", "Stop", "Blind", "Blind With Status", "Curtain", "Blind With Percent");
-    public static List<KeyValuePair<int, string>> listControlType_Curtain = List("Open/Close", "Stop", "Blind", "Blind With Status", "Curtain", "Blind With Percent", "Curtain With Status", "Curtain With Percent");
-    public static List<KeyValuePair<int, string>> listControlType_General = List("Button (Bit)", "Button (Word)", "Value", "Read Only Status");
+    public static List<KeyValuePair<int, string>> listControlType_Light = List("Switch", "Analog Scene", "Level", "Status");
+    public static List<KeyValuePair<int, string>> listControlType_Blind = List("Open/Close", "Stop", "One Way", "Two Way", "Analog", "Analog 2");
+    public static List<KeyValuePair<int, string>> listControlType_Curtain = List("Open/Close", "Stop", "Blind", "Blind With Status", "Analog (Switch on/off)", "Level", "One Way", "Two Way");
+    public static List<KeyValuePair<int, string>> listControlType_General = List("Switch", "Analog Button", "Status", "URL");
     public static List<KeyValuePair<int, string>> listActionLogicActionType_KNX = List("On", "Off", "Toggle", "Value");
     public static List<KeyValuePair<int, string>> listActionLogicActionType_IO = List("On", "Off", "Toggle");
     public static List<KeyValuePair<int, string>> listActionLogicActionType_URL = List("Open URL");

@@ -152,7 +152,7 @@ namespace PanelConfigurator.Tests
         }
 
         [Fact]
-        public void IoCurtainEioLightAndAcWithGroupsAreSavedAndReadBack()
+        public void IoCurtainEioLightEioCurtainAndAcWithGroupsAreSavedAndReadBack()
         {
             MainForm main = NewResidence();
             int salon = AddLocation("Salon", 1);
@@ -202,6 +202,22 @@ namespace PanelConfigurator.Tests
             Call(form, "fillControlsItems", Convert.ToInt32(lamp["Id"]));
             Assert.Equal(module, Get<ComboBox>(form, "cmbEIODevices").SelectedValue);
             Assert.Equal(new[] { a1, a2 }, new[] { Get<ComboBox>(form, "cmbEIOA1").Text, Get<ComboBox>(form, "cmbEIOA2").Text });
+
+            Call(form, "btnCurtain_Click", form, EventArgs.Empty);
+            Get<TextBox>(form, "txtControlsName").Text = "Drape";
+            Get<ComboBox>(form, "cbControlsDeviceTypes").SelectedValue = 10L;
+            Get<ComboBox>(form, "cmbEIODevices").SelectedValue = module;
+            Get<ComboBox>(form, "cmbEIOOutputFunc").SelectedValue = (int)myDefs.eioOutputType.INTERNAL_TIMED_4_RELAIS;
+            string[] eio = { "cmbEIOA1", "cmbEIOA2", "cmbEIOA3", "cmbEIOA4" };
+            foreach (string c in eio)
+                Get<ComboBox>(form, c).SelectedIndex = 1;
+            PickIcon(form, "icbIconControl");
+            Assert.True((bool)Call(form, "checkFieldsForSave"));
+            Call(form, "save");
+            Call(form, "newAdd");
+            Call(form, "fillControlsItems", Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Drape'")));
+            Assert.Equal((int)myDefs.eioOutputType.INTERNAL_TIMED_4_RELAIS, Get<ComboBox>(form, "cmbEIOOutputFunc").SelectedValue);
+            Assert.Equal(new[] { "VIN2", "VIN2", "OUTPUT2", "OUTPUT2" }, eio.Select(c => Get<ComboBox>(form, c).Text));
 
             Call(form, "btnAirConditions_Click", form, EventArgs.Empty);
             Get<TextBox>(form, "txtControlsName").Text = "Kitchen AC";
