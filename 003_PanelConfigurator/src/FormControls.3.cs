@@ -258,6 +258,7 @@ namespace PanelConfigurator
 
         private void lvKontroller_ItemActivate(object sender, EventArgs e)
         {
+            if (lvKontroller.SelectedItems.Count == 0) return; // Mono activates on a double-click off the items too
             // The order matters: the editor is cleared first, then the panel for the current
             // control type is set up, and only then are the stored values written into it.
             // Otherwise the panel setup could overwrite them.

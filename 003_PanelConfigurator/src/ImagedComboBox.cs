@@ -49,10 +49,10 @@ namespace PanelConfigurator
             Graphics g = this.CreateGraphics();
             // - find the width of the largest item
             int maxWidth = 0;
-            // The drop-down width becomes the widest item text plus 7 pixels. A widest text of 120
-            // gives 127.
+            // The drop-down width becomes the widest item text plus 7 pixels, and no less than the box,
+            // as .NET shows it (Mono shows a narrower drop-down as it is). A widest text of 120 gives 127.
             foreach (int width in (from object element in Items.ItemsBase select (int)g.MeasureString(element.ToString(), this.Font).Width).Where(width => width > maxWidth)) maxWidth = width;
-            this.DropDownWidth = (int)maxWidth + 7 ;
+            this.DropDownWidth = Math.Max((int)maxWidth + 7, Width);
 
         }
 

@@ -99,6 +99,7 @@ namespace PanelConfigurator.Views.FormSiteManagement
 
         private void lvSiteMan_ItemActivate(object sender, EventArgs e)
         {
+            if (lvSiteMan.SelectedItems.Count == 0) return; // Mono activates on a double-click off the items too
             cleanSiteManItems();
             // ItemActivate comes from a selected item, so SelectedItems has at least one entry.
             Fill_SiteMan_Items(myFunc.getNumeric(lvSiteMan.SelectedItems[0].Tag.ToString()));
