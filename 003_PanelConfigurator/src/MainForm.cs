@@ -27,6 +27,7 @@ namespace PanelConfigurator
         /// <summary>The menu of a server or panel node, where the residence editors are opened.</summary>
         public ContextMenuStrip cmsServer;
         private ContextMenuStrip cmsProject;
+        private ContextMenuStrip cmsTab;
 
         public MainForm()
         {
@@ -41,6 +42,9 @@ namespace PanelConfigurator
             tvProject = new TreeView { Name = "tvProject", Dock = DockStyle.Fill, HideSelection = false };
             tvFlat = new TreeView { Name = "tvFlat", Dock = DockStyle.Fill, HideSelection = false };
             tabForms = new TabControl { Name = "tabForms", Dock = DockStyle.Fill };
+            tabForms.MouseUp += tabForms_MouseUp;
+            cmsTab = new ContextMenuStrip();
+            cmsTab.Items.Add(myFunc._("Close"), null, (s, e) => ((Form)tabForms.SelectedTab.Tag).Close());
             var splitTrees = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Horizontal };
             splitTrees.Panel1.Controls.Add(tvProject);
             splitTrees.Panel2.Controls.Add(tvFlat);
@@ -360,8 +364,9 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// Hosts a form as a tab and selects it; the tab goes when the form closes. The form has its own
-        /// BindingContext, so editors bound to one myDefs list don't share its position.
+        /// Hosts a form as a tab and selects it; the tab goes when the form closes, which a closable one's
+        /// tab menu does. The form has its own BindingContext, so editors bound to one myDefs list don't
+        /// share its position.
         /// </summary>
         public void AddTabbedForm(Form form, bool closable)
         {
@@ -369,17 +374,31 @@ namespace PanelConfigurator
             form.FormBorderStyle = FormBorderStyle.None;
             form.Dock = DockStyle.Fill;
             form.BindingContext = new BindingContext();
-            var page = new TabPage(form.Text);
+            var page = new TabPage(form.Text) { Tag = closable ? form : null };
             page.Controls.Add(form);
             form.FormClosed += (s, e) =>
             {
                 // Focus leaves the tab first: Mono fails to move it from a tab page being removed.
                 tvProject.Focus();
+                // Another tab is chosen before this one goes: Mono shows none after a selected tab is removed.
+                if (tabForms.SelectedTab == page && tabForms.TabCount > 1)
+                    tabForms.SelectedIndex = tabForms.SelectedIndex == 0 ? 1 : tabForms.SelectedIndex - 1;
                 tabForms.TabPages.Remove(page);
             };
             tabForms.TabPages.Add(page);
             tabForms.SelectedTab = page;
             form.Show();
+        }
+
+        /// <summary>A right-click on the tab of an editor opened as closable selects it and offers to close it.</summary>
+        private void tabForms_MouseUp(object sender, MouseEventArgs e)
+        {
+            for (int i = 0; i < tabForms.TabCount; i++)
+                if (e.Button == MouseButtons.Right && tabForms.TabPages[i].Tag != null && tabForms.GetTabRect(i).Contains(e.Location))
+                {
+                    tabForms.SelectedIndex = i;
+                    cmsTab.Show(tabForms, e.Location);
+                }
         }
 
         // Device Map: the project menu opens the Device Map as a tab and the panels' master password.

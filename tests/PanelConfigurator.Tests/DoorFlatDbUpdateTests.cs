@@ -134,6 +134,11 @@ namespace PanelConfigurator.Tests
                 Run(frm.doorActions, "btnSave_Click", null, null);
                 Assert.Equal("Entrance Cam", myDefs.dbResidence.ExplicitScalar("SELECT ResourcesCamera.Name FROM DoorActions INNER JOIN ResourcesCamera ON ResourcesCamera.Id = DoorActions.Id"));
                 Assert.Equal("Gate", frm.doorActions.dgvList.Rows[0].Cells["Name"].Value);
+                // The tab's menu closes the editor.
+                var tab = form.tabForms.GetTabRect(0);
+                Run(form, "tabForms_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, tab.X + 2, tab.Y + 2, 0));
+                ((ContextMenuStrip)typeof(MainForm).GetField("cmsTab", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Items[0].PerformClick();
+                Assert.Equal(0, form.tabForms.TabCount);
             }
         }
 
