@@ -1315,6 +1315,9 @@ namespace PanelConfigurator
             this.dgv.RowTemplate.Height = 23;
             this.dgv.CellFormatting += new DataGridViewCellFormattingEventHandler(dgv_CellFormatting);
             this.dgv.CellValueChanged += dgv_CellValueChanged;
+            // The handle is made now: Mono rebinds the grid when it is made, which after gridLoad
+            // added the bound Select column again beside the checkbox column and undid its setup.
+            _ = dgv.Handle;
         }
         /// <summary>
         /// Rebinds dt and rebuilds the extra columns from scratch. The bound bool column Select at

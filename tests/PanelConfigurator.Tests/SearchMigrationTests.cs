@@ -184,6 +184,8 @@ namespace PanelConfigurator.Tests
             Call(form, "flatServerAdd", "A", "1", "Server1", "");
             myDefs.MainForm.ProjectDisplay("Residence");
             Search(form, "btnSearchMigration_Click", "127.0.0.1", "127.0.0.1");
+            // One Select column, so the box the user ticks is the one the run reads.
+            Assert.Single(Get<DataGridView>(form, "dgv").Columns.Cast<DataGridViewColumn>(), c => c.Name == "Select");
             // As a user does: block A in the Blocks box above the grid, the row ticked, one panel
             // after the other; the run's closing message is answered at once.
             Get<ComboBox>(form, "cmbBlock").SelectedIndex = 1;
