@@ -163,8 +163,9 @@ namespace PanelConfigurator
             {
                 DataGridViewComboBoxCell _cmbBox = dr2.Cells["SetBlocks"] as DataGridViewComboBoxCell;
                 // The block's name is looked up by the cell's Id, as .NET's FormattedValue does
-                // (Mono's gives the Id); the blank entry and a cell never set read blank.
-                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
+                // (Mono's gives the Id, and a choice in the row's own list stores the name); the
+                // blank entry and a cell never set read blank.
+                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value) || r["BlockName"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
                 if (tmpBlock.Trim() == "")
                 {
                     flgAnySelect = false;
@@ -233,7 +234,7 @@ namespace PanelConfigurator
                 if (ndt < 3 || ndt >= 20) continue;
 
                 DataGridViewComboBoxCell _cmbBox = dr.Cells["SetBlocks"] as DataGridViewComboBoxCell;
-                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
+                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value) || r["BlockName"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
                 string tmpIp = dr.Cells["IP"].Value.ToString();
                 string tmpFlat = dr.Cells["FlatNo"].Value.ToString();
                 // An empty flat number becomes "flat", so the folder names and database keys are
