@@ -111,6 +111,8 @@ namespace PanelConfigurator
             dgvProjectMap.CellMouseClick += dgvProjectMap_CellMouseClick;
             dgvProjectMap.ColumnHeaderMouseClick += dgvProjectMap_ColumnHeaderMouseClick;
             dgvProjectMap.KeyUp += dgvProjectMap_KeyUp;
+            // A row header click makes its row current, as .NET does (Mono only selects the row).
+            dgvProjectMap.MouseDown += (s, e) => { DataGridView.HitTestInfo hit = dgvProjectMap.HitTest(e.X, e.Y); if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader) dgvProjectMap.CurrentCell = dgvProjectMap.Rows[hit.RowIndex].Cells["Block"]; };
 
             pnlBottom.Dock = DockStyle.Bottom;
             pnlBottom.Height = 210;

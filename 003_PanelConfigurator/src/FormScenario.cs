@@ -642,6 +642,9 @@ namespace PanelConfigurator
             this.cbScenarios.Size = new System.Drawing.Size(444, 24);
             this.cbScenarios.TabIndex = 0;
             this.cbScenarios.SelectionChangeCommitted += new System.EventHandler(this.cbScenarios_SelectionChangeCommitted);
+            // Mono raises SelectionChangeCommitted only for a pick with the mouse; .NET raises it for the arrow keys too.
+            // Only a change made in the focused box loads; the editor's own resets go to Choose (0).
+            this.cbScenarios.SelectedIndexChanged += (s, e) => { if (this.cbScenarios.Focused && this.cbScenarios.SelectedIndex > 0) this.cbScenarios_SelectionChangeCommitted(s, e); };
             // 
             // languageTable
             // 

@@ -194,5 +194,20 @@ namespace PanelConfigurator.Tests
                 Assert.Contains(steps, s => s.StartsWith("Reboot Panel") && s.EndsWith(Langs.LanguageString.Success));
             }
         }
+
+        [Fact]
+        public void PanelUploadShowsTheRowWhoseHeaderIsClicked()
+        {
+            MakeProject();
+            myDefs.MainForm.PanelAdd("A", "Flat2", "S2", new PelvevelProductWithName { Name = "S2", ClientServerState = myDefs.PANEL_ADD_TYPE.SERVER, ProductType = myDefs.Product_Type.SERVER, ProductSize = myDefs.Product_Size.I5_10INCH });
+            using (var frm = new FormPanelUpload())
+            {
+                frm.Show();
+                var grid = Field<DataGridView>(frm, "dgvProjectMap");
+                var header = grid.GetCellDisplayRectangle(-1, 1, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 2, header.Y + 2, 0) });
+                Assert.Equal("Flat2", Field<TextBox>(frm, "txtResidanceName").Text);
+            }
+        }
     }
 }

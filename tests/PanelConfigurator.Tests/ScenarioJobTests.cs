@@ -88,6 +88,11 @@ namespace PanelConfigurator.Tests
                     string order = ((TextBox)Field(form, "txtScenarioOrder")).Text;
                     Assert.Equal((node.Text, 10 + int.Parse(order)), (((TextBox)Field(form, "txtScenarioName")).Text, System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT IconResourcesId FROM Scenarios WHERE Id=" + node.Tag))));
                 }
+                // The arrow keys load the scenario they move to, as .NET's SelectionChangeCommitted does.
+                var scenarios = (ComboBox)Field(form, "cbScenarios");
+                scenarios.Focus();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scenarios, new object[] { new KeyEventArgs(Keys.Down) });
+                Assert.Equal("Good Morning", ((TextBox)Field(form, "txtScenarioName")).Text);
             }
         }
 
