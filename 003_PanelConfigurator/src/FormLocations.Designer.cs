@@ -205,7 +205,7 @@ namespace PanelConfigurator
             // 
             this.cbLocations.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbLocations.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cbLocations.ItemHeight = 16;
+            this.cbLocations.ItemHeight = 17;
             this.cbLocations.Location = new System.Drawing.Point(9, 29);
             this.cbLocations.Name = "cbLocations";
             this.cbLocations.Size = new System.Drawing.Size(838, 24);

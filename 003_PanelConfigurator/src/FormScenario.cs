@@ -616,7 +616,7 @@ namespace PanelConfigurator
             // 
             this.cbScenarioVisibility.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbScenarioVisibility.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cbScenarioVisibility.ItemHeight = 16;
+            this.cbScenarioVisibility.ItemHeight = 17;
             this.cbScenarioVisibility.Location = new System.Drawing.Point(12, 96);
             this.cbScenarioVisibility.Name = "cbScenarioVisibility";
             this.cbScenarioVisibility.Size = new System.Drawing.Size(325, 24);
@@ -636,7 +636,7 @@ namespace PanelConfigurator
             // 
             this.cbScenarios.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbScenarios.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cbScenarios.ItemHeight = 16;
+            this.cbScenarios.ItemHeight = 17;
             this.cbScenarios.Location = new System.Drawing.Point(30, 33);
             this.cbScenarios.Name = "cbScenarios";
             this.cbScenarios.Size = new System.Drawing.Size(444, 24);

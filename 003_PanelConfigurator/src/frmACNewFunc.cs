@@ -295,7 +295,7 @@ namespace PanelConfigurator
             cmbSelect.BackColor = System.Drawing.SystemColors.Window;
             cmbSelect.DropDownStyle = ComboBoxStyle.DropDownList;
             cmbSelect.Font = new System.Drawing.Font("Verdana", 9.75F);
-            cmbSelect.ItemHeight = 16;
+            cmbSelect.ItemHeight = 17;
             cmbSelect.Location = new System.Drawing.Point(17, 53);
             cmbSelect.Name = "cmbSelect";
             cmbSelect.Size = new System.Drawing.Size(237, 24);

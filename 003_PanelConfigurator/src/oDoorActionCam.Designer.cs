@@ -350,7 +350,7 @@ namespace PanelConfigurator
             // 
             this.cmbEIO_Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbEIO_Function.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbEIO_Function.ItemHeight = 16;
+            this.cmbEIO_Function.ItemHeight = 17;
             this.cmbEIO_Function.Location = new System.Drawing.Point(179, 55);
             this.cmbEIO_Function.Margin = new System.Windows.Forms.Padding(4);
             this.cmbEIO_Function.Name = "cmbEIO_Function";
@@ -372,7 +372,7 @@ namespace PanelConfigurator
             // 
             this.cmbEIO_OutputFunc.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbEIO_OutputFunc.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbEIO_OutputFunc.ItemHeight = 16;
+            this.cmbEIO_OutputFunc.ItemHeight = 17;
             this.cmbEIO_OutputFunc.Location = new System.Drawing.Point(179, 94);
             this.cmbEIO_OutputFunc.Margin = new System.Windows.Forms.Padding(4);
             this.cmbEIO_OutputFunc.Name = "cmbEIO_OutputFunc";
@@ -394,7 +394,7 @@ namespace PanelConfigurator
             // 
             this.cmbEIO_Devices.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbEIO_Devices.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbEIO_Devices.ItemHeight = 16;
+            this.cmbEIO_Devices.ItemHeight = 17;
             this.cmbEIO_Devices.Location = new System.Drawing.Point(179, 16);
             this.cmbEIO_Devices.Margin = new System.Windows.Forms.Padding(4);
             this.cmbEIO_Devices.Name = "cmbEIO_Devices";
@@ -417,7 +417,7 @@ namespace PanelConfigurator
             // 
             this.cmbEIO_Adress.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbEIO_Adress.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbEIO_Adress.ItemHeight = 16;
+            this.cmbEIO_Adress.ItemHeight = 17;
             this.cmbEIO_Adress.Location = new System.Drawing.Point(179, 132);
             this.cmbEIO_Adress.Margin = new System.Windows.Forms.Padding(4);
             this.cmbEIO_Adress.Name = "cmbEIO_Adress";
@@ -465,7 +465,7 @@ namespace PanelConfigurator
             // 
             this.cmbIO_Func.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbIO_Func.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbIO_Func.ItemHeight = 16;
+            this.cmbIO_Func.ItemHeight = 17;
             this.cmbIO_Func.Location = new System.Drawing.Point(183, 23);
             this.cmbIO_Func.Margin = new System.Windows.Forms.Padding(4);
             this.cmbIO_Func.Name = "cmbIO_Func";
@@ -487,7 +487,7 @@ namespace PanelConfigurator
             // 
             this.cmbIO_Address.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbIO_Address.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbIO_Address.ItemHeight = 16;
+            this.cmbIO_Address.ItemHeight = 17;
             this.cmbIO_Address.Location = new System.Drawing.Point(183, 62);
             this.cmbIO_Address.Margin = new System.Windows.Forms.Padding(4);
             this.cmbIO_Address.Name = "cmbIO_Address";
@@ -537,7 +537,7 @@ namespace PanelConfigurator
             // 
             this.cmbKNX_func.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbKNX_func.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbKNX_func.ItemHeight = 16;
+            this.cmbKNX_func.ItemHeight = 17;
             this.cmbKNX_func.Location = new System.Drawing.Point(152, 23);
             this.cmbKNX_func.Margin = new System.Windows.Forms.Padding(4);
             this.cmbKNX_func.Name = "cmbKNX_func";
@@ -602,7 +602,7 @@ namespace PanelConfigurator
             // 
             this.cmbDeviceType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbDeviceType.Font = new System.Drawing.Font("Verdana", 9.75F);
-            this.cmbDeviceType.ItemHeight = 16;
+            this.cmbDeviceType.ItemHeight = 17;
             this.cmbDeviceType.Location = new System.Drawing.Point(156, 62);
             this.cmbDeviceType.Margin = new System.Windows.Forms.Padding(4);
             this.cmbDeviceType.Name = "cmbDeviceType";

@@ -204,7 +204,7 @@ namespace PanelConfigurator.uc
             // 
             cmbEIOOutputFunc.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbEIOOutputFunc.Font = new System.Drawing.Font("Verdana", 9.75F);
-            cmbEIOOutputFunc.ItemHeight = 16;
+            cmbEIOOutputFunc.ItemHeight = 17;
             cmbEIOOutputFunc.Location = new System.Drawing.Point(258, 30);
             cmbEIOOutputFunc.Name = "cmbEIOOutputFunc";
             cmbEIOOutputFunc.Size = new System.Drawing.Size(228, 24);
@@ -226,7 +226,7 @@ namespace PanelConfigurator.uc
             // 
             cmbEIODevices.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbEIODevices.Font = new System.Drawing.Font("Verdana", 9.75F);
-            cmbEIODevices.ItemHeight = 16;
+            cmbEIODevices.ItemHeight = 17;
             cmbEIODevices.Location = new System.Drawing.Point(258, 2);
             cmbEIODevices.Name = "cmbEIODevices";
             cmbEIODevices.Size = new System.Drawing.Size(228, 24);
@@ -247,7 +247,7 @@ namespace PanelConfigurator.uc
             // 
             cmbEIOA1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbEIOA1.Font = new System.Drawing.Font("Verdana", 9.75F);
-            cmbEIOA1.ItemHeight = 16;
+            cmbEIOA1.ItemHeight = 17;
             cmbEIOA1.Location = new System.Drawing.Point(258, 59);
             cmbEIOA1.Name = "cmbEIOA1";
             cmbEIOA1.Size = new System.Drawing.Size(228, 24);
