@@ -103,6 +103,8 @@ namespace PanelConfigurator
             dgvProjectMap.ColumnHeadersHeight = 120;
             dgvProjectMap.Dock = DockStyle.Fill;
             dgvProjectMap.MultiSelect = false;
+            // The boxes are flipped by the click and space handlers, so the grid itself does not edit them.
+            dgvProjectMap.ReadOnly = true;
             dgvProjectMap.Name = "dgvProjectMap";
             dgvProjectMap.RowHeadersWidth = 24;
             dgvProjectMap.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
