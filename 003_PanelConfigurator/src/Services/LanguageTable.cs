@@ -66,10 +66,18 @@ namespace PanelConfigurator.Services
         /// <summary>
         /// Replaces the translations of itemId with the boxes' texts, an empty box taking
         /// defaultText. Runs on the caller's command, so it joins the caller's transaction.
-        /// Returns itemId, which callers keep as the item's LangId.
+        /// An itemId below 1 saves under the item shown, or under a new ItemId (the largest one
+        /// plus 1) when none is shown. Returns the ItemId, which callers keep as the item's LangId.
         /// </summary>
         public int Save(SQLiteCommand command, int itemId, string defaultText)
         {
+            if (itemId < 1)
+                itemId = myFunc.getNumeric(Tag?.ToString());
+            if (itemId < 1)
+            {
+                command.CommandText = "SELECT IFNULL(MAX(ItemId), 0) + 1 FROM Languages";
+                itemId = myFunc.getNumeric(command.ExecuteScalar().ToString());
+            }
             Delete(command, itemId);
             foreach (TextBox box in Boxes)
             {
@@ -80,10 +88,7 @@ namespace PanelConfigurator.Services
             return itemId;
         }
 
-        /// <summary>
-        /// Saves on a connection of its own. An itemId below 1 saves under the item shown, or
-        /// under a new ItemId (the largest one plus 1) when none is shown. Returns the ItemId.
-        /// </summary>
+        /// <summary>Saves on a connection of its own, as Save above. Returns the ItemId.</summary>
         public int Save(int itemId, string defaultText)
         {
             using (SQLiteConnection conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString))
@@ -92,14 +97,7 @@ namespace PanelConfigurator.Services
                 SQLiteTransaction transaction = conn.BeginTransaction();
                 SQLiteCommand command = conn.CreateCommand();
                 command.Transaction = transaction;
-                if (itemId < 1)
-                    itemId = myFunc.getNumeric(Tag?.ToString());
-                if (itemId < 1)
-                {
-                    command.CommandText = "SELECT IFNULL(MAX(ItemId), 0) + 1 FROM Languages";
-                    itemId = myFunc.getNumeric(command.ExecuteScalar().ToString());
-                }
-                Save(command, itemId, defaultText);
+                itemId = Save(command, itemId, defaultText);
                 transaction.Commit();
             }
             return itemId;
