@@ -227,6 +227,8 @@ namespace PanelConfigurator.Tests
         public void SiteLinkIsStoredThenDeletedWithItsTexts()
         {
             var form = Shown(new FormSiteManagement(ShitLib.getResidanceInfo()));
+            var texts = Get<PanelConfigurator.Services.LanguageTable>(form, "languageTableSiteMan");
+            Assert.True(((TableLayoutPanel)texts.Controls[0]).GetControlFromPosition(0, 10).Top < texts.txtLocationName11.Bottom); // Persian stands beside its box
             var icon = Get<ImagedComboBox>(form, "icbIconSiteMan");
             icon.Items.Add(new ComboBoxItem(3, new Bitmap(8, 8)));
             icon.SelectedIndex = 1;

@@ -22,7 +22,7 @@ namespace PanelConfigurator.Services
         {
             string[] names = { LanguageString.Turkish, LanguageString.English, LanguageString.Arabic, LanguageString.Russian, LanguageString.Azerb,
                 LanguageString.Spanish, LanguageString.German, LanguageString.French, LanguageString.Kazakh, LanguageString.Turkmen, LanguageString.Persian };
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = Codes.Length + 1, AutoScroll = true };
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 120));
             table.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
             TextBox[] boxes = new TextBox[Codes.Length];
