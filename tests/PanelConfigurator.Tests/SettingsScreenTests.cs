@@ -123,6 +123,8 @@ namespace PanelConfigurator.Tests
                 All(f).OfType<ComboBox>().First(c => !c.Text.Contains("*")).Text = file;
                 Press(f, "Save", "Open");
             };
+            // The export dialog opens on the desktop folder, which a fresh machine's home may lack.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Modal(() => Click(again, "btnExport_Click"), pickFile);
             foreach (string box in new[] { "txtCloudConfig", "txtCloudHostServerPort", "txtCloudClientPort", "txtCloudHostAccessToken" })
                 Get<TextBox>(again, box).Text = "";
