@@ -162,10 +162,7 @@ namespace PanelConfigurator
             foreach (DataGridViewRow dr2 in dgv.Rows)
             {
                 DataGridViewComboBoxCell _cmbBox = dr2.Cells["SetBlocks"] as DataGridViewComboBoxCell;
-                // The block's name is looked up by the cell's Id, as .NET's FormattedValue does
-                // (Mono's gives the Id, and a choice in the row's own list stores the name); the
-                // blank entry and a cell never set read blank.
-                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value) || r["BlockName"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
+                string tmpBlock = BlockName(_cmbBox.Value);
                 if (tmpBlock.Trim() == "")
                 {
                     flgAnySelect = false;
@@ -234,7 +231,7 @@ namespace PanelConfigurator
                 if (ndt < 3 || ndt >= 20) continue;
 
                 DataGridViewComboBoxCell _cmbBox = dr.Cells["SetBlocks"] as DataGridViewComboBoxCell;
-                string tmpBlock = dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(_cmbBox.Value) || r["BlockName"].Equals(_cmbBox.Value)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
+                string tmpBlock = BlockName(_cmbBox.Value);
                 string tmpIp = dr.Cells["IP"].Value.ToString();
                 string tmpFlat = dr.Cells["FlatNo"].Value.ToString();
                 // An empty flat number becomes "flat", so the folder names and database keys are
@@ -1320,6 +1317,14 @@ namespace PanelConfigurator
             // added the bound Select column again beside the checkbox column and undid its setup.
             _ = dgv.Handle;
         }
+        /// <summary>
+        /// The name of the block a row's Blocks cell holds, looked up by its Id, as .NET's
+        /// FormattedValue does (Mono's gives the Id, and a choice in the row's own list stores the
+        /// name); the blank entry and a cell never set read blank.
+        /// </summary>
+        private string BlockName(object cellValue) =>
+            dtCmbBlock.Rows.Cast<DataRow>().Where(r => r["Id"].Equals(cellValue) || r["BlockName"].Equals(cellValue)).Select(r => r["BlockName"].ToString()).FirstOrDefault() ?? "";
+
         /// <summary>
         /// Rebinds dt and rebuilds the extra columns from scratch. The bound bool column Select at
         /// index 0 is swapped for a checkbox column whose header checkbox ticks all rows.
