@@ -189,7 +189,7 @@ namespace PanelConfigurator
                 txtExternalPort.Text = (workRow["ExternalPort"] != null) ? workRow["ExternalPort"].ToString() : "";
                 txtClientName.Text = (workRow["PanelName"] != null) ? workRow["PanelName"].ToString() : "";
                 txtOldIP.Text = (workRow["OldIP"] != null) ? workRow["OldIP"].ToString() : "";
-                // NewIP is kept only in the Tag and is never shown.
+                // NewIP is kept in the Tag; the IP dialog shows it.
                 txtOldIP.Tag = (workRow["NewIP"] != null) ? workRow["NewIP"].ToString() : "";
                 txtNotes.Text = (workRow["Notes"] != null) ? workRow["Notes"].ToString() : "";
                 // ChangeIP is kept here as a string, while the IP dialog stores an int. Readers
@@ -232,6 +232,7 @@ namespace PanelConfigurator
                 FormSetIPConfig formSetIPConfig = new FormSetIPConfig();
 
                 formSetIPConfig.txtEthIp.Text = txtOldIP.Text;
+                formSetIPConfig.txtNewIP.Text = txtOldIP.Tag.ToString();
                 formSetIPConfig.cbChangeIP.Checked = myFunc.getNumeric(txtNotes.Tag.ToString()) > 0;
                 var configFile = "";
                 var jsonPath = "";

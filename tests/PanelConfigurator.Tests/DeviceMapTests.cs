@@ -186,8 +186,9 @@ namespace PanelConfigurator.Tests
                 using (var frm = new FormPanelProperties(item))
                 {
                     frm.Show();
-                    string kept = null;
-                    // Types a refused New IP, answers "Invalid IP address", then corrects it in the same dialog.
+                    string kept = null, shown = null;
+                    // Types a refused New IP, answers "Invalid IP address", then corrects it in the same dialog;
+                    // opened again, the dialog shows the stored New IP and its OK keeps it.
                     var timer = new Timer { Interval = 200 };
                     timer.Tick += (s, e) =>
                     {
@@ -197,6 +198,11 @@ namespace PanelConfigurator.Tests
                             box.DialogResult = DialogResult.OK;
                         else if (dlg == null)
                             return;
+                        else if (shown == "")
+                        {
+                            shown = dlg.txtNewIP.Text;
+                            dlg.BeginInvoke((Action)dlg.AcceptButton.PerformClick);
+                        }
                         else if (kept == null)
                         {
                             kept = "";
@@ -213,8 +219,11 @@ namespace PanelConfigurator.Tests
                     };
                     timer.Start();
                     typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    shown = "";
+                    typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
                     timer.Dispose();
                     Assert.Equal("255.255.0.0 10.0.0", kept);
+                    Assert.Equal("10.0.0.17", shown);
                 }
                 Assert.Equal("10.0.0.17", myDefs.dbProject.ExplicitScalar("SELECT NewIP FROM Project WHERE Id = " + item.projectServer.Id));
                 string config = Path.Combine(item.projectServer.ResidanceDir, "smarthome", "config", "config.json");
