@@ -65,6 +65,8 @@ CREATE TABLE AllOpenClose (Id INTEGER PRIMARY KEY AUTOINCREMENT, DeviceId INTEGE
 CREATE TABLE Users (Id INTEGER PRIMARY KEY AUTOINCREMENT, Name VARCHAR, Password VARCHAR, AuthLevel INTEGER DEFAULT 0);
 
 INSERT INTO Locations (Id, Name, ViewOrder, LangId, ParentId) VALUES (1, 'Home', 0, 0, 0);
+INSERT INTO SiteManagement (Id, [Type], Name, LocalAddress, RemoteAddress, Visibility, ViewOrder) VALUES (1, 1, 'Kurumsal', '', '', 0, 1), (2, 1, 'QRMenu', '', '', 0, 2),
+  (3, 1, 'Tahakkuk', '', '', 0, 3);
 INSERT INTO Settings ([Key], [Value]) VALUES ('DBVersion', '32'), ('NewDb', '1'), ('Notes', ''), ('ResidenceNo', ''), ('Blok', ''),
   ('ScreenSaver', 'digitalsaat'), ('ScreenSaverBrightness', '0.7'), ('ScreenSaverPassword', '0'), ('ScreenSaverTime', '1'), ('ScreenSaverPasswordCheck', '0'),
   ('OnBootJobsId', ''), ('ProjectLogoVisibility', '1'), ('IsKnxStatusVisibility', '1'), ('IsSystemLocal', '0'), ('SystemHaveDSC', '0'), ('DscVersion', '2'),

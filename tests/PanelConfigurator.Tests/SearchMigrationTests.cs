@@ -88,12 +88,13 @@ namespace PanelConfigurator.Tests
                     "AirConditions (Id, LocationId, ObjectTypes, ItemType, AirType, SetGroupAddress, ReadGroupAddress)",
                     "Door (Id, ContactId, Name, Type, Value, ViewOrder)", "Contact (Id)", "Logic (Id)", "LogicDevices (Id, LogicId, DeviceId, SendValue)",
                     "DoorModul (Id)", "Alarm (Id, Name, Type)", "Cams (Id)", "Controls (Id)", "Menu (Id)", "ObjectTypes (Id)", "ScenarioDevices (Id)",
-                    "Scenarios (Id)", "Services (Id)", "SiteManagement (Id)", "Timer (Id)", "TimerDevices (Id)", "Warnings (Id)"
+                    "Scenarios (Id)", "Services (Id)", "SiteManagement (Id, Name, ViewOrder, Visibility)", "Timer (Id)", "TimerDevices (Id)", "Warnings (Id)"
                 };
                 foreach (string table in tables)
                     new SQLiteCommand("CREATE TABLE " + table, conn).ExecuteNonQuery();
                 new SQLiteCommand("INSERT INTO Settings (Version, MobilePort, ProjectName, ResidenceNo, Blok, knxDelay) VALUES (14, 8080, 'Old', '5', 'A', 10)", conn).ExecuteNonQuery();
                 new SQLiteCommand("INSERT INTO Locations (Id, Name, Icon, ViewOrder) VALUES (1, 'Salon', 1, 1)", conn).ExecuteNonQuery();
+                new SQLiteCommand("INSERT INTO SiteManagement VALUES (1, 'duyurular', 1, 0), (2, 'menu', 2, 0), (5, 'faturalar', 3, 0)", conn).ExecuteNonQuery();
             }
         }
 
@@ -216,6 +217,8 @@ namespace PanelConfigurator.Tests
                 db.Open();
                 Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM Locations WHERE Name = 'Salon'", db).ExecuteScalar());
                 Assert.Equal("5", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ResidenceNo'", db).ExecuteScalar());
+                // Old sites 1, 2 and 5 land on the web guides 1-3.
+                Assert.Equal("http:///panel/announcement http:// -", new SQLiteCommand("SELECT group_concat(IFNULL(LocalAddress, '-'), ' ') FROM SiteManagement", db).ExecuteScalar());
             }
             Assert.Equal("127.0.0.1", myDefs.dbProject.dtfill("SELECT OldIp FROM Project WHERE BlockName = 'A' AND FlatName = '5' AND ServerName = 'Server_1'").Rows[0][0]);
             TreeNode block = Assert.Single(myDefs.MainForm.tvProject.Nodes[0].Nodes.Cast<TreeNode>());

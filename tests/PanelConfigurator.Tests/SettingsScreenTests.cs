@@ -236,19 +236,29 @@ namespace PanelConfigurator.Tests
             icon.SelectedIndex = 1;
             Get<ComboBox>(form, "cbVisibilitySiteMan").SelectedIndex = 1;
             Get<TextBox>(form, "txtNameSiteMan").Text = "Portal";
-            Get<TextBox>(form, "txtURLSiteManLocal").Text = "http://127.0.0.1/portal";
-            Get<TextBox>(form, "txtURLSiteManRemote").Text = "http://127.0.0.1:8080/portal";
+            Get<TextBox>(form, "txtURLSiteManLocal").Text = "127.0.0.1:81";
+            Get<TextBox>(form, "txtURLSiteManRemote").Text = "127.0.0.1:8080";
             Modal(() => Click(form, "btnSaveSiteMan_Click"));
-            var site = myDefs.dbResidence.dtfill("SELECT * FROM SiteManagement").Rows.Cast<System.Data.DataRow>().Single();
-            Assert.Equal("http://127.0.0.1/portal", site["LocalAddress"]);
-            Assert.Equal(1L, site["Visibility"]);
+            // Rows 1-3 are the web guides the new database holds; the first site follows them.
+            var site = myDefs.dbResidence.dtfill("SELECT * FROM SiteManagement WHERE Id > 3").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal((4L, "127.0.0.1:81", 1L), (site["Id"], site["LocalAddress"], site["Visibility"]));
             Assert.Equal("Portal", myDefs.dbResidence.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + site["LangId"]));
-            Assert.Single(Get<ListView>(form, "lvSiteMan").Items);
+            Assert.Equal(4, Get<ListView>(form, "lvSiteMan").Items.Count);
 
-            Assert.Empty(Modal(() => Call(form, "Fill_SiteMan_Items", Convert.ToInt32(site["Id"]))));
+            Assert.Empty(Modal(() => Call(form, "Fill_SiteMan_Items", 4)));
+            Assert.Equal("127.0.0.1:81", Get<TextBox>(form, "txtURLSiteManLocal").Text);
             Modal(() => Click(form, "btnDeleteSiteMan_Click"), f => Press(f, "Yes"));
-            Assert.Equal(0L, myDefs.dbResidence.ExplicitScalar("SELECT COUNT(*) FROM SiteManagement"));
+            Assert.Equal(3L, myDefs.dbResidence.ExplicitScalar("SELECT COUNT(*) FROM SiteManagement"));
             Assert.Equal(0L, myDefs.dbResidence.ExplicitScalar("SELECT COUNT(*) FROM Languages"));
+
+            // A guide is edited as a bare host and stored as its link.
+            Call(form, "Fill_SiteMan_Items", 1);
+            icon.SelectedIndex = 1;
+            Get<TextBox>(form, "txtURLSiteManLocal").Text = "127.0.0.1:8080";
+            Modal(() => Click(form, "btnSaveSiteMan_Click"));
+            Assert.Equal("http://127.0.0.1:8080/panel/announcement", myDefs.dbResidence.ExplicitScalar("SELECT LocalAddress FROM SiteManagement WHERE Id=1"));
+            Assert.Empty(Modal(() => Call(form, "Fill_SiteMan_Items", 1)));
+            Assert.Equal("127.0.0.1:8080", Get<TextBox>(form, "txtURLSiteManLocal").Text);
         }
 
         [Fact]

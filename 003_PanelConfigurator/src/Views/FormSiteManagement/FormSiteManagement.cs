@@ -124,7 +124,7 @@ namespace PanelConfigurator.Views.FormSiteManagement
                 txtNameSiteMan.Text = dr["Name"].ToString();
                 txtURLSiteManLocal.Text = "0";
 
-                if (selectedSiteManagement == (int)myDefs.WebGuideType.QRMenu)
+                if (selectedSiteManagement != (int)myDefs.WebGuideType.Kurumsal && selectedSiteManagement != (int)myDefs.WebGuideType.Tahakkuk)
                 {
                     txtURLSiteManLocal.Text = dr["LocalAddress"].ToString();
                     txtURLSiteManRemote.Text = dr["RemoteAddress"].ToString();
