@@ -209,5 +209,18 @@ namespace PanelConfigurator.Tests
                 Assert.Equal("Flat2", Field<TextBox>(frm, "txtResidanceName").Text);
             }
         }
+
+        [Fact]
+        public void QrLoginHoldsThePanelAddressAndTheTypedLoginUnderVisibleLabels()
+        {
+            using (var qr = new PanelConfigurator.Views.FormUserQRLogin("127.0.0.1", 8080))
+            {
+                qr.Show();
+                qr.txtUserName.Text = "admin";
+                qr.txtPassword.Text = "pw";
+                Assert.Equal("{\"ip\":\"127.0.0.1\",\"port\":8080,\"username\":\"admin\",\"password\":\"pw\"}", qr.LoginText());
+                Assert.All(qr.Controls.OfType<Label>(), l => Assert.True(l.Height >= l.PreferredHeight, l.Text));
+            }
+        }
     }
 }

@@ -101,7 +101,7 @@ namespace PanelConfigurator.Tests
         {
             string path = NewResidence();
             myDefs.dbResidence.ExplicitScalar("INSERT INTO Devices (Id, Name, ObjectType, DeviceType) VALUES (5, 'Lamp', 23, 1)");
-            myDefs.dbResidence.ExplicitScalar("INSERT INTO DevicesAttributes (DeviceId, [Key], [Value], isAddress) VALUES (5, 'ReadAddress1', '1/1/1', 1)");
+            myDefs.dbResidence.ExplicitScalar("INSERT INTO DevicesAttributes (DeviceId, [Key], [Value], isAddress) VALUES (5, 'SetAddress1', '1/257', 1), (5, 'ReadAddress1', '1/258', 1)");
             using (var startup = new FormStartup(null))
             {
                 Call(startup, "FormStartup_Load", startup, System.EventArgs.Empty);
@@ -138,6 +138,14 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(2, ids.Length);
                 var device = JsonConvert.DeserializeObject<cJobDevice>(myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString());
                 Assert.Equal(("5", "2", "3"), (device.deviceId, device.jobActionType, device.jobDelay));
+                // Opened again, the device job shows the group addresses as typed, and its save stores them as they were.
+                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), (int)ids[0], System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[0])), myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString(), new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                {
+                    job.Show();
+                    Assert.Equal(("1/1/1", "1/1/2"), (job.oJobAction.txtControlsInput1.Text, job.oJobAction.txtControlsOutput1.Text));
+                    Call(job, "btnSave_Click", job, System.EventArgs.Empty);
+                }
+                Assert.Equal("1/257 1/258", myDefs.dbResidence.ExplicitScalar("SELECT group_concat(Value, ' ') FROM (SELECT Value FROM DevicesAttributes WHERE DeviceId=5 AND [Key] LIKE '%Address1' ORDER BY [Key] DESC)"));
                 var line = JsonConvert.DeserializeObject<cJobCommandLine>(myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[1]).ToString());
                 Assert.Equal(("reboot", myDefs.jobDefaultJobDelay), (line.commandLine, line.jobDelay));
                 Assert.Equal((long)JobType.COMMAND_LINE, myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[1]));

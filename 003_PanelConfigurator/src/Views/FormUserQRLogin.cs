@@ -22,10 +22,10 @@ namespace PanelConfigurator.Views
         {
             this.ipAddress = ipAddress;
             this.port = port;
-            var lblAddress = new Label { Location = new Point(12, 12), Size = new Size(300, 13), Text = ipAddress + " : " + port };
-            var lblUserName = new Label { Location = new Point(12, 38), Size = new Size(90, 13), Text = myFunc._("User name") };
+            var lblAddress = new Label { Location = new Point(12, 12), AutoSize = true, Text = ipAddress + " : " + port };
+            var lblUserName = new Label { Location = new Point(12, 38), AutoSize = true, Text = myFunc._("User name") };
             txtUserName = new TextBox { Location = new Point(106, 35), Size = new Size(206, 20) };
-            var lblPassword = new Label { Location = new Point(12, 64), Size = new Size(90, 13), Text = myFunc._("Password") };
+            var lblPassword = new Label { Location = new Point(12, 64), AutoSize = true, Text = myFunc._("Password") };
             txtPassword = new TextBox { Location = new Point(106, 61), Size = new Size(206, 20), UseSystemPasswordChar = true };
             picQRCode = new PictureBox { Location = new Point(12, 92), Size = new Size(300, 300), SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
             txtUserName.TextChanged += (s, e) => DrawQRCode();

@@ -214,8 +214,8 @@ namespace PanelConfigurator.uc.Cam
             txtControlsViewOrder.Text = d.viewOrder.ToString();
             Select(cbControlsDeviceTypes, d.deviceType);
             icbIconControl.SelectedIndex = myFunc.GetValueIndex(icbIconControl, d.iconResourcesId);
-            txtControlsInput1.Text = myDefs.dbResidence.getDeviceAttribute(d.id, "SetAddress1");
-            txtControlsOutput1.Text = myDefs.dbResidence.getDeviceAttribute(d.id, "ReadAddress1");
+            txtControlsInput1.Text = myFunc.getAdressBiDe(myDefs.dbResidence.getDeviceAttribute(d.id, "SetAddress1"));
+            txtControlsOutput1.Text = myFunc.getAdressBiDe(myDefs.dbResidence.getDeviceAttribute(d.id, "ReadAddress1"));
             txtActiveValue1.Text = myDefs.dbResidence.getDeviceAttribute(d.id, "ActiveValue1");
             txtPassiveValue1.Text = myDefs.dbResidence.getDeviceAttribute(d.id, "PassiveValue1");
             languageTable.Display(d.langId.ToString());
