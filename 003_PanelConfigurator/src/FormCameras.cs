@@ -38,8 +38,7 @@ namespace PanelConfigurator
             dgvCams.Columns.Add(new DataGridViewCheckBoxColumn { Name = "Select", HeaderText = "", FillWeight = 15 });
             foreach (string col in new[] { "Id", "Name", "IP", "External_IP" })
                 dgvCams.Columns.Add(new DataGridViewTextBoxColumn { Name = col, HeaderText = myFunc._(col), ReadOnly = true, Visible = col != "Id" });
-            // Under Mono the event comes while a new row's Id is still empty: that row loads nothing.
-            dgvCams.SelectionChanged += (s, e) => { if (dgvCams.CurrentRow?.Cells["Id"].Value != null) ShowDoorActions(Convert.ToInt32(dgvCams.CurrentRow.Cells["Id"].Value)); };
+            dgvCams.SelectionChanged += (s, e) => ShowCurrentDoorActions();
             txtName = new TextBox { Width = 150 };
             txtIp = new TextBox { Width = 180 };
             txtExternalIp = new TextBox { Width = 180 };
@@ -66,7 +65,14 @@ namespace PanelConfigurator
             dgvCams.Rows.Clear();
             foreach (DataRow row in myDefs.dbResidence.dtfill("SELECT Id, Name, IP, External_IP FROM ResourcesCamera ORDER BY ViewOrder, Id").Rows)
                 dgvCams.Rows.Add(false, row["Id"], row["Name"], row["IP"], row["External_IP"]);
-            if (dgvCams.CurrentRow != null)
+            ShowCurrentDoorActions();
+        }
+
+        // The current row's door actions. Under Mono the selection moves while a new row's Id is
+        // still empty: that row loads nothing.
+        private void ShowCurrentDoorActions()
+        {
+            if (dgvCams.CurrentRow?.Cells["Id"].Value != null)
                 ShowDoorActions(Convert.ToInt32(dgvCams.CurrentRow.Cells["Id"].Value));
         }
 
