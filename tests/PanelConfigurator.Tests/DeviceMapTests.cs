@@ -218,9 +218,10 @@ namespace PanelConfigurator.Tests
                         }
                     };
                     timer.Start();
-                    typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    var openIpDialog = typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    openIpDialog.Invoke(frm, new object[] { null, EventArgs.Empty });
                     shown = "";
-                    typeof(FormPanelProperties).GetMethod("BtnIPConfigSet_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { null, EventArgs.Empty });
+                    openIpDialog.Invoke(frm, new object[] { null, EventArgs.Empty });
                     timer.Dispose();
                     Assert.Equal("255.255.0.0 10.0.0", kept);
                     Assert.Equal("10.0.0.17", shown);

@@ -107,9 +107,12 @@ namespace PanelConfigurator.Tests
                 Call(startup, "FormStartup_Load", startup, System.EventArgs.Empty);
                 int jobsId = (int)Field(startup, "jobsId");
                 Assert.NotEqual(0, jobsId);
+                // The job dialog as FormStartup opens it: a new job, or a saved Job row.
+                frmJobAction OpenJob(int jobId = 0, int jobType = 0, string parameters = "") =>
+                    new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), jobId, jobType, parameters, new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path });
 
                 // As btnNew_Click opens it, then as "Get Defined Device" leaves it with device 5 picked.
-                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), 0, 0, "", new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                using (var job = OpenJob())
                 {
                     job.Show();
                     SetField(job, "selectedJobType", JobType.DEVICE);
@@ -124,7 +127,7 @@ namespace PanelConfigurator.Tests
                 }
                 Call(startup, "fillImageController", jobsId);
 
-                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), 0, 0, "", new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                using (var job = OpenJob())
                 {
                     job.Show();
                     job.SelectOption(JobType.COMMAND_LINE);
@@ -136,10 +139,11 @@ namespace PanelConfigurator.Tests
 
                 var ids = JArray.Parse((string)Field(startup, "jobsValue")).Select(t => (long)t).ToArray();
                 Assert.Equal(2, ids.Length);
-                var device = JsonConvert.DeserializeObject<cJobDevice>(myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString());
+                string parameters = myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString();
+                var device = JsonConvert.DeserializeObject<cJobDevice>(parameters);
                 Assert.Equal(("5", "2", "3"), (device.deviceId, device.jobActionType, device.jobDelay));
                 // Opened again, the device job shows the group addresses as typed, and its save stores them as they were.
-                using (var job = new frmJobAction(cEnums.JOB_COMING_FROM_STARTUP, null, null, startup, null, null, jobsId, (string)Field(startup, "jobsValue"), (int)ids[0], System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[0])), myDefs.dbResidence.ExplicitScalar("SELECT Parameters FROM Job WHERE Id=" + ids[0]).ToString(), new ResidanceInfo("A", "1", "S") { ResidanceDBPath = path }))
+                using (var job = OpenJob((int)ids[0], System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[0])), parameters))
                 {
                     job.Show();
                     Assert.Equal(("1/1/1", "1/1/2"), (job.oJobAction.txtControlsInput1.Text, job.oJobAction.txtControlsOutput1.Text));
