@@ -778,7 +778,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@ExtraField", dr["ExtraField"].ToString());
                                     command.Parameters.AddWithValue("@Visibility", myFunc.getNumeric(dr["Visibility"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0); // no texts: 0, so the editor gives it its own id
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr["AuthLevel"].ToString()));
                                     command.Parameters.AddWithValue("@IconResourcesId", myFunc.getNumeric(dr["IconResourcesId"].ToString()));
                                     command.ExecuteNonQuery();

@@ -158,12 +158,14 @@ namespace PanelConfigurator.Tests
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO ResourcesCamera (Id, Name, IP, LangId, Visibility) VALUES (4, 'Door', '10.0.0.5:554', 7, 1)");
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Languages (ItemId, Language, Value) VALUES (7, 'en', 'Front door')");
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Devices (ObjectType, Name, DeviceType, Visibility) VALUES (25, 'Gate lock', 1, 1)");
+                myDefs.dbResidence.ExplicitNonQuery("UPDATE SiteManagement SET LangId=9 WHERE Id=1; INSERT INTO Languages (ItemId, Language, Value) VALUES (9, 'en', 'News')");
                 using (var frm = new FormApplyFlat(ShitLib.getResidanceInfo()))
                 {
                     DataGridViewRow row = Assert.Single(frm.dgvProjectMap.Rows.Cast<DataGridViewRow>());
                     Assert.Equal("SF2", row.Cells["ServerName"].Value);
                     row.Cells["Cameras"].Value = true;
                     row.Cells["Devices"].Value = true;
+                    row.Cells["SiteManagement"].Value = true;
                     using (var prompt = new PromptApplyFlat(frm.dgvProjectMap))
                         Run(prompt, "timer1_Tick", null, null);
                 }
@@ -172,6 +174,8 @@ namespace PanelConfigurator.Tests
                 Assert.Equal("10.0.0.5:554", Assert.Single(cams.Rows.Cast<DataRow>())["IP"]);
                 Assert.Equal("Front door", target.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + cams.Rows[0]["LangId"]));
                 Assert.Equal("Gate lock", target.ExplicitScalar("SELECT Name FROM Devices WHERE ObjectType=25"));
+                // Guides never saved hold no texts, so they get no shared language id.
+                Assert.Equal(("News", 0L), (target.ExplicitScalar("SELECT Value FROM Languages JOIN SiteManagement ON ItemId=LangId WHERE SiteManagement.Id=1"), target.ExplicitScalar("SELECT COUNT(*) FROM SiteManagement WHERE Id > 1 AND LangId <> 0")));
             }
         }
 

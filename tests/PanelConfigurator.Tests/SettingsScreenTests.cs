@@ -259,6 +259,13 @@ namespace PanelConfigurator.Tests
             Assert.Equal("http://127.0.0.1:8080/panel/announcement", myDefs.dbResidence.ExplicitScalar("SELECT LocalAddress FROM SiteManagement WHERE Id=1"));
             Assert.Empty(Modal(() => Call(form, "Fill_SiteMan_Items", 1)));
             Assert.Equal("127.0.0.1:8080", Get<TextBox>(form, "txtURLSiteManLocal").Text);
+            // A new site started after the guide is stored as typed.
+            Click(form, "btnNewSiteMan_Click");
+            icon.SelectedIndex = 1;
+            Get<TextBox>(form, "txtNameSiteMan").Text = "Spa";
+            Get<TextBox>(form, "txtURLSiteManLocal").Text = "127.0.0.1:81";
+            Modal(() => Click(form, "btnSaveSiteMan_Click"));
+            Assert.Equal("127.0.0.1:81", myDefs.dbResidence.ExplicitScalar("SELECT LocalAddress FROM SiteManagement WHERE Name='Spa'"));
         }
 
         [Fact]

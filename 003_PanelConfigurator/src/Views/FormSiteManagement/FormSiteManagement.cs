@@ -13,9 +13,8 @@ namespace PanelConfigurator.Views.FormSiteManagement
     {
         private readonly ResidanceInfo _residanceInfo;
         /// <summary>
-        /// Id of the row last loaded into the editor, or 0 before any load. cleanSiteManItems and
-        /// btnNewSiteMan_Click leave it unchanged, so a later save keeps the address format of the
-        /// last loaded row.
+        /// Id of the row last loaded into the editor, or 0 for a new site. cleanSiteManItems sets it
+        /// back to 0, so a new site is saved with the addresses as typed.
         /// </summary>
         private int selectedSiteManagement = 0;
         public FormSiteManagement(ResidanceInfo residanceInfo)
@@ -33,6 +32,7 @@ namespace PanelConfigurator.Views.FormSiteManagement
             // Tag "0" marks the editor as a new site. Save then inserts, and single delete
             // refuses.
             txtNameSiteMan.Tag = "0";
+            selectedSiteManagement = 0;
             txtURLSiteManLocal.Text = "";
             txtURLSiteManRemote.Text = "";
             languageTableSiteMan.Clear();
