@@ -121,6 +121,7 @@ namespace PanelConfigurator.Tests
                     SetField(job, "newJob", true);
                     job.oJobAction.fillDeviceDefined(5, cEnums.JOB_COMING_FROM_STARTUP);
                     job.oJobAction.cBoxDeviceAction.SelectedValue = 2;
+                    Assert.True(job.oJobAction.gBoxDevice.DisplayRectangle.Contains(job.oJobAction.txtDeviceDelayTime.Bounds));
                     job.oJobAction.txtDeviceDelayTime.Text = "3";
                     Call(job, "btnSave_Click", job, System.EventArgs.Empty);
                     Assert.Equal(DialogResult.OK, job.DialogResult);
@@ -146,7 +147,7 @@ namespace PanelConfigurator.Tests
                 using (var job = OpenJob((int)ids[0], System.Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Type FROM Job WHERE Id=" + ids[0])), parameters))
                 {
                     job.Show();
-                    Assert.Equal(("1/1/1", "1/1/2"), (job.oJobAction.txtControlsInput1.Text, job.oJobAction.txtControlsOutput1.Text));
+                    Assert.Equal(("1/1/1", "1/1/2", "3"), (job.oJobAction.txtControlsInput1.Text, job.oJobAction.txtControlsOutput1.Text, job.oJobAction.txtDeviceDelayTime.Text));
                     Call(job, "btnSave_Click", job, System.EventArgs.Empty);
                 }
                 Assert.Equal("1/257 1/258", myDefs.dbResidence.ExplicitScalar("SELECT group_concat(Value, ' ') FROM (SELECT Value FROM DevicesAttributes WHERE DeviceId=5 AND [Key] LIKE '%Address1' ORDER BY [Key] DESC)"));

@@ -31,7 +31,7 @@ namespace PanelConfigurator.uc.Cam
 
         public oJobAction()
         {
-            gBoxDevice = Box("Device", 440, 620);
+            gBoxDevice = Box("Device", 440, 650);
             txtControlsName = Row(gBoxDevice, "Name", new TextBox { Tag = "0" });
             icbIconControl = Row(gBoxDevice, "Icon", new ImagedComboBox { Height = 40 });
             cbControlsDeviceTypes = Row(gBoxDevice, "Device Type", List());
