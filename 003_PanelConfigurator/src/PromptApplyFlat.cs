@@ -206,8 +206,8 @@ namespace PanelConfigurator
                                         lngId = myFunc.getNumeric(resultObj1.ToString()) + 1;
                                     }
 
-                                    // A source row without a LangId copies no translations but is
-                                    // still written with the new id.
+                                    // A source row without a LangId above 0 copies no translations and is
+                                    // written with LangId 0.
                                     if (dr2["LangId"].ToString() != "")
                                     {
                                         // The source LangId is put into a DataTable filter
@@ -251,7 +251,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     // Any text other than "True", including an empty or null
                                     // column, is written as 0.
                                     command.Parameters.AddWithValue("@isLogic", dr2["isLogic"].ToString() == "True" ? 1 : 0); // Bool tipinde SQLite'a yazamıyor 0 veya 1 de yazıyorduk, ona göre adapte ettim
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr2["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.Parameters.AddWithValue("@SecondType", myFunc.getNumeric(dr2["SecondType"].ToString()));
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr2["AuthLevel"].ToString()));
                                     command.Parameters.AddWithValue("@PropertyType", myFunc.getNumeric(dr2["PropertyType"].ToString()));
@@ -354,7 +354,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@IMGURL", dr["IMGURL"].ToString());
                                     command.Parameters.AddWithValue("@Visibility", myFunc.getNumeric(dr["Visibility"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr["AuthLevel"].ToString()));
                                     command.Parameters.AddWithValue("@PropertyType", myFunc.getNumeric(dr["PropertyType"].ToString()));
                                     command.ExecuteNonQuery();
@@ -422,7 +422,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@IconResourcesId", dr["IconResourcesId"].ToString());
                                     command.Parameters.AddWithValue("@Visibility", myFunc.getNumeric(dr["Visibility"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.Parameters.AddWithValue("@AuthLevel", dr["AuthLevel"].ToString());
                                     command.Parameters.AddWithValue("@Params", dr["Params"].ToString());
                                     command.ExecuteNonQuery();
@@ -516,7 +516,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@External_IP", dr["External_IP"].ToString());
                                     command.Parameters.AddWithValue("@Visibility", myFunc.getNumeric(dr["Visibility"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr["AuthLevel"].ToString()));
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();
@@ -705,7 +705,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@ExtraField", extraField);
                                     command.Parameters.AddWithValue("@Visibility", myFunc.getNumeric(dr["Visibility"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr["AuthLevel"].ToString()));
                                     command.Parameters.AddWithValue("@IconResourcesId", myFunc.getNumeric(dr["IconResourcesId"].ToString()));
                                     command.ExecuteNonQuery();
@@ -1020,7 +1020,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                     command.Parameters.AddWithValue("@Status", myFunc.getNumeric(dr["Status"].ToString()));
                                     command.Parameters.AddWithValue("@ViewOrder", myFunc.getNumeric(dr["ViewOrder"].ToString()));
                                     command.Parameters.AddWithValue("@AuthLevel", myFunc.getNumeric(dr["AuthLevel"].ToString()));
-                                    command.Parameters.AddWithValue("@LangId", lngId);
+                                    command.Parameters.AddWithValue("@LangId", myFunc.getNumeric(dr["LangId"].ToString()) > 0 ? lngId : 0);
                                     command.ExecuteNonQuery();
                                     command.Parameters.Clear();
                                 }

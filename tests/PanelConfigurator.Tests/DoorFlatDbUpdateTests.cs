@@ -155,27 +155,33 @@ namespace PanelConfigurator.Tests
         {
             using (var form = NewProject())
             {
-                myDefs.dbResidence.ExplicitNonQuery("INSERT INTO ResourcesCamera (Id, Name, IP, LangId, Visibility) VALUES (4, 'Door', '10.0.0.5:554', 7, 1)");
-                myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Languages (ItemId, Language, Value) VALUES (7, 'en', 'Front door')");
+                // The cameras editor saves a camera with LangId 0, that is with no texts.
+                myDefs.dbResidence.ExplicitNonQuery("INSERT INTO ResourcesCamera (Id, Name, IP, LangId, Visibility) VALUES (4, 'Door', '10.0.0.5:554', 0, 1)");
+                myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Services (Id, Name, LangId, ExtraField) VALUES (1, 'Pool Booking', 6, ''); INSERT INTO Languages (ItemId, Language, Value) VALUES (6, 'en', 'Pool Booking')");
                 myDefs.dbResidence.ExplicitNonQuery("INSERT INTO Devices (ObjectType, Name, DeviceType, Visibility) VALUES (25, 'Gate lock', 1, 1)");
                 myDefs.dbResidence.ExplicitNonQuery("UPDATE SiteManagement SET LangId=9 WHERE Id=1; INSERT INTO Languages (ItemId, Language, Value) VALUES (9, 'en', 'News')");
-                using (var frm = new FormApplyFlat(ShitLib.getResidanceInfo()))
+                void Apply(params string[] tables)
                 {
-                    DataGridViewRow row = Assert.Single(frm.dgvProjectMap.Rows.Cast<DataGridViewRow>());
-                    Assert.Equal("SF2", row.Cells["ServerName"].Value);
-                    row.Cells["Cameras"].Value = true;
-                    row.Cells["Devices"].Value = true;
-                    row.Cells["SiteManagement"].Value = true;
-                    using (var prompt = new PromptApplyFlat(frm.dgvProjectMap))
-                        Run(prompt, "timer1_Tick", null, null);
+                    using (var frm = new FormApplyFlat(ShitLib.getResidanceInfo()))
+                    {
+                        DataGridViewRow row = Assert.Single(frm.dgvProjectMap.Rows.Cast<DataGridViewRow>());
+                        Assert.Equal("SF2", row.Cells["ServerName"].Value);
+                        foreach (string table in tables)
+                            row.Cells[table].Value = true;
+                        using (var prompt = new PromptApplyFlat(frm.dgvProjectMap))
+                            Run(prompt, "timer1_Tick", null, null);
+                    }
                 }
+                Apply("Cameras", "Devices", "Services", "SiteManagement");
                 var target = new databaseManager(DbPath("F2"));
                 DataTable cams = target.dtfill("SELECT Id, IP, LangId FROM ResourcesCamera");
-                Assert.Equal("10.0.0.5:554", Assert.Single(cams.Rows.Cast<DataRow>())["IP"]);
-                Assert.Equal("Front door", target.ExplicitScalar("SELECT Value FROM Languages WHERE ItemId=" + cams.Rows[0]["LangId"]));
+                Assert.Equal(("10.0.0.5:554", 0L), (Assert.Single(cams.Rows.Cast<DataRow>())["IP"], cams.Rows[0]["LangId"]));
                 Assert.Equal("Gate lock", target.ExplicitScalar("SELECT Name FROM Devices WHERE ObjectType=25"));
                 // Guides never saved hold no texts, so they get no shared language id.
                 Assert.Equal(("News", 0L), (target.ExplicitScalar("SELECT Value FROM Languages JOIN SiteManagement ON ItemId=LangId WHERE SiteManagement.Id=1"), target.ExplicitScalar("SELECT COUNT(*) FROM SiteManagement WHERE Id > 1 AND LangId <> 0")));
+                // A second camera copy deletes texts under the cameras' ids only.
+                Apply("Cameras");
+                Assert.Equal("Pool Booking", target.ExplicitScalar("SELECT Value FROM Languages JOIN Services ON ItemId=LangId"));
             }
         }
 
