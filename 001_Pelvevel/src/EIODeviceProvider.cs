@@ -54,7 +54,7 @@ namespace Pelvevel
                     }
                     break;
                 case EIOType.EIO12S:
-                    for (byte i = 0; i < 8; ++i)
+                    for (byte i = 0; i < 12; ++i)
                     {
                         yield return new EIOPeripheral(EIOPeripheralType.Input, 1)
                         {
@@ -64,7 +64,7 @@ namespace Pelvevel
                     }
                     break;
                 case EIOType.EIO12D:
-                    for (byte i = 0; i < 8; ++i)
+                    for (byte i = 0; i < 12; ++i)
                     {
                         yield return new EIOPeripheral(EIOPeripheralType.Input, 1)
                         {
