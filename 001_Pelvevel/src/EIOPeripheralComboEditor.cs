@@ -16,6 +16,11 @@ namespace Pelvevel
         /// <summary>
         /// The provider supplies the port list; with null the list is always empty.
         /// </summary>
+        public EIOPeripheralComboEditor()
+            : this(null)
+        {
+        }
+
         public EIOPeripheralComboEditor(IEIOAddressDeviceProvider _EIOAddressDeviceProviderObj)
             : base()
         {
