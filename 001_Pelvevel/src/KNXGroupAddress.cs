@@ -162,7 +162,7 @@ namespace Pelvevel
             get { return (UInt16)(0xff & FreeLevelAddress); }
             set
             {
-                if (value >= 0x800) throw new ArgumentOutOfRangeException("AddressLevel3SubGroup");
+                if (value >= 0x100) throw new ArgumentOutOfRangeException("AddressLevel3SubGroup");
                 FreeLevelAddress = (UInt16)((FreeLevelAddress & 0xff00) | (value & 0xff));
                 NotifyPropertyChanged("AddressLevel3SubGroup");
             }
@@ -177,8 +177,8 @@ namespace Pelvevel
             get { return (UInt16)(((0x0700) & FreeLevelAddress) >> 8); }
             set
             {
-                if (value >= 0x800) throw new ArgumentOutOfRangeException("AddressLevel3MiddleGroup");
-                this.FreeLevelAddress = (UInt16)((FreeLevelAddress & 0xf8ff) | ((value & 0xf) << 8));
+                if (value >= 8) throw new ArgumentOutOfRangeException("AddressLevel3MiddleGroup");
+                this.FreeLevelAddress = (UInt16)((FreeLevelAddress & 0xf8ff) | ((value & 0x7) << 8));
                 NotifyPropertyChanged("AddressLevel3MiddleGroup");
             }
         }
