@@ -65,6 +65,7 @@ namespace nortalio.controls
             {
                 // CurveRadius is passed through unchecked and is only used when Rectangular is
                 // true.
+                gp.Dispose();
                 gp = itPaint.CreateRoundRectangle(r, m_curveRadius);
             }
             else
@@ -102,6 +103,7 @@ namespace nortalio.controls
                 }
             }
 
+            gp.Dispose();
             e.Graphics.SmoothingMode = smooth;
 
             using (StringFormat sf = new StringFormat())
