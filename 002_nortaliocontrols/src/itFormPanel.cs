@@ -88,7 +88,7 @@ namespace nortalio.controls
 			base.OnMouseClick (e);
 			// Any mouse button counts. The hit area comes from getCloseButtonRect for the current
 			// style.
-			if (getCloseButtonRect().Contains(e.Location))
+			if (m_showCloseButton && getCloseButtonRect().Contains(e.Location))
 				OnCloseButtonClick(e);
 		}
 
