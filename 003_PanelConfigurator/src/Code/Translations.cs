@@ -30,9 +30,9 @@ namespace PanelConfigurator.Code
         }
         public int GetNextTranslationId()
         {
-            // On an empty Languages table MAX is NULL, so the NULL result cannot map to int and
-            // the call fails rather than returning 1.
-            var itemid = db.QuerySingle<int>("SELECT MAX(ItemId)+1 FROM Languages");
+            // On an empty Languages table MAX is NULL, so IFNULL maps it to 0 and the call
+            // returns 1.
+            var itemid = db.QuerySingle<int>("SELECT IFNULL(MAX(ItemId),0)+1 FROM Languages");
             return itemid;
         }
         public Dictionary<string, string> GetTranslations(int ItemId)
