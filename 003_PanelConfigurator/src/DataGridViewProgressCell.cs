@@ -133,7 +133,7 @@ namespace PanelConfigurator
             {
                 // The label uses the selection text colour on the current row and the normal text
                 // colour elsewhere.
-                if (this.DataGridView.CurrentRow.Index == rowIndex)
+                if (this.DataGridView.CurrentRow != null && this.DataGridView.CurrentRow.Index == rowIndex)
                     g.DrawString((val.ToString() + "%"), cellStyle.Font, new SolidBrush(cellStyle.SelectionForeColor), x, y);
                 else
                     g.DrawString((val.ToString() + "%"), cellStyle.Font, forbrush, x, y);
