@@ -122,15 +122,15 @@ namespace PanelConfigurator
             {
                 if (keyData == Keys.Enter)
                 {
-                    btnSaveWarningObject.PerformClick();
+                    (TabsAlarms.SelectedTab == tabAlarmObject ? btnSaveAlarmObject : TabsAlarms.SelectedTab == tabAlarm ? btnSaveAlarm : btnSaveWarningObject).PerformClick();
                 }
                 if (keyData == Keys.F5)
                 {
-                    btnNewWarningObject.PerformClick();
+                    (TabsAlarms.SelectedTab == tabAlarmObject ? btnNewAlarmObject : TabsAlarms.SelectedTab == tabAlarm ? btnNewAlarm : btnNewWarningObject).PerformClick();
                 }
                 if (keyData == Keys.Delete)
                 {
-                    btnDeleteWarningObject.PerformClick();
+                    (TabsAlarms.SelectedTab == tabAlarmObject ? btnDeleteAlarmObject : TabsAlarms.SelectedTab == tabAlarm ? btnDeleteAlarm : btnDeleteWarningObject).PerformClick();
                 }
                 return base.ProcessCmdKey(ref msg, keyData);
             }
