@@ -752,6 +752,8 @@ namespace PanelConfigurator
                             break;
                     // View order moves to row 3 here, and the EIO pickers take rows 4 and 5.
                     case 10://EIO
+                        lblControlsControlTypes.Visible = false;
+                        cbControlsControlTypes.Visible = false;
                         lblViewOrder.Location = controlLabelRow3;
                         txtControlsViewOrder.Location = controlObjectRow3;
                         lblEioDevices.Visible = true;
