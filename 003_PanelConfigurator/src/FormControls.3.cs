@@ -85,10 +85,10 @@ namespace PanelConfigurator
                             break;
                         case 10:
                             // The control type is fixed for this pair, so the combo and its label
-                            // are hidden and a value is set directly.
+                            // are hidden and the fixed control type is set directly.
                             cbControlsControlTypes.Visible = false;
                             lblControlsControlTypes.Visible = false;
-                            cbControlsControlTypes.SelectedValue = 4;
+                            selectedControlTypesId = 4;
                             break;
                         default:
                             break;
@@ -104,7 +104,7 @@ namespace PanelConfigurator
                         case 10:
                             cbControlsControlTypes.Visible = false;
                             lblControlsControlTypes.Visible = false;
-                            cbControlsControlTypes.SelectedValue = 6;
+                            selectedControlTypesId = 6;
                             break;
                         default:
                             break;
