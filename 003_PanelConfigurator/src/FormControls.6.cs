@@ -815,7 +815,7 @@ namespace PanelConfigurator
                                                     .ToString());
                                             databaseManager.DeviceAttributeSave(sqLiteCommand, deviceId,
                                                 "ReadValue2",
-                                                myFunc.getNumeric(this.cmbIOCurtainShutterUpActiveValue.Text)
+                                                myFunc.getNumeric(this.cmbIOCurtainShutterDownActiveValue.Text)
                                                     .ToString());
 
                                             // General
