@@ -45,11 +45,14 @@ namespace PanelConfigurator
             else
             {
                 lblReadAdress1.Visible = true;
+                // Restores the address that was saved when the fields were last hidden. The box
+                // is written only while it is hidden, so an edited address is kept when the
+                // fields are already shown.
+                if (!txtReadAdress1.Visible)
+                {
+                    txtReadAdress1.Text = tempValue;
+                }
                 txtReadAdress1.Visible = true;
-                // Restores the address that was saved when the fields were last hidden. Showing
-                // the fields twice in a row writes tempValue again, even if the box was edited in
-                // the meantime.
-                txtReadAdress1.Text = tempValue;
                 lblActiveValue1.Visible = true;
                 lblPassiveValue1.Visible = true;
                 txtActiveValue1.Visible = true;
