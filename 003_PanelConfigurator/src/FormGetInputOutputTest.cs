@@ -309,6 +309,7 @@ namespace PanelConfigurator
                     else if (panelTypeSingleDoor.Types.Contains(sshOutput))
                     {
                         Close();
+                        return;
                     }
 
                     sshClient.Disconnect();
@@ -316,6 +317,7 @@ namespace PanelConfigurator
                 catch (Exception)
                 {
                     Close();
+                    return;
                 }
             }
  
@@ -516,30 +518,24 @@ namespace PanelConfigurator
 
         private async void btnAllOn_Click(object sender, EventArgs e)
         {
-            // The 100 ms pauses run on a pool thread so the UI stays responsive. Twelve sends take
-            // about 1.2 s.
-            await Task.Run(() =>
+            // The 100 ms pauses are awaited on the UI thread, so the UI stays responsive and the
+            // sends stop once the form is closed. Twelve sends take about 1.2 s.
+            // All twelve outputs, 51 to 62, are sent whatever the panel model, including ones
+            // that are hidden.
+            for (int i = 51; i <= 62 && !IsDisposed; i++)
             {
-                // All twelve outputs, 51 to 62, are sent whatever the panel model, including ones
-                // that are hidden.
-                for (int i = 51; i <= 62; i++)
-                {
-                    SendMessage(i, 1);                
-                    Thread.Sleep(100);
-                }
-            });
+                SendMessage(i, 1);
+                await Task.Delay(100);
+            }
         }
 
         private async void btnAllOff_Click(object sender, EventArgs e)
         {
-            await Task.Run(() =>
+            for (int i = 51; i <= 62 && !IsDisposed; i++)
             {
-                for (int i = 51; i <= 62; i++)
-                {
-                    SendMessage(i, 0);
-                    Thread.Sleep(100); 
-                }
-            });
+                SendMessage(i, 0);
+                await Task.Delay(100);
+            }
         }
     }
 }
