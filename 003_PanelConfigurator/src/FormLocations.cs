@@ -183,7 +183,7 @@ namespace PanelConfigurator
 
                     transaction.Commit();
                 }
-                catch (SQLiteException err)
+                catch (Exception err)
                 {
                     MessageBox.Show(myFunc._(LanguageString.ThereIsAMistakeWhileAddingErrorMessage) + err.Message,
                         LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
