@@ -580,11 +580,20 @@ namespace PanelConfigurator
                             foreach (DataGridViewRow row in dgvLogicActions.SelectedRows)
                             {
                                 int Id = myFunc.getNumeric(row.Cells[0].Value.ToString());
-                                cDevice device = new cDevice();
-                                device.load(myDefs.dbResidence, Id);
-                                if(device.isVirtualObject)
+                                cmd.CommandText = "select DeviceId from LogicActions where Id=" + Id.ToString();
+                                int DeviceId = myFunc.getNumeric(Convert.ToString(cmd.ExecuteScalar()));
+                                if (DeviceId == 0)
                                 {
-                                    cDevice.delete(cmd, Id);
+                                    cmd.CommandText = "select Params from LogicActions where Id=" + Id.ToString();
+                                    cLogicActionParams actionParams = JsonConvert.DeserializeObject<cLogicActionParams>(Convert.ToString(cmd.ExecuteScalar()));
+                                    if (actionParams != null)
+                                        DeviceId = actionParams.DeviceId;
+                                }
+                                cDevice device = new cDevice();
+                                device.load(myDefs.dbResidence, DeviceId);
+                                if(DeviceId != 0 && device.isVirtualObject && myFunc.chcekLogicActionDeviceDeleteIsExist(DeviceId))
+                                {
+                                    cDevice.delete(cmd, DeviceId);
                                 }
                                 myDefs.dbResidence.DeleteLogicActionsItem(cmd, Id);
                             }
