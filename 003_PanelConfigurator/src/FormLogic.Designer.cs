@@ -50,7 +50,8 @@ namespace PanelConfigurator
 
                     if (xLogicRulesType == (int)DEFINED_CONTROL.KNXSWITCH)
                     {
-                        myFunc.isKNXAddress(txtReadAdres1LogicRule.Text);
+                        if (!myFunc.isKNXAddress(txtReadAdres1LogicRule.Text))
+                            return;
 
                         ReadAddress1 = Tools.DecimalToBinary_3_2(txtReadAdres1LogicRule.Text);
                         CompareValue = Tools.Decimal_To_HEX(myFunc.getNumeric(txtCompValueLogicRule.Text));
@@ -252,8 +253,9 @@ namespace PanelConfigurator
                         }
                         else
                         {
-                            command.CommandText = "UPDATE LogicRules Set Name=@Name, DeviceType=@DeviceType, ParentId=@ParentId, ReadAddress1=@ReadAddress1, CompareValue=@CompareValue, LogicCondition=@LogicCondition, Description=@Description where LogicRuleId=@LogicRuleId";
+                            command.CommandText = "UPDATE LogicRules Set Name=@Name, DeviceId=@DeviceId, DeviceType=@DeviceType, ParentId=@ParentId, ReadAddress1=@ReadAddress1, CompareValue=@CompareValue, LogicCondition=@LogicCondition, Description=@Description where LogicRuleId=@LogicRuleId";
                             command.Parameters.AddWithValue("@LogicRuleId", logicRuleId);
+                            command.Parameters.AddWithValue("@DeviceId", logicruleDeviceId);
                         }
 
 
