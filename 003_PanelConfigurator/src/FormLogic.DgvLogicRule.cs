@@ -485,8 +485,8 @@ namespace PanelConfigurator
                     case (int)eEIO_Types.T2A:
                     case (int)eEIO_Types.T7A:
 
-                        if (cmbEIOAdress1_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress2_LogicAction.SelectedItem.ToString() != "" &&
+                        if (Convert.ToString(cmbEIOAdress1_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress2_LogicAction.SelectedItem) != "" &&
                             cmbActionTypeLogicAction.SelectedValue.ToString() != "0")
                         {
                             return true;
@@ -494,9 +494,9 @@ namespace PanelConfigurator
                         break;
                     case (int)eEIO_Types.T3A:
 
-                        if (cmbEIOAdress1_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress2_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress3_LogicAction.SelectedItem.ToString() != "" &&
+                        if (Convert.ToString(cmbEIOAdress1_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress2_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress3_LogicAction.SelectedItem) != "" &&
                             cmbActionTypeLogicAction.SelectedValue.ToString() != "0")
                         {
                             return true;
@@ -504,19 +504,19 @@ namespace PanelConfigurator
                         break;
                     case (int)eEIO_Types.T4A:
 
-                        if (cmbEIOAdress1_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress2_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress3_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress4_LogicAction.SelectedItem.ToString() != "" &&
+                        if (Convert.ToString(cmbEIOAdress1_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress2_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress3_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress4_LogicAction.SelectedItem) != "" &&
                             cmbActionTypeLogicAction.SelectedValue.ToString() != "0")
                         {
                             return true;
                         }
                         break;
                     case (int)eEIO_Types.T5A:
-                        if (cmbEIOAdress1_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress2_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress3_LogicAction.SelectedItem.ToString() != "" &&
+                        if (Convert.ToString(cmbEIOAdress1_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress2_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress3_LogicAction.SelectedItem) != "" &&
                             cmbActionTypeLogicAction.SelectedValue.ToString() != "0" &&
                             txtEIOValue_LogicAction.Text != "")
                         {
@@ -525,10 +525,10 @@ namespace PanelConfigurator
                         break;
                     case (int)eEIO_Types.T6A:
 
-                        if (cmbEIOAdress1_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress2_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress3_LogicAction.SelectedItem.ToString() != "" &&
-                            cmbEIOAdress4_LogicAction.SelectedItem.ToString() != "" &&
+                        if (Convert.ToString(cmbEIOAdress1_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress2_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress3_LogicAction.SelectedItem) != "" &&
+                            Convert.ToString(cmbEIOAdress4_LogicAction.SelectedItem) != "" &&
                             cmbActionTypeLogicAction.SelectedValue.ToString() != "0" &&
                             txtEIOValue_LogicAction.Text != "")
                         {
