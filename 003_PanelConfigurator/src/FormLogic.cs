@@ -425,6 +425,7 @@ namespace PanelConfigurator
                                     // attributes. A missing key throws, and the whole transaction
                                     // is rolled back.
                                     databaseManager.DeviceAttributeSave(dbCommand, outputId, "ReadAddress1", cdtmp.Attributes["ReadAddress1"].value.ToString(), 1);
+                                    databaseManager.DeviceAttributeSave(dbCommand, outputId, "SetAddress1", cdtmp.Attributes["SetAddress1"].value.ToString(), cdtmp.deviceType == 10 ? 0 : 1);
                                     databaseManager.DeviceAttributeSave(dbCommand, outputId, "ActiveValue1", cdtmp.Attributes["ActiveValue1"].value.ToString(), 0);
                                     databaseManager.DeviceAttributeSave(dbCommand, outputId, "PassiveValue1", cdtmp.Attributes["PassiveValue1"].value.ToString(), 0);
                                     if (cdtmp.deviceType == 10)
