@@ -95,9 +95,9 @@ namespace PanelConfigurator
                             // the new address. This panel's own file below gets EthIp instead.
                             if (f.FullName.Contains("config.json"))
                             {
-                                // Any match whose full path contains "old" anywhere, including a
-                                // folder name, is left untouched.
-                                if (!f.FullName.Contains("old"))
+                                // Any file whose own name contains "old" (the panel's
+                                // config.json.old) is left untouched.
+                                if (!f.Name.Contains("old"))
                                 {
                                     ConfigObject confObj = null;
                                     using (StreamReader r = new StreamReader(f.FullName))
