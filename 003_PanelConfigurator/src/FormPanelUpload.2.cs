@@ -5,6 +5,7 @@ using PanelConfigurator.Code.Shit;
 using PanelConfigurator.Langs;
 using SshCommons;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
@@ -349,8 +350,9 @@ namespace PanelConfigurator
                 Stopwatch sw = Stopwatch.StartNew();
                 threadAll.Clear();
                 // The grid is only read and written on the UI thread through Invoke. In sequential
-                // mode, processFunctionsStart runs inside this delegate, one row after another, on
-                // the UI thread.
+                // mode, the rows are collected inside this delegate and processFunctionsStart runs
+                // for them one after another on this worker thread afterwards.
+                List<DataGridViewRow> seqRows = new List<DataGridViewRow>();
                 this.Invoke((MethodInvoker)delegate
                 {
                     for (int i = 0; i < dgvProjectMap.Rows.Count; i++)
@@ -380,7 +382,7 @@ namespace PanelConfigurator
 
                         if (chkSeq.Checked)
                         {
-                            processFunctionsStart(dataGridViewRow);
+                            seqRows.Add(dataGridViewRow);
                         }
                         else
                         {
@@ -394,6 +396,10 @@ namespace PanelConfigurator
                         }
                     }
                 });
+                foreach (DataGridViewRow seqRow in seqRows)
+                {
+                    processFunctionsStart(seqRow);
+                }
                 // threadAll is filled inside the Invoke, which has returned by this point, so
                 // every started thread is in the list. In sequential mode the list is empty and
                 // nothing is joined.
@@ -401,7 +407,7 @@ namespace PanelConfigurator
                 {
                     threadAll[i].Join();
                 }
-                frmPrompt.Close();
+                this.Invoke((MethodInvoker)delegate { frmPrompt.Close(); });
                 // Only these four flags are reset here. The keyboard, log folder and UI flags stay
                 // set until cleanIsSelecteds runs at the next upload.
                 isFIRMWARESelected = false;
