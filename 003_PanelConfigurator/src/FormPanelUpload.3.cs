@@ -52,8 +52,8 @@ namespace PanelConfigurator
             string localFilePatch = "";
             bool changeIp = false;
             string newIP = "";
-            string currentServerPackageName = "";
-            string currentClientPackageName = "";
+            string currentServerPackageName = myDefs.PACKAGE_INSTALLED_NAME.pelvevelPanelServer;
+            string currentClientPackageName = myDefs.PACKAGE_INSTALLED_NAME.pelvevelClassicUI;
             string languagePath = "";
             string warningsPath = "";
             string tempOffsetPath = "";
@@ -396,7 +396,7 @@ namespace PanelConfigurator
 
                     // These flags and paths are set fresh for every panel, so the APK cases below
                     // always have a source. The instance fields they use are shared by all panels
-                    // being processed.
+                    // being processed; the UI and launcher paths that differ by panel are locals.
                     isPelvevelAPKSelected = true;
                     pelvevelAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelPanelServer;
                     isUILancherAPKSelected = true;
@@ -405,22 +405,24 @@ namespace PanelConfigurator
                     isSIPAPKSelected_Csip = true;
                     sipAPKPath_Csip = myDefs.PACKAGE_SOURCE_PATH.csipSimpleApk;
                     uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelClassicUI;
+                    string panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelClassicUI;
+                    string panelLauncherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherLandscape;
                     // ProductContent 1 selects the full MINI UI. ProductContent 2 selects the key
                     // UI, landscape when ProductForm is 1. Any other value keeps the classic UI.
                     // These cells must hold integers, or the conversion throws.
                     if (Convert.ToInt32(row.Cells["ProductContent"].Value.ToString()) == 1)
                     {
-                        uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniFullUI;
+                        panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniFullUI;
                     }
                     else if (Convert.ToInt32(row.Cells["ProductContent"].Value.ToString()) == 2)
                     {
                         if (Convert.ToInt32(row.Cells["ProductForm"].Value.ToString()) == 1)
                         {
-                            uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKeyLandscape;
+                            panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKeyLandscape;
                         }
                         else
                         {
-                            uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKey;
+                            panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKey;
                         }
                     }
 
@@ -429,7 +431,7 @@ namespace PanelConfigurator
                     if (row.Cells["ProductForm"].Value != DBNull.Value)
                         if (Convert.ToInt32(row.Cells["ProductForm"].Value.ToString()) == 2)
                         {
-                            launcherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherPortrait;
+                            panelLauncherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherPortrait;
                         }
 
                     // The panel's current config.json is kept locally as <configPath>.old. When it
@@ -907,14 +909,14 @@ namespace PanelConfigurator
                                     }
                                     runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + currentClientPackageName, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
 
-                                    // uiAPKSourcePath holds a file path but is compared here with
+                                    // panelUIAPKSourcePath holds a file path but is compared here with
                                     // installed package names. The extra uninstall happens only
                                     // when the two strings are equal.
-                                    if (uiAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI)
+                                    if (panelUIAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI)
                                     {
                                         runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
                                     }
-                                    else if (uiAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey)
+                                    else if (panelUIAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey)
                                     {
                                         runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
                                     }
@@ -922,7 +924,7 @@ namespace PanelConfigurator
                                     {
                                         frmPrompt.lblProgressMain.Text = block + " -> " + flatName + " - " + myFunc._(LanguageString.UIAPKUploading);
                                     });
-                                    sourceFileName = new System.IO.FileInfo(uiAPKSourcePath);
+                                    sourceFileName = new System.IO.FileInfo(panelUIAPKSourcePath);
                                     if (uploadFile(sourceFileName, "/mnt/sdcard/pelvevelAPK/", myDefs.PANEL_DIR_PACKAGE_FILE_NAME.pelvevelUI, cpinfo, 0, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUploadingDoublePoint) + sourceFileName.Name))
                                     {
                                         if (runSSHCmd(myDefs.SSH_COMMANDS.installApp + "/mnt/sdcard/pelvevelAPK/" + myDefs.PANEL_DIR_PACKAGE_FILE_NAME.pelvevelUI, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.PanelUIApkInstalling)))
@@ -947,7 +949,7 @@ namespace PanelConfigurator
                                     {
                                         frmPrompt.lblProgressMain.Text = block + " -> " + flatName + " - " + myFunc._(LanguageString.LauncherAPKUploading);
                                     });
-                                    sourceFileName = new System.IO.FileInfo(launcherAPKSourcePath);
+                                    sourceFileName = new System.IO.FileInfo(panelLauncherAPKSourcePath);
                                     // The launcher is copied into /system/app and given
                                     // permissions, the old launcher file and package are removed,
                                     // and the panel is rebooted. Actions after this one in the
@@ -1073,7 +1075,7 @@ namespace PanelConfigurator
                                 case "sipRing":
                                     frmPrompt.lblProgressMain.Invoke((System.Windows.Forms.MethodInvoker)delegate
                                     {
-                                        frmPrompt.progressBarMain.Value = (progressBarValue++) * stepPercent;
+                                        frmPrompt.progressBarMain.Value = Math.Min(100, (progressBarValue++) * stepPercent);
                                         frmPrompt.lblProgressMain.Text = block + " -> " + flatName + " - " + myFunc._(LanguageString.UploadingSipRingBellmp3Files);
                                     });
                                     myFunc.LocalCheckAndCreateFolder(sipRingPath);
@@ -1174,7 +1176,7 @@ namespace PanelConfigurator
                                 case "getdatabase":
                                     frmPrompt.progressBarMain.Invoke((System.Windows.Forms.MethodInvoker)delegate
                                     {
-                                        frmPrompt.progressBarMain.Value = (progressBarValue++) * stepPercent;
+                                        frmPrompt.progressBarMain.Value = Math.Min(100, (progressBarValue++) * stepPercent);
                                     });
                                     // The Id is read again for the PanelType update, which stores
                                     // retStr, the third line of the version output.
