@@ -153,6 +153,8 @@ namespace PanelConfigurator
                         result = false;
                 }
             }
+            else
+                result = false;
 
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_ip' \"", ref result2, connectionInfo, block, flatName, logFile, "check ip addresse"))
             {
@@ -168,6 +170,8 @@ namespace PanelConfigurator
                         result = false;
                 }
             }
+            else
+                result = false;
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_netmask' \"", ref result2, connectionInfo, block, flatName, logFile, "check netmask address"))
             {
                 if (result2 == null)
@@ -181,6 +185,8 @@ namespace PanelConfigurator
                         result = false;
                 }
             }
+            else
+                result = false;
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_route' \"", ref result2, connectionInfo, block, flatName, logFile, "check gateway  address"))
             {
 
@@ -195,6 +201,8 @@ namespace PanelConfigurator
                         result = false;
                 }
             }
+            else
+                result = false;
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_dns' \"", ref result2, connectionInfo, block, flatName, logFile, "check dns  address"))
             {
 
@@ -209,6 +217,8 @@ namespace PanelConfigurator
                         result = false;
                 }
             }
+            else
+                result = false;
 
             // The local project row is changed only after all five keys were written.
             if (result)
@@ -249,8 +259,9 @@ namespace PanelConfigurator
             return result;
         }
         /// <summary>
-        /// Replaces the user manual. The www directory is removed first. The tar is uploaded and
-        /// extracted only when its MD5 differs from the copy on the panel. Any exception is
+        /// Replaces the user manual. The www directory is removed first. The tar is uploaded only
+        /// when its MD5 differs from the copy on the panel, and is extracted into /mnt/sdcard either
+        /// way. Any exception is
         /// swallowed, so the caller never sees a failure.
         /// </summary>
         private void uploadUsersManuel(ConnectionInfo connectionInfo, string block, string flatName, StreamWriter logfile)
@@ -268,9 +279,11 @@ namespace PanelConfigurator
                     outLog = "";
                     if (SSHHelper.UploadFile(new FileInfo(myDefs.wwwFilePath), "/mnt/sdcard/", "", connectionInfo, 0, true))
                     {
-                        SSHHelper.runSSHCmd("tar xvf /mnt/sdcard/www.tar", ref outLog, connectionInfo);
+                        SSHHelper.runSSHCmd("tar xvf /mnt/sdcard/www.tar -C /mnt/sdcard/", ref outLog, connectionInfo);
                     }
                 }
+                else
+                    SSHHelper.runSSHCmd("tar xvf /mnt/sdcard/www.tar -C /mnt/sdcard/", ref outLog, connectionInfo);
             }
             catch (Exception)
             {
