@@ -572,11 +572,11 @@ namespace PanelConfigurator
                             {
                                 FileInfo f = new FileInfo(file);
                                 // This is a substring match on the full path. Any file whose path
-                                // contains "config.json" matches, and any path containing "old"
-                                // anywhere, directory names included, is excluded.
+                                // contains "config.json" matches, and any file whose own name
+                                // contains "old" is excluded.
                                 if (f.FullName.Contains("config.json"))
                                 {
-                                    if (!f.FullName.Contains("old"))
+                                    if (!f.Name.Contains("old"))
                                     {
                                         ConfigObject jsonObject = null;
                                         // The reader is closed at the end of this block, before
