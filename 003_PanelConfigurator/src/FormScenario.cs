@@ -102,9 +102,8 @@ namespace PanelConfigurator
             using (SQLiteConnection conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString))
             using (SQLiteCommand cmd = conn.CreateCommand())
             {
-                // Only SQLiteException is handled below. Any other exception, including the one
-                // thrown for a missing language id, leaves this method with the transaction
-                // uncommitted when the connection is disposed.
+                // Any exception, including the one thrown for a missing language id, is handled
+                // below by showing the error and rolling back the transaction.
                 SQLiteTransaction tr = null;
                 try
                 {
@@ -171,7 +170,7 @@ namespace PanelConfigurator
                     languageTable.Save(cmd, langId,txtScenarioName.Text);
                     tr.Commit();
                 }
-                catch (SQLiteException ex)
+                catch (Exception ex)
                 {
                     MessageBox.Show(myFunc._(LanguageString.ThereIsAMistakeWhileAddingErrorMessage) + ex.Message, LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     // tr is still null when Open or BeginTransaction failed, and then there is
@@ -320,7 +319,7 @@ namespace PanelConfigurator
                             cmd.ExecuteNonQuery();
                             tr.Commit();
                         }
-                        catch (SQLiteException nx)
+                        catch (Exception nx)
                         {
                             MessageBox.Show(myFunc._(LanguageString.ThereIsAmistakeWhiledeletingErrorMessage) + nx.Message, LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             if (tr != null)
