@@ -39,7 +39,7 @@ namespace PanelConfigurator
         string jobParameter = "";
 
         /// <summary>
-        /// Job id of the item last clicked in the list. Every delete path returns early while it is
+        /// Job id of the item last clicked in the list, or last chosen by Delete Selected. Every delete path returns early while it is
         /// 0.
         /// </summary>
         int lastId = 0;
@@ -407,7 +407,7 @@ namespace PanelConfigurator
                         if (typeId != cJobStructs.JobsShowLog
                             && typeId != cJobStructs.DigitalSignage)
                         {
-                            if (jobDevice.deviceId != null)
+                            if (jobDevice != null && jobDevice.deviceId != null)
                             {
                                 cDevice device = new cDevice();
                                 device.load(myDefs.dbResidence, myFunc.getNumeric(jobDevice.deviceId));
@@ -488,7 +488,7 @@ namespace PanelConfigurator
         }
         /// <summary>
         /// A right-click selects the focused item and offers a one-item Delete menu. The delete
-        /// acts on lastId, which this handler does not change.
+        /// acts on the first selected item.
         /// </summary>
         private void lvKontroller_MouseUp(object sender, MouseEventArgs e)
         {
@@ -511,12 +511,13 @@ namespace PanelConfigurator
             }
         }
         /// <summary>
-        /// Returns without asking when nothing is selected. Otherwise it deletes the job in lastId.
+        /// Returns without asking when nothing is selected. Otherwise it deletes the first selected job.
         /// </summary>
         private void DeleteSelectedRowsFromListView()
         {
             ListView.SelectedListViewItemCollection selectedRows = lvKontroller.SelectedItems;
             if (selectedRows.Count == 0) return;
+            lastId = (int)selectedRows[0].Tag;
             DeleteSelected();
         }
         /// <summary>
@@ -597,7 +598,7 @@ namespace PanelConfigurator
                         if (typeId != cJobStructs.JobsShowLog
                             && typeId != cJobStructs.DigitalSignage)
                         {
-                            if (jobDevice.deviceId != null)
+                            if (jobDevice != null && jobDevice.deviceId != null)
                             {
                                 cDevice device = new cDevice();
                                 device.load(myDefs.dbResidence, myFunc.getNumeric(jobDevice.deviceId));
