@@ -13,8 +13,8 @@ namespace PanelConfigurator
         void fillTermostatDetails(cTermostat termostat)
         {
             // Any exception while filling (bad number text, missing "WI", a SelectedValue that is
-            // null) leaves the remaining controls at whatever state they reached, and nothing is
-            // reported.
+            // null) leaves the remaining controls at whatever state they reached, and the error
+            // message is shown to the user.
             try
             {
                 #region  Temperature - Sensor
@@ -24,7 +24,7 @@ namespace PanelConfigurator
                 {
                     // The stored interval is expected in the form "<prefix>WI<value>"; only the
                     // part after the first "WI" is shown. A stored string without "WI" makes index
-                    // 1 out of range, and the exception is swallowed by the catch at the end, so
+                    // 1 out of range, and the exception is caught by the catch at the end, so
                     // every later field in this method stays unfilled.
                     string[] stringToSplit = termostat.GetSensorTemperatureInterval().Split(new string[] { "WI" }, StringSplitOptions.None);
                     txtTermostatTemperatureOffsetValue.Text = stringToSplit[1];
@@ -472,8 +472,9 @@ namespace PanelConfigurator
                 // enable/disable refreshes run before it, so they see the earlier state.
                 rbTermostatGenerakCommandValueObjectKnx.Checked = termostat.GetIsCommandValueObjectKNX();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
