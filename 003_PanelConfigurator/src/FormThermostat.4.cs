@@ -21,10 +21,11 @@ namespace PanelConfigurator
         /// committed and the form is not refilled.
         /// </summary>
         private void saveTermostat_Click_1(object sender, EventArgs e)
-        { try
-            {
-				SQLiteConnection conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString);
+        { SQLiteConnection conn = null;
 				SQLiteTransaction trans = null;
+          try
+            {
+				conn = new SQLiteConnection(myDefs.dbResidence.getConnection().ConnectionString);
 				SQLiteCommand newCmd = null;
 				conn.Open();
 				trans = conn.BeginTransaction();
@@ -409,8 +410,11 @@ namespace PanelConfigurator
 				FillTermostat();
 
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				if (trans != null) trans.Dispose();
+				if (conn != null) conn.Close();
+				MessageBox.Show(ex.Message);
 			}
 		}
 
