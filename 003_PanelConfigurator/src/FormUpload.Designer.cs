@@ -162,7 +162,7 @@ namespace PanelConfigurator
                             qrForm.Size = new Size(1100, 766);
                         }
                     }
-                    catch (Renci.SshNet.Common.SshConnectionException ex)
+                    catch (Exception ex)
                     {
                         MessageBox.Show("Connection failed: " + ex.Message, myDefs.MessageBoxCompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
