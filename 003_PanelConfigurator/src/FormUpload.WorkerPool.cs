@@ -169,9 +169,12 @@ namespace PanelConfigurator
                 try
                 { if (myDefs.dbResidence.isOpen) myDefs.dbResidence.Close(); }
                 catch { }
-                try
-                { if (myDefs.dbProject.isOpen) myDefs.dbProject.Close(); }
-                catch { }
+                lock (ProjectDbLocker)
+                {
+                    try
+                    { if (myDefs.dbProject.isOpen) myDefs.dbProject.Close(); }
+                    catch { }
+                }
                 #endregion
 
                 // With no IP there is nothing to connect to, so the item fails at once with a
@@ -1399,23 +1402,38 @@ namespace PanelConfigurator
                                 // item.
                                 if (Model1Apply.Types.Contains(value))
                                 {
-                                    // Checks sqlite_master first so older project databases
-                                    // without this table are skipped and cause no error.
-                                    object data = myDefs.dbProject.ExplicitScalar("SELECT name FROM sqlite_master WHERE type='table' AND name='DeviceIpConfiguration';");
-                                    if (data != null)
+                                    string cmd = null;
+                                    lock (ProjectDbLocker)
                                     {
-                                        long DeviceId = PanelConfigurator.Model.FormModels.FormPanelProperties.IpConfiguration.Id;
-                                        object data2 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT NewIpFull FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
-                                        object data3 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Gateway FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
-                                        object data4 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Dns FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
-                                        // Every value passes through QuoteShellArgument, so an
-                                        // address or gateway read from the project database is a
-                                        // single literal argument to the script. The Dns value is
-                                        // passed twice, filling both the third and fourth
-                                        // positions the script takes.
-                                        string cmd = "set_static_net_configuration.sh " + QuoteShellArgument((data2.ToString()).Trim()) + " " + QuoteShellArgument((data3.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim());
-                                        runSSHCmd(ssha, cmd, ref result);
+                                        myDefs.dbProject.Open();
+                                        try
+                                        {
+                                            // Checks sqlite_master first so older project databases
+                                            // without this table are skipped and cause no error.
+                                            object data = myDefs.dbProject.ExplicitScalar("SELECT name FROM sqlite_master WHERE type='table' AND name='DeviceIpConfiguration';");
+                                            if (data != null)
+                                            {
+                                                long DeviceId = PanelConfigurator.Model.FormModels.FormPanelProperties.IpConfiguration.Id;
+                                                object data2 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT NewIpFull FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
+                                                object data3 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Gateway FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
+                                                object data4 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Dns FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
+                                                // Every value passes through QuoteShellArgument, so an
+                                                // address or gateway read from the project database is a
+                                                // single literal argument to the script. The Dns value is
+                                                // passed twice, filling both the third and fourth
+                                                // positions the script takes.
+                                                cmd = "set_static_net_configuration.sh " + QuoteShellArgument((data2.ToString()).Trim()) + " " + QuoteShellArgument((data3.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim());
+                                            }
+                                        }
+                                        finally
+                                        {
+                                            myDefs.dbProject.Close();
+                                        }
                                     }
+                                    // The script may change the panel's network, so it runs
+                                    // outside the lock.
+                                    if (cmd != null)
+                                        runSSHCmd(ssha, cmd, ref result);
 
                                 }
                                 #endregion
@@ -1710,6 +1728,7 @@ namespace PanelConfigurator
                             catch (Exception b)
                             {
                                 Log(BlockName + "-" + FlatName, LanguageString.ErrorDoublePoint + b.Message);
+                                throw;
                             }
 
 
@@ -2157,7 +2176,11 @@ namespace PanelConfigurator
                         {
                             // Opened here and closed at the end of this branch. The early Log
                             // paths still reach the Close below.
+                            lock (ProjectDbLocker)
+                            {
                             myDefs.dbProject.Open();
+                            try
+                            {
 
                             string command = @"sed -n '3p' /boot/version.txt";
                             string value = "";
@@ -2250,7 +2273,12 @@ namespace PanelConfigurator
                                 }
                             }
 
-                            myDefs.dbProject.Close();
+                            }
+                            finally
+                            {
+                                myDefs.dbProject.Close();
+                            }
+                            }
                         }
                     }
                 }
@@ -2264,9 +2292,12 @@ namespace PanelConfigurator
                         using (SshClient ssh = new SshClient(connectionInfo))
                         {
                             // The project database is opened here and closed at the end of this
-                            // block. An exception between the two leaves it open until something
-                            // else closes it.
+                            // block, also when an exception occurs between the two.
+                            lock (ProjectDbLocker)
+                            {
                             myDefs.dbProject.Open();
+                            try
+                            {
 
                             string command = @"sed -n '3p' /boot/version.txt";
                             string value = "";
@@ -2344,7 +2375,12 @@ namespace PanelConfigurator
                                 }
                             }
 
-                            myDefs.dbProject.Close();
+                            }
+                            finally
+                            {
+                                myDefs.dbProject.Close();
+                            }
+                            }
                         }
                     }
                 }
