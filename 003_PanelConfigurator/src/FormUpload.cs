@@ -443,8 +443,7 @@ namespace PanelConfigurator
             // Each of the five keys (eth_mode, eth_ip, eth_netmask, eth_route, eth_dns) follows
             // the same pattern: read the current value, then insert a new row when the read gave
             // null output and update the existing row otherwise. A failed read skips that key
-            // entirely and leaves result unchanged, so only a failed insert or update makes the
-            // whole change fail.
+            // and makes the whole change fail, as does a failed insert or update.
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name='eth_mode'\" ", ref outz, connectionInfo, block, flatName, logFile, "check eth mode"))
             {
                 // A null outz is taken to mean the key has no row in the secure table yet. Any
@@ -467,6 +466,10 @@ namespace PanelConfigurator
                     }
                 }
             }
+            else
+            {
+                result = false;
+            }
 
             // outz still holds the output of the previous command when this call starts, so the
             // null check below depends on runSSHCmd overwriting it.
@@ -484,6 +487,10 @@ namespace PanelConfigurator
                     if (!runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"update secure set value = '" + remoteSqlValue(newIP) + "' where name = 'eth_ip' \"", ref outz, connectionInfo, block, flatName, logFile, "check ip address (not null)"))
                         result = false;
                 }
+            }
+            else
+            {
+                result = false;
             }
 
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_netmask' \"", ref outz, connectionInfo, block, flatName, logFile, "check netmask address"))
@@ -503,6 +510,10 @@ namespace PanelConfigurator
                     }
                 }
             }
+            else
+            {
+                result = false;
+            }
 
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_route' \"", ref outz, connectionInfo, block, flatName, logFile, "check gateway  address"))
             {
@@ -521,6 +532,10 @@ namespace PanelConfigurator
                     }
                 }
             }
+            else
+            {
+                result = false;
+            }
 
             if (runSSHCmd("sqlite3 /data/data/com.android.providers.settings/databases/settings.db \"select value from secure where name = 'eth_dns' \"", ref outz, connectionInfo, block, flatName, logFile, "check dns  address"))
             {
@@ -538,6 +553,10 @@ namespace PanelConfigurator
                         result = false;
                     }
                 }
+            }
+            else
+            {
+                result = false;
             }
 
             // The project database is updated only when all five settings were written. On any
