@@ -29,18 +29,16 @@ namespace PanelConfigurator
 
     public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
     {
-      int rValue = 0;
+      decimal rValue = 0;
       if (value.GetType().IsEnum)
       {
-        // Unboxing to int works only for enums whose underlying type is int; other underlying
-        // types throw InvalidCastException.
-        rValue = (int)value;
+        // Converting through IConvertible works for any underlying enum type.
+        rValue = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
       }
       else
       {
-        // Values outside the int range, such as a large long, ulong or uint, make int.Parse throw
-        // OverflowException.
-        rValue = int.Parse(value.ToString());
+        // Decimal holds every value of the accepted whole-number types, including ulong.
+        rValue = Convert.ToDecimal(value, CultureInfo.InvariantCulture);
       }
       // The invariant culture keeps the text free of locale-specific formatting.
       writer.WriteValue(rValue.ToString(CultureInfo.InvariantCulture));
