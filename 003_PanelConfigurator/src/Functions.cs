@@ -38,13 +38,15 @@ namespace PanelConfigurator
                 using (SQLiteCommand cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = query;
-                    SQLiteDataReader reader = cmd.ExecuteReader();
-                    while (reader.Read())
+                    using (SQLiteDataReader reader = cmd.ExecuteReader())
                     {
-                        // This is an unboxing cast, so T must match the stored type exactly: long
-                        // for SQLite integers, string for text.
-                        T _value = (T)reader["Value"];
-                        result= _value;
+                        while (reader.Read())
+                        {
+                            // This is an unboxing cast, so T must match the stored type exactly: long
+                            // for SQLite integers, string for text.
+                            T _value = (T)reader["Value"];
+                            result= _value;
+                        }
                     }
                 }
                 conn.Close();
