@@ -52,6 +52,7 @@ namespace PanelConfigurator
             // The drop-down width becomes the widest item text plus 7 pixels, and no less than the box,
             // as .NET shows it (Mono shows a narrower drop-down as it is). A widest text of 120 gives 127.
             foreach (int width in (from object element in Items.ItemsBase select (int)g.MeasureString(element.ToString(), this.Font).Width).Where(width => width > maxWidth)) maxWidth = width;
+            g.Dispose();
             this.DropDownWidth = Math.Max((int)maxWidth + 7, Width);
 
         }
