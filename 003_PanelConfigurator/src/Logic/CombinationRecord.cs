@@ -45,11 +45,11 @@ namespace PanelConfigurator.Logic
                         }
                         // Children are read only when they are JSON objects; a null or missing
                         // child stays null.
-                        if (jObject["left"].Type == JTokenType.Object)
+                        if (jObject["left"] != null && jObject["left"].Type == JTokenType.Object)
                         {
                             comb.left = (ICombinationRecord)ReadJson(jObject["left"].CreateReader(), objectType, existingValue, serializer);
                         }
-                        if (jObject["right"].Type == JTokenType.Object)
+                        if (jObject["right"] != null && jObject["right"].Type == JTokenType.Object)
                         {
                             comb.right = (ICombinationRecord)ReadJson(jObject["right"].CreateReader(), objectType, existingValue, serializer);
                         }
