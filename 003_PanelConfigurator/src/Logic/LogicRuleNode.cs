@@ -206,7 +206,7 @@ namespace PanelConfigurator.Logic
             string retval = "";
             if (Address is KNXGroupAddress knx) { retval = knx.ToString(KNXGroupAddress.AddressLevel.PelvevelCustom); }
             else if (Address is IOAddress ioad) { retval = ioad.ToString(IOAddress.IOPortAddressFormat.Full); }
-            else if (Address is EIO eio) { retval = eio.Host; }
+            else if (Address is EIOAddress eioad) { retval = eioad.EIO.Host; }
 
             return retval;
         }
