@@ -774,7 +774,7 @@ namespace PanelConfigurator
                     }
                     else
                     {
-                        var defaultConfigFile = System.IO.Path.Combine(clientConfigFolder, "smarthome\\config", "config_csip.json");
+                        var defaultConfigFile = sipSettingFilePath;
                         if (string.IsNullOrEmpty(defaultConfigFile))
                         {
                             throw new Exception("Base contact file is empty.");
@@ -786,6 +786,7 @@ namespace PanelConfigurator
                         contactDefaultJsonConfig["contacts"].Replace(contactsItemList);
 
                         string strDefaultJson = JsonConvert.SerializeObject(contactDefaultJsonConfig, Formatting.Indented);
+                        new System.IO.FileInfo(configFile).Directory.Create();
                         saveJson(configFile, strDefaultJson);
                     }
                 }
