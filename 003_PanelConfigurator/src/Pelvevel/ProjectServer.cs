@@ -94,6 +94,7 @@ ORDER BY BlockName, FlatName, ServerName, isRemoteClient
                     // Null product columns become 0 here, and Prod then casts that 0 to the enums.
                     pc.ProductType = cl.ProductType.GetValueOrDefault();
                     pc.ProductSize = cl.ProductSize.GetValueOrDefault();
+                    pc.ProductContent = System.Convert.ToInt32(cl.ProductContent);
 
                     pc.ServerName = cl.ServerName;
                     pc.ProductForm = cl.ProductForm.GetValueOrDefault();
