@@ -62,7 +62,7 @@ namespace PanelConfigurator
                                     FROM Project
 
                                     WHERE BlockName=@BlockName and FlatName=@FlatName and  ServerName=@ServerName and 
-                                    (PanelName=@PanelName    )
+                                    (PanelName=@PanelName or @PanelName is null)
                                     ORDER BY BlockName, FlatName, ServerName, isRemoteClient
                                     limit 1
                                     ";
