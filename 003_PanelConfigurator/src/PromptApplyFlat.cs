@@ -159,12 +159,12 @@ namespace PanelConfigurator
                         switch (cName)
                         {
                             case "Devices":
-                                command.CommandText = "Select LangId from Devices";
+                                command.CommandText = "Select LangId from Devices Where ObjectType=='25'";
                                 SQLiteDataAdapter daDevicesLangId = new SQLiteDataAdapter();
                                 daDevicesLangId.SelectCommand = command;
                                 DataTable dtDevicesLangId = new DataTable();
                                 daDevicesLangId.Fill(dtDevicesLangId);
-                                // Translations for every device already in the target are removed
+                                // Translations for every type 25 device already in the target are removed
                                 // first. An exception from one delete is caught and the loop moves
                                 // on to the next id.
                                 foreach (DataRow drDevicesLangId in dtDevicesLangId.Rows)
@@ -183,7 +183,12 @@ namespace PanelConfigurator
                                 // The delete loop leaves @ItemId bound, so clearing it keeps that
                                 // parameter from carrying into the next statements.
                                 command.Parameters.Clear();
-
+                                // The copied type 25 devices replace the target's own, together with their attributes.
+                                command.CommandText = "Delete from DevicesAttributes where DeviceId in (Select id from Devices Where ObjectType=='25')";
+                                command.ExecuteNonQuery();
+                                command.CommandText = "Delete from Devices Where ObjectType=='25'";
+                                command.ExecuteNonQuery();
+                                Dictionary<string, int> deviceIdMap = new Dictionary<string, int>();
 
                                 foreach (DataRow dr2 in dtsp_sub_Devices.Rows)
                                 {
@@ -283,11 +288,15 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                         command.ExecuteNonQuery();
                                         command.Parameters.Clear();
                                     }
-                                    // The call configuration file is read and rewritten once per
-                                    // device, outside the database transaction, so its edits stay
-                                    // even if the pass fails later. A missing file throws here
-                                    // even though the database file check above passed.
-                                    UpdateDeviceIdInJson(csipFilePath, Convert.ToInt32(dr2["id"]), deviceId);
+                                    deviceIdMap[Convert.ToInt32(dr2["id"]).ToString()] = deviceId;
+                                }
+                                // The call configuration file is read and rewritten once for all
+                                // devices, outside the database transaction, so its edits stay
+                                // even if the pass fails later. A missing file throws here
+                                // even though the database file check above passed.
+                                if (deviceIdMap.Count > 0)
+                                {
+                                    UpdateDeviceIdsInJson(csipFilePath, deviceIdMap);
                                 }
                                 break;
                             case "Contacts":
@@ -860,20 +869,17 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                 // regardless of what happens to that transaction.
                                 myDefs.dbProject.Open();
                                 // Eşleşen değerler için update işlemi
-                                foreach (var serverName in matchedServerNames)
+                                for (int m = 0; m < matchedServerNames.Count; m++)
                                 {
-                                    foreach (var blockName2 in matchedBlockNames)
-                                    {
-                                        foreach (var flatName2 in matchedFlatNames)
-                                        {
-                                            // Single quotes are doubled so a name containing an
-                                            // apostrophe stays inside its SQL literal. In the
-                                            // template, placeholders {0} to {2} select the row
-                                            // read from and {3} to {5} the row written.
-                                            string formattedSql = string.Format(sql, flatName.Replace("'", "''"), residence.Replace("'", "''"), blockName.Replace("'", "''"), serverName.Replace("'", "''"), blockName2.Replace("'", "''"), flatName2.Replace("'", "''"));
-                                            myDefs.dbProject.ExplicitNonQuery(formattedSql);
-                                        }
-                                    }
+                                    var serverName = matchedServerNames[m];
+                                    var blockName2 = matchedBlockNames[m];
+                                    var flatName2 = matchedFlatNames[m];
+                                    // Single quotes are doubled so a name containing an
+                                    // apostrophe stays inside its SQL literal. In the
+                                    // template, placeholders {0} to {2} select the row
+                                    // read from and {3} to {5} the row written.
+                                    string formattedSql = string.Format(sql, flatName.Replace("'", "''"), residence.Replace("'", "''"), blockName.Replace("'", "''"), serverName.Replace("'", "''"), blockName2.Replace("'", "''"), flatName2.Replace("'", "''"));
+                                    myDefs.dbProject.ExplicitNonQuery(formattedSql);
                                 }
                                 myDefs.dbProject.Close();
                                 break;
@@ -945,16 +951,13 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                 // transaction and open and close the project database themselves.
                                 myDefs.dbProject.Open();
                                 // Eşleşen değerler için update işlemi
-                                foreach (var serverName in matchedServerNames2)
+                                for (int m = 0; m < matchedServerNames2.Count; m++)
                                 {
-                                    foreach (var blockName2 in matchedBlockNames2)
-                                    {
-                                        foreach (var flatName2 in matchedFlatNames2)
-                                        {
-                                            string formattedSql = string.Format(sql2, flatName3.Replace("'", "''"), residence2.Replace("'", "''"), blockName3.Replace("'", "''"), serverName.Replace("'", "''"), blockName2.Replace("'", "''"), flatName2.Replace("'", "''"));
-                                            myDefs.dbProject.ExplicitNonQuery(formattedSql);
-                                        }
-                                    }
+                                    var serverName = matchedServerNames2[m];
+                                    var blockName2 = matchedBlockNames2[m];
+                                    var flatName2 = matchedFlatNames2[m];
+                                    string formattedSql = string.Format(sql2, flatName3.Replace("'", "''"), residence2.Replace("'", "''"), blockName3.Replace("'", "''"), serverName.Replace("'", "''"), blockName2.Replace("'", "''"), flatName2.Replace("'", "''"));
+                                    myDefs.dbProject.ExplicitNonQuery(formattedSql);
                                 }
                                 myDefs.dbProject.Close();
                                 break;
@@ -1076,6 +1079,24 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
             File.WriteAllText(filePath, updatedJson);
         }
 
+
+        /// <summary>
+        /// Points every door whose device_id is a key of deviceIdMap at the mapped id, reading
+        /// and writing the call configuration once so no door is remapped twice.
+        /// </summary>
+        private void UpdateDeviceIdsInJson(string filePath, Dictionary<string, int> deviceIdMap)
+        {
+            var jsonObject = JObject.Parse(File.ReadAllText(filePath));
+            foreach (JObject door in (JArray)jsonObject["doors"])
+            {
+                string deviceId = (string)door["device_id"];
+                if (!string.IsNullOrEmpty(deviceId) && deviceIdMap.ContainsKey(deviceId))
+                {
+                    door["device_id"] = deviceIdMap[deviceId].ToString();
+                }
+            }
+            File.WriteAllText(filePath, jsonObject.ToString());
+        }
 
         private void İtFormPanel1_CloseButtonClick(object sender, EventArgs e)
         {
