@@ -164,7 +164,7 @@ namespace PanelConfigurator
           trT.Commit();
           EventAddProgress(dr["FlatName"].ToString() + "-" + dr["ServerName"].ToString() + LanguageString.PrompDBUpdate_DBVersionUpdateComplated, true);
         }
-        catch (System.Data.SQLite.SQLiteException en)
+        catch (Exception en)
         {
           MessageBox.Show(myFunc._(LanguageString.ThereisaMistakeWhileAddingControlChecktheParametersErrorMessage) + en.Message,
                   LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1051,12 +1051,12 @@ namespace PanelConfigurator
             {
                 if (dr["RTSPURL"].ToString() == "")
                 {
-                    cmd.CommandText = "Update Contact set RTSPURL=NULL";
+                    cmd.CommandText = "Update Contact set RTSPURL=NULL WHERE RTSPURL=''";
                     cmd.ExecuteNonQuery();
                 }
                 if (dr["IMGURL"].ToString() == "")
                 {
-                    cmd.CommandText = "Update Contact set IMGURL=NULL";
+                    cmd.CommandText = "Update Contact set IMGURL=NULL WHERE IMGURL=''";
                     cmd.ExecuteNonQuery();
                 }
             }
