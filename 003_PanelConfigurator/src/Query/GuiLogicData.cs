@@ -112,10 +112,11 @@ namespace PanelConfigurator.Query
                                 List<string> jsons = db.Query<string>("select Params from LogicActions where LogicCombId=@CombId", new { CombId = combid }, null, true, null, null).ToList();
                                 foreach (var json in jsons)
                                 {
+                                    if (String.IsNullOrEmpty(json)) continue;
                                     var LogicActions_Params_LogicJobs = JsonConvert.DeserializeObject<LogicActions_Params_For_LogicJobs>(json);
                                     // Only actions of type 11 point at a Jobs row; other action
                                     // types own no jobs and are skipped.
-                                    if (LogicActions_Params_LogicJobs.actionType != 11) continue;
+                                    if (LogicActions_Params_LogicJobs == null || LogicActions_Params_LogicJobs.actionType != 11) continue;
                                     var JobsId = LogicActions_Params_LogicJobs.id;
                                     var LogicJobStr = db.Query<string>("select Value from Jobs where Id=@JobsId", new { JobsId = JobsId }, null, true, null, null).FirstOrDefault<string>();
                                     if (!String.IsNullOrEmpty(LogicJobStr))
