@@ -52,7 +52,7 @@ namespace PanelConfigurator
             {
                 if (sqlManager.isOpen)
                 {
-                    sqlManager.Open();
+                    sqlManager.Close();
                 }
             }
         }
