@@ -138,7 +138,8 @@ namespace PanelConfigurator.Views.FormChangeCameraIpAndPort
 
         private bool IsValidIpAddress(string ipAddress)
         {
-            return IPAddress.TryParse(ipAddress, out _);
+            return IPAddress.TryParse(ipAddress, out IPAddress parsed) &&
+                   (parsed.AddressFamily != System.Net.Sockets.AddressFamily.InterNetwork || ipAddress.Split('.').Length == 4);
         }
 
         private bool IsValidPort(string port)
