@@ -105,7 +105,8 @@ namespace PanelConfigurator.Views.FormGetPanelScreenshot
                 string localFilePath = Path.Combine(tempPath, "PanelScreenshot.png");
 
                 // Hazırda olan resmi kapat
-                picturePanel.Image = null;
+                MethodInvoker clear = () => picturePanel.Image = null;
+                if (picturePanel.InvokeRequired) picturePanel.Invoke(clear); else clear();
 
                 // resim dosyasındaki lock flag denemesi
                 System.Threading.Tasks.Task.WaitAll();
@@ -174,13 +175,14 @@ namespace PanelConfigurator.Views.FormGetPanelScreenshot
 
                 // This image keeps the file open while shown, which is why each run clears it
                 // first.
-                picturePanel.Image = System.Drawing.Image.FromFile(localFilePath);
+                MethodInvoker show = () => picturePanel.Image = System.Drawing.Image.FromFile(localFilePath);
+                if (picturePanel.InvokeRequired) picturePanel.Invoke(show); else show();
             }
             catch (Exception ex)
             {
                 // Any failure closes the form, which also ends auto-refresh.
                 MessageBox.Show(ex.Message, myDefs.MessageBoxCompanyName , MessageBoxButtons.OK , MessageBoxIcon.Error);
-                this.Close();
+                if (IsHandleCreated) this.BeginInvoke((MethodInvoker)(() => this.Close()));
             }
         }
 
@@ -216,6 +218,7 @@ namespace PanelConfigurator.Views.FormGetPanelScreenshot
 
         private void FormGetPanelScreenshot_FormClosed(object sender, FormClosedEventArgs e)
         {
+            autoRefreshTimer.Dispose();
             cancellationRequested = true;
             bgWorkerGetScreenshot.CancelAsync();
         }
