@@ -6,6 +6,8 @@ namespace PanelConfigurator.Views.FormLanguageSelect
 {
     public partial class FormLanguageSelect : Form
     {
+        private bool loadCompleted;
+
         public FormLanguageSelect()
         {
             InitializeComponent();
@@ -116,6 +118,7 @@ namespace PanelConfigurator.Views.FormLanguageSelect
             // the warning during Load and clear its radio.
             ConfigureCheckBoxes();
             ConfigureRadioButtons();
+            loadCompleted = true;
         }
 
         /// <summary>
@@ -232,32 +235,41 @@ namespace PanelConfigurator.Views.FormLanguageSelect
         /// hand, for example chkPortuques with selectPortuquese. A new language needs this handler,
         /// a radio handler, a Load switch case and lines in both Configure methods.
         /// </summary>
-        private void chkTurkish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectTurkish = chkTurkish.Checked;
-        private void chkEnglish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectEnglish = chkEnglish.Checked;
-        private void chkArabic_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectArabic = chkArabic.Checked;
-        private void chkRussian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectRussian = chkRussian.Checked;
-        private void chkAzerb_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectAzerb = chkAzerb.Checked;
-        private void chkSpanish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectSpanish = chkSpanish.Checked;
-        private void chkGerman_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectGerman = chkGerman.Checked;
-        private void chkFrench_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectFrench = chkFrench.Checked;
-        private void chkKazakh_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectKazakh = chkKazakh.Checked;
-        private void chkTurkmen_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectTurkmen = chkTurkmen.Checked;
-        private void chkPersian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectPersian = chkPersian.Checked;
-        private void chkPolish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectPolish = chkPolish.Checked;
-        private void chkHungarian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectHungarian = chkHungarian.Checked;
-        private void chkDutch_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectDutch = chkDutch.Checked;
-        private void chkItalian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectItalian = chkItalian.Checked;
-        private void chkPortuques_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectPortuquese = chkPortuques.Checked;
-        private void chkRomany_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectRomany = chkRomany.Checked;
-        private void chkCrotian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectCrotian = chkCrotian.Checked;
-        private void chkCzech_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectCzech = chkCzech.Checked;
-        private void chkGreek_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectGreek = chkGreek.Checked;
-        private void chkNorwegian_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectNorwegian = chkNorwegian.Checked;
-        private void chkFinnish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectFinnish = chkFinnish.Checked;
-        private void chkSwedish_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectSwedish = chkSwedish.Checked;
-        private void chkChinese_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectChinese = chkChinese.Checked;
-        private void chkJapan_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectJapan = chkJapan.Checked;
-        private void chkHebrew_CheckedChanged(object sender, EventArgs e) => Properties.Settings.Default.selectHebrew = chkHebrew.Checked;
+        private void chkTurkish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectTurkish = chkTurkish.Checked; KeepDefaultTicked(chkTurkish, radioTurkish, LanguageString.Turkish); }
+        private void chkEnglish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectEnglish = chkEnglish.Checked; KeepDefaultTicked(chkEnglish, radioEnglish, LanguageString.English); }
+        private void chkArabic_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectArabic = chkArabic.Checked; KeepDefaultTicked(chkArabic, radioArabic, LanguageString.Arabic); }
+        private void chkRussian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectRussian = chkRussian.Checked; KeepDefaultTicked(chkRussian, radioRussian, LanguageString.Russian); }
+        private void chkAzerb_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectAzerb = chkAzerb.Checked; KeepDefaultTicked(chkAzerb, radioAzerb, LanguageString.Azerb); }
+        private void chkSpanish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectSpanish = chkSpanish.Checked; KeepDefaultTicked(chkSpanish, radioSpanish, LanguageString.Spanish); }
+        private void chkGerman_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectGerman = chkGerman.Checked; KeepDefaultTicked(chkGerman, radioGerman, LanguageString.German); }
+        private void chkFrench_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectFrench = chkFrench.Checked; KeepDefaultTicked(chkFrench, radioFrench, LanguageString.French); }
+        private void chkKazakh_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectKazakh = chkKazakh.Checked; KeepDefaultTicked(chkKazakh, radioKazakh, LanguageString.Kazakh); }
+        private void chkTurkmen_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectTurkmen = chkTurkmen.Checked; KeepDefaultTicked(chkTurkmen, radioTurkmen, LanguageString.Turkmen); }
+        private void chkPersian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectPersian = chkPersian.Checked; KeepDefaultTicked(chkPersian, radioPersian, LanguageString.Persian); }
+        private void chkPolish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectPolish = chkPolish.Checked; KeepDefaultTicked(chkPolish, radioPolish, LanguageString.Polish); }
+        private void chkHungarian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectHungarian = chkHungarian.Checked; KeepDefaultTicked(chkHungarian, radioHungarian, LanguageString.Hungarian); }
+        private void chkDutch_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectDutch = chkDutch.Checked; KeepDefaultTicked(chkDutch, radioDutch, LanguageString.Dutch); }
+        private void chkItalian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectItalian = chkItalian.Checked; KeepDefaultTicked(chkItalian, radioItalian, LanguageString.Italian); }
+        private void chkPortuques_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectPortuquese = chkPortuques.Checked; KeepDefaultTicked(chkPortuques, radioPortuques, LanguageString.Portuques); }
+        private void chkRomany_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectRomany = chkRomany.Checked; KeepDefaultTicked(chkRomany, radioRomany, LanguageString.Romany); }
+        private void chkCrotian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectCrotian = chkCrotian.Checked; KeepDefaultTicked(chkCrotian, radioCrotian, LanguageString.Croatian); }
+        private void chkCzech_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectCzech = chkCzech.Checked; KeepDefaultTicked(chkCzech, radioCzech, LanguageString.Czech); }
+        private void chkGreek_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectGreek = chkGreek.Checked; KeepDefaultTicked(chkGreek, radioGreek, LanguageString.Greeek); }
+        private void chkNorwegian_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectNorwegian = chkNorwegian.Checked; KeepDefaultTicked(chkNorwegian, radioNorwegian, LanguageString.Norwegian); }
+        private void chkFinnish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectFinnish = chkFinnish.Checked; KeepDefaultTicked(chkFinnish, radioFinnish, LanguageString.Finnish); }
+        private void chkSwedish_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectSwedish = chkSwedish.Checked; KeepDefaultTicked(chkSwedish, radioSwedish, LanguageString.Swedish); }
+        private void chkChinese_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectChinese = chkChinese.Checked; KeepDefaultTicked(chkChinese, radioChinese, LanguageString.Chinese); }
+        private void chkJapan_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectJapan = chkJapan.Checked; KeepDefaultTicked(chkJapan, radioJapan, LanguageString.Japan); }
+        private void chkHebrew_CheckedChanged(object sender, EventArgs e) { Properties.Settings.Default.selectHebrew = chkHebrew.Checked; KeepDefaultTicked(chkHebrew, radioHebrew, LanguageString.Hebrew); }
+
+        private void KeepDefaultTicked(CheckBox checkBox, RadioButton radio, string languageName)
+        {
+            if (loadCompleted && !checkBox.Checked && radio.Checked)
+            {
+                MessageBox.Show(LanguageString.PleaseMarkTheVisibleLanguageOfTheSelectedLanguageAsSelected + " " + languageName);
+                checkBox.Checked = true;
+            }
+        }
 
         /// <summary>
         /// Escape returns true so no other control handles it. F2 goes through btnSave's Click and
