@@ -42,7 +42,7 @@ namespace PanelConfigurator.Views.FormPanelSetPassword
                                                                    "WHERE type='table' " +
                                                                    "AND name='PanelPasswordConfig';");
 
-            if (tableName == null)
+            if (tableName != null && Convert.ToInt64(myDefs.dbProject.ExplicitScalar("SELECT COUNT(*) FROM PanelPasswordConfig;")) == 0)
             {
                 string exectuteCommand = @"INSERT INTO PanelPasswordConfig(Id,Username,OldPassword,CurrentPassword,HashPassword) VALUES (1,'root',NULL,NULL,NULL);";
 
@@ -51,7 +51,7 @@ namespace PanelConfigurator.Views.FormPanelSetPassword
 
             string str_nonPasswordStatus = "SELECT CurrentPassword FROM PanelPasswordConfig";
 
-            string str_PasswordStatus = myDefs.dbProject.ExplicitScalar(str_nonPasswordStatus).ToString();
+            string str_PasswordStatus = Convert.ToString(myDefs.dbProject.ExplicitScalar(str_nonPasswordStatus));
 
             if (string.IsNullOrEmpty(str_PasswordStatus))
             {
