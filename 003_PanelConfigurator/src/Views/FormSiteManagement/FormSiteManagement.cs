@@ -146,8 +146,8 @@ namespace PanelConfigurator.Views.FormSiteManagement
                     }
                     else
                     {
-                        txtURLSiteManLocal.Text = arr[2].ToString();
-                        txtURLSiteManRemote.Text = arr2[2].ToString();
+                        txtURLSiteManLocal.Text = arr.Length > 2 ? arr[2].ToString() : adres;
+                        txtURLSiteManRemote.Text = arr2.Length > 2 ? arr2[2].ToString() : adres2;
                     }
 
 
