@@ -746,6 +746,7 @@ namespace PanelConfigurator.Views
                             catch (CryptographicException ex)
                             {
                                 Console.WriteLine(LanguageString.CryptographicExceptionError + ex.Message, myDefs.MessageBoxCompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                throw;
                             }
                             catch (Exception ex)
                             {
