@@ -92,13 +92,14 @@ namespace PanelConfigurator
             string conftPath = ((DirectoryInfo)myDefs.MainForm.tvProject.SelectedNode.Tag).FullName + myDefs.GetFileUploadPath(myDefs.FILE_UPLOAD_TYPE.ConfigFileSip);
             string jsonString = cSipConfigFile.returnJson(conftPath);
             JObject jsonResult = JObject.Parse(jsonString);
+            mId = 0;
             foreach (JToken getResp in jsonResult["doors"])
             {
-                // mId is overwritten for every entry scanned, so when no entry matches it is left
-                // holding the id of the last door, or its old value when "doors" is empty.
-                mId = (Int32)getResp["id"];
-                if (id == mId)
+                // mId is set only when an entry matches, so it stays 0 when none does.
+                Int32 doorId = (Int32)getResp["id"];
+                if (id == doorId)
                 {
+                    mId = doorId;
                     mNname = (String)getResp["door_name"];
                     mType = (Int32)getResp["type"];
                     mViewOrder = (Int32)getResp["view_order"];
