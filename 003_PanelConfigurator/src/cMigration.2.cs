@@ -590,9 +590,8 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// Each call reloads every row that shares this row's LogicId and makes a doorbell device,
-        /// a plain device and a DoorActions row for each one. A logic with several rows, or a Value
-        /// with several ';' parts, therefore gives repeated sets.
+        /// Each call makes a doorbell device, a plain device and a DoorActions row for this row.
+        /// A Value with several ';' parts therefore gives repeated sets.
         /// </summary>
         private void doorBellDoorAction(SQLiteCommand command, DataRow row, DataTable dtEIODev, string val)
         {
@@ -627,7 +626,7 @@ namespace PanelConfigurator
                     deviceType = 5;
 
                 DataTable dt = dbOld.dtfill("select  Logic.*, LogicDevices.*, DoorModul.*  from LogicDevices  LEFT JOIN Logic ON Logic.Id = LogicId  LEFT JOIN DoorModul ON DoorModul.[Id] = SendValue  WHERE DeviceId = 9 AND LogicId= " + logicId.ToString());
-                foreach (DataRow row_s in dt.Rows)
+                foreach (DataRow row_s in new DataRow[] { row })
                 {
                     command.CommandText = "SELECT MAX(ItemId) FROM Languages";
                     object sonuc = command.ExecuteScalar();
@@ -732,7 +731,7 @@ namespace PanelConfigurator
                                 isAddress = 0
                             });
 
-                            tstr = vals[1] == "2" ? "2" : "1";
+                            tstr = vals[1] == "2" ? "00" : "01";
                             actionType = getDeviceActionType(tstr);
                         }
                     }
