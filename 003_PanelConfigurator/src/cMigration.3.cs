@@ -463,6 +463,7 @@ namespace PanelConfigurator
             if (ipPort.Length > 5)
             {
                 int ipLength = ipPort.IndexOf('/', ipPort.IndexOf('/', ipPort.IndexOf('/') + 1) + 1);
+                if (ipLength < 0) ipLength = ipPort.Length;
                 ipPort = ipPort.Substring(7, ipLength - 7);
             }
 
