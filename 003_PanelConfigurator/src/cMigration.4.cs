@@ -166,6 +166,11 @@ namespace PanelConfigurator
                     // Type 4 does so only for object types other than 2 and 3. Value types not
                     // listed save no address at all.
                     int ppType = 0;
+                    if (dev.deviceType == 10)
+                    {
+                        Input1 = myFunc.EIOAdressCheckFix(Input1);
+                        Input2 = myFunc.EIOAdressCheckFix(Input2);
+                    }
                     if (valType != 0)
                     {
                         ppType = valType;
@@ -271,9 +276,8 @@ namespace PanelConfigurator
                     sced.function = ppType;
                     sced.save(command);
 
-                    // The EIO address normalization happens after SetAddress1 has already been
-                    // saved. It therefore affects only the local Input values and not the stored
-                    // address.
+                    // The EIO addresses were already normalized before SetAddress1 was saved, so
+                    // repeating it here leaves the Input values as they are.
                     if (dev.deviceType == 10)
                     {
                         databaseManager.DeviceAttributeSave(command, devId, "EIOOutputType", OutputTypes.ToString(), 0);
@@ -647,9 +651,9 @@ namespace PanelConfigurator
                 eventWrite(myFunc._("Logic Migration Start..."), true, 0, panelIP);
 
                 // Only logic rows with a device in types 1, 2, 4 or 5, or an EIO device id above
-                // 10, are taken. The LEFT JOIN can return a Logic row once for each matching
-                // LogicDevices row.
-                String quer = " Select Logic.* from Logic "
+                // 10, are taken. DISTINCT keeps each Logic row once even when several
+                // LogicDevices rows match.
+                String quer = " Select DISTINCT Logic.* from Logic "
                     + " LEFT JOIN LogicDevices ON Logic.Id = LogicId "
                     + " Where LogicDevices.DeviceId in (1,2,4,5) OR DeviceId > 10 "
                     + " order by Logic.Id";
@@ -841,8 +845,8 @@ namespace PanelConfigurator
                             InputName2 = myFunc.EIOAdressCheckFix(InputName2);
                         }
                         dev.Attributes.save(command, new cDeviceAttribute { deviceId = devId2, key = "ReadAddress1", value = InputName2, isAddress = 1 });
-                        dev.Attributes.save(command, new cDeviceAttribute { deviceId = devId2, key = "ActiveValue1", value = "01", isAddress = 0 });
-                        dev.Attributes.save(command, new cDeviceAttribute { deviceId = devId2, key = "PassiveValue1", value = "00", isAddress = 0 });
+                        dev.Attributes.save(command, new cDeviceAttribute { deviceId = devId2, key = "ActiveValue1", value = dev.deviceType == 2 ? "1" : "01", isAddress = 0 });
+                        dev.Attributes.save(command, new cDeviceAttribute { deviceId = devId2, key = "PassiveValue1", value = dev.deviceType == 2 ? "0" : "00", isAddress = 0 });
 
                         rule1 = new cLogicRules();
                         rule1.name = "LogicRule_2_" + Id.ToString();
