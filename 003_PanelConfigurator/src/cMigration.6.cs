@@ -725,8 +725,6 @@ namespace PanelConfigurator
                     {
                         device.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId, key = "DeviceActionType", value = (InputSetValue == "01" ? 1 : 2).ToString(), isAddress = 0 });
                     }
-                    // This second save under the same DeviceActionType key follows the one above.
-                    device.Attributes.save(command, new cDeviceAttribute { deviceId = deviceId, key = "DeviceActionType", value = InputSetValue == "01" ? "1" : "01", isAddress = 0 });
 
                     if (InputName.Length > 0)
                     {
