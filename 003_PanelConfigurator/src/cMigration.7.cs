@@ -221,7 +221,7 @@ namespace PanelConfigurator
                         // deleted again. They are replaced by that one file, copied from the
                         // doorbell folder. The doorbell folder is refilled further down, so this
                         // copy reads the doorbell files that were on the panel before this run.
-                        if (sipGeneralMp3 != "")
+                        if (sipGeneralMp3 != "" && SSHHelper.ExistsFile("/mnt/sdcard/smarthome/audio/doorbell/", sipGeneralMp3, connectionInfo))
                         {
                             if (SSHHelper.runSSHCmd(myDefs.SSH_COMMANDS.deleteCommand + "/mnt/sdcard/smarthome/audio/sip//*", ref output, connectionInfo))
                             {
