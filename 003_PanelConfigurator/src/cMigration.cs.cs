@@ -67,7 +67,7 @@ namespace PanelConfigurator
                     // address form that is saved later.
                     if (c.deviceType == 10)
                     {
-                        var dtEIODevRows = dtEIODev.Select($"Id={logIdType}");
+                        var dtEIODevRows = dtEIODev.Select($"Id={deviceId}");
                         EIOparentIdNew = 0;
                         if (dtEIODevRows.Length != 0)
                         {
