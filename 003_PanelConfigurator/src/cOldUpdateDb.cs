@@ -118,15 +118,14 @@ namespace PanelConfigurator
             fillColumns.fillDBColumnsByList();
             string returnValue = "";
             string messages = "";
-            // The column steps run only inside the branch where userDbVersion is above
-            // lastDbVersion. That branch resets a to 0 and applies the steps tagged with dbVersion
-            // 0. Setting userDbVersion to 0 at the end of each pass keeps that branch from running
+            // Each pass applies the column steps tagged with dbVersion a. When userDbVersion is
+            // above lastDbVersion, a is first reset to 0 so the steps tagged with dbVersion 0 run.
+            // Setting userDbVersion to 0 at the end of each pass keeps that reset from running
             // again.
             for (int a = userDbVersion + 1; (a <= lastDbVersion || lastDbVersion < userDbVersion); a++)
             {
-                if (lastDbVersion < userDbVersion)
+                if (lastDbVersion < userDbVersion) a = 0;
                 {
-                    a = 0;
                     foreach (DBColumns col in fillColumns.listColumns)
                     {
                         if (col.dbVersion == a)
