@@ -87,6 +87,7 @@ namespace PanelConfigurator
             command.Parameters.AddWithValue("@Id", this.mId);
             // A row with this id decides between UPDATE and INSERT; with the default id of 0 this
             // normally falls through to INSERT.
+            bool inserted = false;
             if (command.ExecuteScalar() != null)
             {
                 // The UPDATE leaves Type and AuthLevel as they are; authLevel set on this object
@@ -98,6 +99,7 @@ namespace PanelConfigurator
                 // Type is built into the SQL text from an enum value instead of a parameter; the
                 // INSERT does not use "@Id", so the database assigns the new id.
                 command.CommandText = " INSERT INTO Services (Name,ServiceCode,ViewOrder,RemoteAddress,LocalAddress,LangId, Visibility, ExtraField, Type)  VALUES (@Name,@ServiceCode,@ViewOrder,@RemoteAddress,@LocalAddress,@LangId, @Visibility, @ExtraField," + (int)myDefs.BasicQueryCommandType.ServiceInsert_Type + ")";
+                inserted = true;
             }
             // These parameters are added after the text is chosen, so they serve either statement;
             // calling save twice on one command adds the names again.
@@ -112,8 +114,9 @@ namespace PanelConfigurator
             // caller sets it.
             command.Parameters.AddWithValue("@ExtraField", this.mExtraField);
             command.ExecuteNonQuery();
-            // After an INSERT this still returns the in-memory id, which is not updated from the
-            // database, so a new row reports the id it had before saving.
+            // After an INSERT the in-memory id is updated from the database-assigned key.
+            if (inserted)
+                this.mId = (int)command.Connection.LastInsertRowId;
             return this.id;
         }
 
