@@ -208,11 +208,11 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.HEAT_HYSTERESIS_LOW_THRESHOLD == row["Key"].ToString())
                     {
-                        HeatHysteresisLowThreshold = Convert.ToDouble(row["Value"].ToString());
+                        HeatHysteresisLowThreshold = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_HYSTERESIS_HIGH_THRESHOLD == row["Key"].ToString())
                     {
-                        HeatHysteresisHighThreshold = Convert.ToDouble(row["Value"].ToString());
+                        HeatHysteresisHighThreshold = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_SENDING_COMMAND_VALUE_PERIODICALLY == row["Key"].ToString())
                     {
@@ -224,11 +224,11 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.COOL_HYSTERESIS_LOW_THRESHOLD == row["Key"].ToString())
                     {
-                        CoolHysteresisLowThreshold = Convert.ToDouble(row["Value"].ToString());
+                        CoolHysteresisLowThreshold = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_HYSTERESIS_HIGH_THRESHOLD == row["Key"].ToString())
                     {
-                        CoolHysteresisHighThreshold = Convert.ToDouble(row["Value"].ToString());
+                        CoolHysteresisHighThreshold = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_SENDIG_COMMAND_VAULE_PERIODICALLY == row["Key"].ToString())
                     {
@@ -252,35 +252,35 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.HEAT_COMFORT_SET_POINT == row["Key"].ToString())
                     {
-                        HeatComfortSetPoint = Convert.ToDouble(row["Value"].ToString());
+                        HeatComfortSetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_STANDBY_SET_POINT == row["Key"].ToString())
                     {
-                        HeatStandbySetPoint = Convert.ToDouble(row["Value"].ToString());
+                        HeatStandbySetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_ECONOMY_SET_POINT == row["Key"].ToString())
                     {
-                        HeatEconomySetPoint = Convert.ToDouble(row["Value"].ToString());
+                        HeatEconomySetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_PROTECTION_SET_POINT == row["Key"].ToString())
                     {
-                        HeatProtectionSetPoint = Convert.ToDouble(row["Value"].ToString());
+                        HeatProtectionSetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_COMFORT_SET_POINT == row["Key"].ToString())
                     {
-                        CoolComfortSetPoint = Convert.ToDouble(row["Value"].ToString());
+                        CoolComfortSetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_STANDBY_SET_POINT == row["Key"].ToString())
                     {
-                        CoolStandbySetPoint = Convert.ToDouble(row["Value"].ToString());
+                        CoolStandbySetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_ECONOMY_SET_POINT == row["Key"].ToString())
                     {
-                        CoolEconomySetPoint = Convert.ToDouble(row["Value"].ToString());
+                        CoolEconomySetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.COOL_PROTECTION_SET_POINT == row["Key"].ToString())
                     {
-                        CoolProtectionSetPoint = Convert.ToDouble(row["Value"].ToString());
+                        CoolProtectionSetPoint = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.ROOM_TEMPERATURE_VISIBILITY == row["Key"].ToString())
                     {
@@ -332,7 +332,7 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.SETPOINT_STEP_VALUE == row["Key"].ToString())
                     {
-                        SetPointStepValue = Convert.ToDouble(row["Value"].ToString());
+                        SetPointStepValue = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.SETPOINT_SEND_TIME_TYPE == row["Key"].ToString())
                     {
@@ -360,7 +360,7 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.CURRENT_SETPOINT_TEMPERATURE == row["Key"].ToString())
                     {
-                        CurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString());
+                        CurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.SAVE_SPECIAL_MODE_STATE == row["Key"].ToString())
                     {
@@ -416,7 +416,7 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.TEMPERATURE_SENSOR_KNX_SEND_OSCILLATION == row["Key"].ToString())
                     {
-                        TemperatureSensorKNXSendOscillation = Convert.ToDouble(row["Value"].ToString());
+                        TemperatureSensorKNXSendOscillation = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.TEMPERATURE_SENSOR_KNX_SEND_TIME_INTERVAL == row["Key"].ToString())
                     {
@@ -424,11 +424,11 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.COOL_CURRENT_SETPOINT_TEMPERATURE == row["Key"].ToString())
                     {
-                        CoolCurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString());
+                        CoolCurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.HEAT_CURRENT_SETPOINT_TEMPERATURE == row["Key"].ToString())
                     {
-                        HeatCurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString());
+                        HeatCurrentSetPointTemperature = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                     else if (TermostatReferances.SET_POINT_DIFFRENCE_AFTER_NEW_MODE == row["Key"].ToString())
                     {
@@ -440,7 +440,7 @@ namespace PanelConfigurator
                     }
                     else if (TermostatReferances.TEMPERATURE_SOURCE_OFFSET == row["Key"].ToString())
                     {
-                        SensorSourceOffset = Convert.ToDouble(row["Value"].ToString());
+                        SensorSourceOffset = Convert.ToDouble(row["Value"].ToString(), CultureInfo.InvariantCulture);
                     }
                 }
 
@@ -1254,12 +1254,11 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// This deletes every device with object type 29, the same set that ClearAllDevices
-        /// removes.
+        /// This deletes every device with object type 29 and property type 103.
         /// </summary>
         internal void ClearAct(SQLiteCommand cmd)
         {
-            String Query = "Select * from Devices WHERE ObjectType=29";
+            String Query = "Select * from Devices WHERE ObjectType=29 and PropertyType In(103)";
             cmd.CommandText = Query;
 
             SQLiteDataReader ressidence_s = cmd.ExecuteReader();
@@ -1274,12 +1273,11 @@ namespace PanelConfigurator
         }
 
         /// <summary>
-        /// This deletes every device with object type 29, the same set that ClearAllDevices
-        /// removes.
+        /// This deletes every device with object type 29 and property type 101 or 102.
         /// </summary>
         internal void ClearStep(SQLiteCommand cmd)
         {
-            String Query = "Select * from Devices WHERE ObjectType=29";
+            String Query = "Select * from Devices WHERE ObjectType=29 and PropertyType In(101,102)";
             cmd.CommandText = Query;
 
             SQLiteDataReader ressidence_s = cmd.ExecuteReader();
