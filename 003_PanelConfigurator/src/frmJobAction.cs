@@ -714,6 +714,7 @@ namespace PanelConfigurator
                                     conn.Dispose();
                                 }
                             }
+                            if (!update) return;
                             #region insert job type
                             // The job row is written on a second connection in a separate
                             // transaction, started after the device transaction has ended.
@@ -996,7 +997,7 @@ namespace PanelConfigurator
 
                             case 10://EIO
                                 if (myFunc.getNumeric(oJobAction.cmbEIODevices.SelectedValue.ToString()) < 1)
-                                { MessageBox.Show(myFunc._(LanguageString.PleaseSelectEIODevice), LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand); return; }
+                                { MessageBox.Show(myFunc._(LanguageString.PleaseSelectEIODevice), LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand); transaction2.Dispose(); conn2.Dispose(); return; }
                                 eioA1 = oJobAction.cmbEIOA1.Text;
                                 eioA2 = oJobAction.cmbEIOA2.Text;
                                 eioA3 = oJobAction.cmbEIOA3.Text;
