@@ -649,6 +649,11 @@ namespace PanelConfigurator
 
                 sqlTran.Commit();
 
+                // Translations are written only after a successful commit, under the langId of
+                // the saved device.
+                if (langId > 0)
+                    langTab.UpdateValues("Name", "Devices", "LangId", langId);
+
                 // fillDgv already calls cleanItems, so the form is empty after every successful
                 // save.
                 fillDgv(ParentId);
@@ -710,10 +715,6 @@ namespace PanelConfigurator
                     sqlTran.Dispose();
                 if (sqlCon != null)
                     sqlCon.Dispose();
-
-                // This runs in finally, after the connection is disposed and whether Save
-                // succeeded or not, using whatever langId Save last set.
-                langTab.UpdateValues("Name", "Devices", "LangId", langId);
             }
         }
 
@@ -724,6 +725,7 @@ namespace PanelConfigurator
         public void Save(SQLiteCommand command)
         {
             object result = null;
+            langId = myFunc.getNumeric(langTab.Tag.ToString());
 
             // clickNew is set only by New or by selecting a row. Returning instead of throwing
             // lets btnSave_Click commit an empty transaction and refresh the list without an error
@@ -878,8 +880,7 @@ namespace PanelConfigurator
 
                         if (EIOId < 1)
                         {
-                            MessageBox.Show(myFunc._(LanguageString.PleaseSelectEIODevice), LanguageString.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
+                            throw new Exception(myFunc._(LanguageString.PleaseSelectEIODevice));
                         }
 
 
@@ -977,15 +978,15 @@ namespace PanelConfigurator
                     }
                     else if (Selection == 5)
                     {
-                        // For URL no DoorActions row is written in this branch; the existing
-                        // device's attributes are deleted and rewritten with the URL and fixed
-                        // values.
-                        databaseManager.DeviceAttributesDelete(command, deviceId);
-
-                        databaseManager.DeviceAttributeSave(command, deviceId, "UrlAddress", txtUrlAddress.Text, 0);
-
-                        databaseManager.DeviceAttributeSave(command, deviceId, "ActiveValue1", "01", 0);
-                        databaseManager.DeviceAttributeSave(command, deviceId, "PassiveValue1", "00", 0);
+                        // For URL, as for the other types, only the DoorActions link row is written.
+                        command.CommandText = " INSERT INTO DoorActions (Id,DeviceId,Key,Value, ViewOrder) VALUES " +
+                                                                      " (@Id,@DeviceId,@Key, @Value, @ViewOrder)";
+                        command.Parameters.AddWithValue("@Id", ParentId);
+                        command.Parameters.AddWithValue("@DeviceId", deviceId);
+                        command.Parameters.AddWithValue("@Key", "FunctionType");
+                        command.Parameters.AddWithValue("@Value", "1");
+                        command.Parameters.AddWithValue("@ViewOrder", txtViewOrder.Text);
+                        command.ExecuteNonQuery();
 
                     }
                 }
@@ -1056,7 +1057,7 @@ namespace PanelConfigurator
                         databaseManager.DeviceAttributeSave(command, deviceId, "ActiveValue1", "01", 0);
                         databaseManager.DeviceAttributeSave(command, deviceId, "PassiveValue1", "00", 0);
 
-
+                        cDevice.setParentId(command, deviceId, Convert.ToInt32(cmbEIO_Devices.SelectedValue));
 
                         command.CommandText = "Update DoorActions set Value=@Value,ViewOrder=@ViewOrder where DeviceId=@DeviceId and Id=@Id";
                         command.Parameters.AddWithValue("@Id", ParentId);
@@ -1074,6 +1075,12 @@ namespace PanelConfigurator
                         databaseManager.DeviceAttributeSave(command, deviceId, "ActiveValue1", "01", 0);
                         databaseManager.DeviceAttributeSave(command, deviceId, "PassiveValue1", "00", 0);
 
+                        command.CommandText = "Update DoorActions set Value=@Value,ViewOrder=@ViewOrder where DeviceId=@DeviceId and Id=@Id";
+                        command.Parameters.AddWithValue("@Id", ParentId);
+                        command.Parameters.AddWithValue("@DeviceId", deviceId);
+                        command.Parameters.AddWithValue("@Value", "1");
+                        command.Parameters.AddWithValue("@ViewOrder", txtViewOrder.Text);
+                        command.ExecuteNonQuery();
                     }
                 }
                 else if (mFromVirtual == 2)
