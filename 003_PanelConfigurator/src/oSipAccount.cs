@@ -205,7 +205,7 @@ namespace PanelConfigurator
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // An empty user name is taken to mean no account is loaded.
-            if (txtUsername.Text.Length == 0)
+            if (txtUsername.Text.Length == 0 || selectedId < 0)
             {
                 MessageBox.Show(myFunc._(LanguageString.YouMustSelectAAccountBeforeDelete));
                 return;
