@@ -385,6 +385,7 @@ namespace PanelConfigurator.uc.Cam
                         " INSERT INTO Devices (Name,ViewOrder,LangId, DeviceType, ObjectType, LocationId, SecondType, PropertyType, ParentId, IconResourcesId) VALUES " +
                         "  (@Name,@ViewOrder,@LangId, @DeviceType, @ObjectType, @LocationId, @SecondType, @PropertyType, @ParentId, @IconResourcesId)";
                     command.Parameters.AddWithValue("@LocationId", locId);
+                    deviceId = 0;
                     // SecondType is set only on insert. An update leaves the stored value as it
                     // was.
                     command.Parameters.AddWithValue("@SecondType", 1);                    
@@ -656,11 +657,25 @@ namespace PanelConfigurator.uc.Cam
                 if (foundIRow.Length > 0)
                 {
                     txtActiveValue1.Text = foundIRow[0]["Value"].ToString();
+                    for (int i = 0; number == 2 && i < cmbActiveValue1.Items.Count; i++)
+                    {
+                        if (myFunc.getNumeric(cmbActiveValue1.Items[i].ToString()) == myFunc.getNumeric(txtActiveValue1.Text))
+                        {
+                            cmbActiveValue1.SelectedIndex = i;
+                        }
+                    }
                 }
                 foundIRow = dtAttributes.Select("Key='PassiveValue1'");
                 if (foundIRow.Length > 0)
                 {
                     txtPassiveValue1.Text = foundIRow[0]["Value"].ToString();
+                    for (int i = 0; number == 2 && i < cmbPassiveValue1.Items.Count; i++)
+                    {
+                        if (myFunc.getNumeric(cmbPassiveValue1.Items[i].ToString()) == myFunc.getNumeric(txtPassiveValue1.Text))
+                        {
+                            cmbPassiveValue1.SelectedIndex = i;
+                        }
+                    }
                 }
                 foundIRow = dtAttributes.Select("Key='UrlType'");
                 if (foundIRow.Length > 0)
