@@ -261,6 +261,15 @@ namespace PanelConfigurator.uc
                 {
                     cmbOtherActiveValue.SelectedIndex = myFunc.getNumeric(dev.Attributes["ActiveValue1"].value);
                     cmbOtherPassiveValue.SelectedIndex = myFunc.getNumeric(dev.Attributes["PassiveValue1"].value);
+                    if (dev.deviceType == 10)
+                    {
+                        foreach (DataRowView r in cmbEIODevices.Items)
+                        {
+                            if (myFunc.getNumeric(r["Id"].ToString()) == dev.parentId)
+                                cmbEIODevices.SelectedItem = r;
+                        }
+                        cmbEIOAdress.SelectedItem = dev.Attributes["ReadAddress1"].value;
+                    }
                 }
 
                 txtAlarmPassword.Text = dev.Attributes["AlarmPassword"].value;
@@ -330,8 +339,8 @@ namespace PanelConfigurator.uc
 
             if (n == 14) // VIRTUAL ALARM
             {
-                cmbOtherActiveValue.SelectedValue = 0;
-                cmbOtherPassiveValue.SelectedValue = 1;
+                cmbOtherActiveValue.SelectedIndex = 0;
+                cmbOtherPassiveValue.SelectedIndex = 1;
                 txtReadValue.Text = "00";
                 btnEsf.Visible = false;
                 // Full width is used only when the ESF button is hidden; 184 leaves room for it,
