@@ -319,6 +319,7 @@ namespace PanelConfigurator.uc
             }
 
 
+            if (this.deviceId < 1) return;
             cDevice eioModel = new cDevice();
             myDefs.dbResidence.Open();
             eioModel.load(myDefs.dbResidence, this.deviceId);
