@@ -428,18 +428,15 @@ namespace PanelConfigurator.uc
         }
 
         /// <summary>
-        /// The target type comes from the object of the grid's current row, reloaded from the
-        /// database on every call. With an empty grid the Set Value field keeps its current
+        /// The target type comes from the device picked in txtSelectDevice, reloaded from the
+        /// database on every call. With no target picked the Set Value field keeps its current
         /// visibility.
         /// </summary>
         private void SetScreenAction()
         {
-            if (dgvList.RowCount > 0)
+            int deviceId = myFunc.getNumeric(Convert.ToString(txtSelectDevice.Tag));
+            if (deviceId > 0)
             {
-                cDevice devItem = new cDevice();
-                devItem.load(myDefs.dbResidence, Convert.ToInt32(dgvList.CurrentRow.Cells[0].Value));
-
-                int deviceId = myFunc.getNumeric(devItem.Attributes["DeviceId"].value);
                 cDevice deviceItem = new cDevice();
                 deviceItem.load(myDefs.dbResidence, deviceId);
 
@@ -684,7 +681,8 @@ namespace PanelConfigurator.uc
 
                     int id = myFunc.getNumeric(txtName.Tag.ToString());
                     int type = myFunc.getNumeric(cmbDeviceType.SelectedValue.ToString());
-                    if (type == (int)DEVICE_TYPE.KNX) myFunc.isKNXAddress(txtReadAdress1.Text);
+                    if (type == (int)DEVICE_TYPE.KNX && !myFunc.isKNXAddress(txtReadAdress1.Text))
+                        return;
                     string readAddress = myFunc.getAdressDeBi(txtReadAdress1.Text);
                     if (type == (int)DEVICE_TYPE.IO)
                     {
@@ -1038,11 +1036,24 @@ namespace PanelConfigurator.uc
 
                     command = connect.CreateCommand();
                     command.Transaction = trans;
+                    List<string> deletedIds = new List<string>();
                     foreach (DataGridViewRow dr in dgvList.SelectedRows)
                     {
                         int id = myFunc.getNumeric(dr.Cells[0].Value.ToString());
 
                         cDevice.delete(command, id);
+                        deletedIds.Add(id.ToString());
+                    }
+
+                    string query = "select * from Devices where ObjectType=" + (int)OBJECT_TYPE.DEVICE + " AND PropertyType=" + (int)PRESET_TYPE.SCENARIO;
+                    DataTable dt = myDefs.dbResidence.dtfill(query);
+                    foreach (DataRow drScenario in dt.Rows)
+                    {
+                        cDevice cDev = new cDevice();
+                        cDev.load(myDefs.dbResidence, Convert.ToInt32(drScenario["Id"].ToString()));
+                        string childs = cDev.Attributes["Childs"].value;
+                        string newChilds = string.Join(",", childs.Split(',').Where(s => !deletedIds.Contains(s)));
+                        cDev.Attributes.save(command, new cDeviceAttribute { deviceId = Convert.ToInt32(drScenario["Id"].ToString()), key = "Childs", value = newChilds, isAddress = 0 });
                     }
 
                     trans.Commit();
