@@ -519,9 +519,9 @@ namespace PanelConfigurator.uc
                     // The device type drives which read address, value encoding and linked entries
                     // are written below.
                     int oDeviceType = myFunc.getNumeric(cmbDeviceType.SelectedValue.ToString());
-                    if (oDeviceType == 1)
+                    if (oDeviceType == 1 && !myFunc.isKNXAddress(txtReadAdress1.Text))
                     {
-                        myFunc.isKNXAddress(txtReadAdress1.Text);
+                        return;
                     }
                     // Computed for every type and then replaced for IO and EIO. A virtual alarm
                     // never writes ReadAddress1.

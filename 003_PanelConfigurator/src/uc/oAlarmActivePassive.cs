@@ -504,8 +504,8 @@ namespace PanelConfigurator.uc
                 cmd.Transaction = trans;
                 int deviceId = myFunc.getNumeric(txtName.Tag.ToString());
                 int deviceType = myFunc.getNumeric(cmbDeviceType.SelectedValue.ToString());
-                if (deviceType == 1) {
-                    myFunc.isKNXAddress(txtSetAdress.Text);
+                if (deviceType == 1 && !myFunc.isKNXAddress(txtSetAdress.Text)) {
+                    return false;
                  }
 
 
