@@ -38,6 +38,8 @@ namespace PanelConfigurator
             #endregion
             SpecialListItem sitem = (SpecialListItem)state;
             SpecialListItem.Work work = sitem.Works;
+            // Each panel gets its own UI and launcher paths; the workers run at the same time.
+            string uiAPKSourcePath = null, launcherAPKSourcePath = null, launcherAPKSourcePathI5 = null;
 
             sitem.ClearError();
             String BlockName = sitem.projectServer.BlockName;
