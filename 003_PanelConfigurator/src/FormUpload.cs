@@ -564,13 +564,23 @@ namespace PanelConfigurator
             // retried.
             if (result == true)
             {
-                myDefs.dbProject.Open();
-                // This order matters. OldIp must copy NewIP before NewIP is cleared on the next
-                // line, otherwise the new address would be lost.
-                myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET OldIp=NewIP where Id=" + rowID);
-                myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET NewIP='' where Id=" + rowID);
-                myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET ChangeIP=0 where Id=" + rowID);
-                myDefs.dbProject.Close();
+                // The workers share the project connection, so it is used under ProjectDbLocker.
+                lock (ProjectDbLocker)
+                {
+                    myDefs.dbProject.Open();
+                    try
+                    {
+                        // This order matters. OldIp must copy NewIP before NewIP is cleared on the
+                        // next line, otherwise the new address would be lost.
+                        myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET OldIp=NewIP where Id=" + rowID);
+                        myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET NewIP='' where Id=" + rowID);
+                        myDefs.dbProject.ExplicitNonQuery("UPDATE Project SET ChangeIP=0 where Id=" + rowID);
+                    }
+                    finally
+                    {
+                        myDefs.dbProject.Close();
+                    }
+                }
 
                 // The in-memory row is updated to match the database, so callers see the new
                 // address without reloading it.
