@@ -1125,12 +1125,12 @@ namespace PanelConfigurator
                     }
                     else if (Selection == 5)
                     {
-                        databaseManager.DeviceAttributesDelete(command, deviceId);
-                        databaseManager.DeviceAttributeSave(command, deviceId, "UrlAddress", txtUrlAddress.Text, 0);
-
-                        databaseManager.DeviceAttributeSave(command, deviceId, "ActiveValue1", "01", 0);
-                        databaseManager.DeviceAttributeSave(command, deviceId, "PassiveValue1", "00", 0);
-
+                        command.CommandText = "Update DoorActions set Value=@Value,ViewOrder=@ViewOrder where DeviceId=@DeviceId and Id=@Id";
+                        command.Parameters.AddWithValue("@Id", ParentId);
+                        command.Parameters.AddWithValue("@DeviceId", deviceId);
+                        command.Parameters.AddWithValue("@Value", "1");
+                        command.Parameters.AddWithValue("@ViewOrder", txtViewOrder.Text);
+                        command.ExecuteNonQuery();
                     }
                 }
 
