@@ -310,10 +310,10 @@ namespace PanelConfigurator
 
                 if (concierge.Length > 5)
                 {
-                    // When there are fewer than three '/' characters, IndexOf ends at -1, position
-                    // + 1 is 0, and an empty string is saved.
+                    // The address is cut after the slash that ends its host and port; an address
+                    // with no path after the port is kept whole, with that slash added.
                     var position = concierge.IndexOf('/', concierge.IndexOf('/', concierge.IndexOf('/') + 1) + 1);
-                    concierge = concierge.Substring(0, position + 1);
+                    concierge = position < 0 ? concierge + "/" : concierge.Substring(0, position + 1);
                     cSettings.save(command, "ConsiergeIP", concierge);
                 }
 
