@@ -47,6 +47,8 @@ namespace PanelConfigurator.Tests
             var alarm = SaveVirtualZone("Door");
             Assert.Equal("0", Field<TextBox>(alarm, "txtName").Tag.ToString());
             int zoneId = System.Convert.ToInt32(db.ExplicitScalar("SELECT Id FROM Devices WHERE PropertyType=7000"));
+            // A virtual zone is active at 00 and passive at 01.
+            Assert.Equal(("00", "01"), (db.getDeviceAttribute(zoneId, "ActiveValue1"), db.getDeviceAttribute(zoneId, "PassiveValue1")));
             SaveVirtualZone("Hall");
             db.ExplicitNonQuery("INSERT INTO Devices (Id, Name, PropertyType, LangId) VALUES (50, 'Window', 7003, 0), (51, 'Gate', 7003, 0)");
             db.ExplicitNonQuery("UPDATE DevicesAttributes SET Value='50,51' WHERE [Key]='Childs' AND DeviceId=" + zoneId);

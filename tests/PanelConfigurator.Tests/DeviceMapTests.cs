@@ -164,6 +164,9 @@ namespace PanelConfigurator.Tests
             using (var map = OpenDeviceMap(22))
             {
                 var item = (SpecialListItem)map.listView1.Items[0];
+                // A client whose name holds "old" gets the new server address too.
+                string client = Directory.CreateDirectory(Path.Combine(item.projectServer.ResidanceDir, "Clients", "Golden", "smarthome", "config")).FullName;
+                File.WriteAllText(Path.Combine(client, "config.json"), "{}");
                 using (var frm = new FormPanelProperties(item))
                 {
                     frm.Show();
@@ -174,6 +177,7 @@ namespace PanelConfigurator.Tests
                 Assert.Equal("127.0.0.9", myDefs.dbProject.ExplicitScalar("SELECT OldIp FROM Project WHERE Id = " + item.projectServer.Id));
                 string config = Path.Combine(item.projectServer.ResidanceDir, "smarthome", "config", "config.json");
                 Assert.Equal("127.0.0.9", (string)JObject.Parse(File.ReadAllText(config))["EthIp"]);
+                Assert.Equal("127.0.0.9", (string)JObject.Parse(File.ReadAllText(Path.Combine(client, "config.json")))["ServerIP"]);
             }
         }
 

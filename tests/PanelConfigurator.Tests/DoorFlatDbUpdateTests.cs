@@ -182,6 +182,9 @@ namespace PanelConfigurator.Tests
                 // A second camera copy deletes texts under the cameras' ids only.
                 Apply("Cameras");
                 Assert.Equal("Pool Booking", target.ExplicitScalar("SELECT Value FROM Languages JOIN Services ON ItemId=LangId"));
+                // A second device copy replaces the first one's devices.
+                Apply("Devices");
+                Assert.Equal(1L, target.ExplicitScalar("SELECT COUNT(*) FROM Devices WHERE ObjectType=25"));
             }
         }
 
@@ -193,6 +196,7 @@ namespace PanelConfigurator.Tests
                 var older = new databaseManager(DbPath("F1"));
                 older.ExplicitNonQuery("DROP TABLE Thermostat");
                 older.SettingsUpdate("DBVersion", "16");
+                older.ExplicitNonQuery("INSERT INTO Contact (Name, RTSPURL, IMGURL) VALUES ('Gate', 'rtsp://10.0.0.5/live', ''), ('Lobby', '', '')");
                 var current = new databaseManager(DbPath("F2"));
                 current.ExplicitNonQuery("DROP TABLE Thermostat");
                 using (var prompt = new PromptDBUpdate(myDefs.dbProject.dtfill("select * from Project")))
@@ -200,6 +204,8 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(myDefs.lastDbVersion.ToString(), older.GetSetting("DBVersion"));
                 Assert.Equal("1", older.ExplicitScalar("SELECT Value FROM Thermostat WHERE Key='ControlMethodType'"));
                 Assert.Equal("1", older.GetSetting("KNXEnabled"));
+                // Only the empty camera addresses are cleared.
+                Assert.Equal("rtsp://10.0.0.5/live", older.ExplicitScalar("SELECT RTSPURL FROM Contact WHERE Name='Gate'"));
                 Assert.Equal(0, current.dtfill("SELECT name FROM sqlite_master WHERE name='Thermostat'").Rows.Count);
             }
         }
@@ -215,6 +221,8 @@ namespace PanelConfigurator.Tests
             Assert.True(update.checkDbVersion());
             update.updateFunctions();
             Assert.Equal("14", dbm.ExplicitScalar("SELECT Version FROM Settings").ToString());
+            // The steps of every version above 9 ran, among them version 13's screen password.
+            Assert.Equal("1234", dbm.ExplicitScalar("SELECT MobileScreenPass FROM Settings").ToString());
             Assert.Equal("1", dbm.ExplicitScalar("SELECT Run FROM OnStartUp WHERE Id=10").ToString());
             Assert.False(update.checkDbVersion());
         }

@@ -173,6 +173,7 @@ namespace PanelConfigurator.Tests
             Get<ComboBox>(form, "cmbIOCurtainShutterDelayTime").SelectedItem = "2";
             foreach (string value in new[] { "UpActiveValue", "UpPassiveValue", "DownActiveValue", "DownPassiveValue" })
                 Get<ComboBox>(form, "cmbIOCurtainShutter" + value).SelectedItem = value.Contains("Active") ? "01" : "00";
+            Get<ComboBox>(form, "cmbIOCurtainShutterDownActiveValue").SelectedItem = "00";
             Get<TextBox>(form, "txtReverseSwitchTime").Text = "15";
             PickIcon(form, "icbIconControl");
             Assert.True((bool)Call(form, "checkFieldsForSave"));
@@ -182,7 +183,8 @@ namespace PanelConfigurator.Tests
             Call(form, "fillControlsItems", blind);
             Assert.Equal(new[] { "OUTPUT2", "INPUT2", "OUTPUT3", "INPUT3" }, io.Select(c => Get<ComboBox>(form, c).Text));
             Assert.Equal("2", Get<ComboBox>(form, "cmbIOCurtainShutterDelayTime").Text);
-            Assert.Equal("01", Get<ComboBox>(form, "cmbIOCurtainShutterDownActiveValue").Text);
+            Assert.Equal("00", Get<ComboBox>(form, "cmbIOCurtainShutterDownActiveValue").Text);
+            Assert.Equal(("1", "0"), (myDefs.dbResidence.getDeviceAttribute(blind, "ReadValue1"), myDefs.dbResidence.getDeviceAttribute(blind, "ReadValue2")));
             Assert.Equal("15", Get<TextBox>(form, "txtReverseSwitchTime").Text);
 
             Call(form, "btnLight_Click", form, EventArgs.Empty);
@@ -217,6 +219,8 @@ namespace PanelConfigurator.Tests
             Call(form, "newAdd");
             Call(form, "fillControlsItems", Convert.ToInt32(myDefs.dbResidence.ExplicitScalar("SELECT Id FROM Devices WHERE Name='Drape'")));
             Assert.Equal((int)myDefs.eioOutputType.INTERNAL_TIMED_4_RELAIS, Get<ComboBox>(form, "cmbEIOOutputFunc").SelectedValue);
+            // An EIO curtain has the one control type Level.
+            Assert.Equal(6L, myDefs.dbResidence.ExplicitScalar("SELECT PropertyType FROM Devices WHERE Name='Drape'"));
             Assert.Equal(new[] { "VIN2", "VIN2", "OUTPUT2", "OUTPUT2" }, eio.Select(c => Get<ComboBox>(form, c).Text));
 
             Call(form, "btnAirConditions_Click", form, EventArgs.Empty);

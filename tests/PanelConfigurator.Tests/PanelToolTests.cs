@@ -192,6 +192,23 @@ namespace PanelConfigurator.Tests
                 Assert.Contains("reboot", File.ReadAllLines(PanelRoot + "/data/standin.log").Select(l => l.Trim()));
                 Assert.Equal(100, row.Cells["Progress"].Value);
                 Assert.Contains(steps, s => s.StartsWith("Reboot Panel") && s.EndsWith(Langs.LanguageString.Success));
+
+                // Resources sent twice leave the user manual in /mnt/sdcard/www, also when the
+                // panel's copy of its tar is already current.
+                string manual = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "www")).Parent.FullName;
+                File.WriteAllText(Path.Combine(manual, "www", "index.html"), "manual");
+                Process.Start(new ProcessStartInfo("tar", "-cf www.tar www") { WorkingDirectory = manual, UseShellExecute = false }).WaitForExit();
+                string shipped = myDefs.wwwFilePath;
+                myDefs.wwwFilePath = Path.Combine(manual, "www.tar");
+                row.Cells["rebootPanel"].Value = false;
+                row.Cells["uploadResources"].Value = true;
+                try
+                {
+                    frm.processFunctionsStart(row);
+                    frm.processFunctionsStart(row);
+                }
+                finally { myDefs.wwwFilePath = shipped; }
+                Assert.True(File.Exists(PanelRoot + "/mnt/sdcard/www/index.html"));
             }
         }
 

@@ -178,6 +178,12 @@ namespace PanelConfigurator.Tests
         public void MigrationAddsFoldersDatabaseAndProjectRowAndTheTreeShowsIt()
         {
             OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
+            // The services' address, with no path after the port, gives the sites' host.
+            using (var old = new SQLiteConnection("Data Source=" + PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db"))
+            {
+                old.Open();
+                new SQLiteCommand("DROP TABLE Services; CREATE TABLE Services (Id, ServiceId, ParentServiceId, Name, XMLName, ClassName, Category2, Category3, ViewOrder, Visibility); INSERT INTO Services (Id, Name, Category2) VALUES (1, 'Concierge', 'http://10.0.0.9:8080')", old).ExecuteNonQuery();
+            }
             DoorFlatDbUpdateTests.ShippedDefaultFiles();
             var form = OpenSearch();
             // Block A is in the project before the search, so the search form lists it with Id 1.
@@ -217,8 +223,9 @@ namespace PanelConfigurator.Tests
                 db.Open();
                 Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM Locations WHERE Name = 'Salon'", db).ExecuteScalar());
                 Assert.Equal("5", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ResidenceNo'", db).ExecuteScalar());
+                Assert.Equal("http://10.0.0.9:8080/", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ConsiergeIP'", db).ExecuteScalar());
                 // Old sites 1, 2 and 5 land on the web guides 1-3.
-                Assert.Equal("http:///panel/announcement http:// -", new SQLiteCommand("SELECT group_concat(IFNULL(LocalAddress, '-'), ' ') FROM SiteManagement", db).ExecuteScalar());
+                Assert.Equal("http://10.0.0.9:8080/panel/announcement http://10.0.0.9:8080 -", new SQLiteCommand("SELECT group_concat(IFNULL(LocalAddress, '-'), ' ') FROM SiteManagement", db).ExecuteScalar());
             }
             Assert.Equal("127.0.0.1", myDefs.dbProject.dtfill("SELECT OldIp FROM Project WHERE BlockName = 'A' AND FlatName = '5' AND ServerName = 'Server_1'").Rows[0][0]);
             TreeNode block = Assert.Single(myDefs.MainForm.tvProject.Nodes[0].Nodes.Cast<TreeNode>());

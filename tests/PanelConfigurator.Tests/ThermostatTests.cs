@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using PanelConfigurator;
 using Xunit;
@@ -74,7 +76,11 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(0, stored.GetCoolComfortSetPoint());
                 Assert.Equal("2", stored.GetSensorSourceType());
                 Assert.Equal(1.5, stored.GetSensorSourceOffset());
-
+                // The values are stored with a dot and read back the same where the decimal mark is a comma.
+                CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                try { Assert.Equal(22.5, Stored().GetHeatComfortSetPoint()); }
+                finally { Thread.CurrentThread.CurrentCulture = culture; }
             }
             using (var form = OpenThermostat(false))
             {
