@@ -372,6 +372,7 @@ namespace nortalio.controls
                 // rectangle was built one pixel shorter than the remaining height.
                 e.Graphics.DrawRectangle(borderPen, panelBodyRect);
             }
+            captionroundedPath.Dispose();
 
              // ICON YAZIYORUZ.
              if (m_icon != null)
@@ -432,18 +433,18 @@ namespace nortalio.controls
                     {
                          using (System.Drawing.Brush buttonBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(100, captionTextColor)))
                         {
-                            e.Graphics.FillPath(buttonBrush, itPaint.CreateRoundRectangle(m_buttonRect, 3));
+                            using (var path = itPaint.CreateRoundRectangle(m_buttonRect, 3)) e.Graphics.FillPath(buttonBrush, path);
                         }
                     }
                      else if (isButtonHovered)
                     {
                          using (System.Drawing.Brush buttonHoveredBrush = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(200, 255, 255, 255)))
                         {
-                            e.Graphics.FillPath(buttonHoveredBrush, itPaint.CreateRoundRectangle(m_buttonRect, 3));
+                            using (var path = itPaint.CreateRoundRectangle(m_buttonRect, 3)) e.Graphics.FillPath(buttonHoveredBrush, path);
                         }
                     }
 
-                    e.Graphics.DrawPath(cayenneLine, itPaint.CreateRoundRectangle(m_buttonRect, 3));
+                    using (var path = itPaint.CreateRoundRectangle(m_buttonRect, 3)) e.Graphics.DrawPath(cayenneLine, path);
                     // Antialiasing is turned off so the small triangle keeps hard pixel edges.
                     e.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.None;
 

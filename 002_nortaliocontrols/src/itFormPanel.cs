@@ -531,6 +531,7 @@ namespace nortalio.controls
 							// The outer outline is white, and the inner path one pixel in carries
 							// the hover fill and the dark outline.
 							pe.Graphics.DrawPath(Pens.White, gp1);
+							gp1.Dispose();
 							gp1 = itPaint.CreateBottomRoundRectangle(new Rectangle(re.Left + 1, re.Top + 1, re.Width - 2, re.Height - 2), 4);
 							if (mouseoverbutton)
 							{
@@ -541,6 +542,7 @@ namespace nortalio.controls
 							}
 
 							pe.Graphics.DrawPath(pn, gp1);
+							gp1.Dispose();
 
 
 							// This is an 8-pixel highlight band across the top of the button.
@@ -587,6 +589,7 @@ namespace nortalio.controls
 						vn.AddBezier(reih5.Left + 56, reih5.Top + 2 + topp, reih5.Left + 56, reih5.Top + 18, reih5.Left + 56, reih5.Top + 12, reih5.Left + 43, reih5.Top + 2);
 						pe.Graphics.FillPath(forDra, vn);
 						pe.Graphics.DrawPath(ab, vn);
+						vn.Dispose();
 						// The icon circle is 38×38 at top+5, so with a 28-pixel caption it reaches
 						// 43 and hangs below the caption into the body.
 						pe.Graphics.FillEllipse(forDra, new Rectangle(reti1.Left + 5, reih5.Top + 5, 38, 38));

@@ -182,6 +182,7 @@ namespace nortalio.controls
 					e.Graphics.DrawPath(pen, path);
 				}
 			}
+			path.Dispose();
 		}
 	}
 }
