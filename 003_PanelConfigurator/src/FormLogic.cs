@@ -158,9 +158,9 @@ namespace PanelConfigurator
                             #region setting action adress make value
 
                             string setAddress1 = txtSetAdress1LogicAction.Text;
-                            if (deviceType == 1)
+                            if (deviceType == 1 && !myFunc.isKNXAddress(setAddress1))
                             {
-                                myFunc.isKNXAddress(setAddress1);
+                                return;
                             }
                             // Addresses written with '/' are converted by
                             // Tools.DecimalToBinary_3_2, and other text is passed unchanged. URL
