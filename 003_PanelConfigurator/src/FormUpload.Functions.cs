@@ -1,4 +1,4 @@
-// The Device Map's constructor and Load, the fields its InitializeComponent (FormUpload.2.Designer.cs)
+// The Device Map's constructor and Load, the fields its InitializeComponent (FormUpload.Designer.cs)
 // fills, the handlers it wires that no other part holds, and the helpers the other parts call.
 using System;
 using System.Data;

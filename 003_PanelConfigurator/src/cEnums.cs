@@ -127,7 +127,7 @@ namespace PanelConfigurator
 }
 
 // Migration of old panels (issue 14): the values cMigration writes. The first commit does not give
-// the numbers; the AC function ids follow FormControls.8 (groups 1000-5000, items 1001-4003).
+// the numbers; the AC function ids follow FormControls.AcItems (groups 1000-5000, items 1001-4003).
 namespace PanelConfigurator
 {
     public static class enumACFunction

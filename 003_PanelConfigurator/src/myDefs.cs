@@ -373,7 +373,7 @@ public static class myDefs
         NONE = 0, OUTPUT, PULSE_OUTPUT, PULSE_OUTPUT_RETRIGGER = 7, ANALOG_OUTPUT = 5, TIMED_ANALOG_OUTPUT,
         INTERNAL_TIMED_3_RELAIS = 3, INTERNAL_TIMED_4_RELAIS, INTERNAL_TIMED_3_5_RELAIS = 8, INTERNAL_TIMED_3_5_RELAIS_WITH_INPUTS
     }
-    // The object and control type ids FormControls.2.cs lays out: lighting 1, curtain 2, blind 3, others 5; Switch 1, Analog Scene 2, Level 3, Status 4.
+    // The object and control type ids FormControls.Labels.cs lays out: lighting 1, curtain 2, blind 3, others 5; Switch 1, Analog Scene 2, Level 3, Status 4.
     public enum uiObjectType { Light = 1, LightDimmer = 5, Cover = 2, Fan }
     public enum uiControlType { Manual = 4, lightControl = 1, lightDimmerControl, IconControl }
     public enum uiDeviceType { EIO = 10 }
@@ -384,7 +384,7 @@ public static class myDefs
     public enum objectTypes { IirMaster = 1, IOInterfaceMaster = 2, AC = 4, Light = 5, Timer = 6, EIOInterface = 10, Lighting = 1, Climate = 2, eBlock = 3, Curtain = 5 }
     // The object type ids within the KNX and IO categories: IO's Light is the general object.
     public enum deviceTypes { Button = 1, Curtain, Roller, Climate, Sensor, Light = 5 }
-    // The control type ids FormControls.2.cs lays out: curtain 5 and 8, shutter 3 and 6.
+    // The control type ids FormControls.Labels.cs lays out: curtain 5 and 8, shutter 3 and 6.
     public enum controlTypes { normalButtonBit = 1, normalButtonWord, normalValue, readOnlyStatus, triggerButton = 4, openClose = 5, curtainWithStatus = 8, rollerWithPercent = 3, rollerWithPercentAndStatus = 6 }
     public enum sensorControlTypes { Normal_Button_Bit = 1, Normal_Value, Read_Only_Bit }
     // cmbClimateType's index 1 shows the status address and the cool and heat values.
