@@ -2012,7 +2012,7 @@ namespace PanelConfigurator
 
         #endregion
 
-        // Panel, stability and demo database tests (issue 14): the Tests button lists them; each
+        // Panel, stability and demo database tests: the Tests button lists them; each
         // runs on the checked rows one after the other behind its prompt, logs every panel's
         // result and shows the log. A panel that does not answer is logged and skipped.
         private System.Windows.Forms.Button btnTests;

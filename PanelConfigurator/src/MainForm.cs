@@ -432,7 +432,7 @@ namespace PanelConfigurator
             }
         }
 
-        // Cameras and door actions, copying a flat, upgrading the residence databases, FormManage (issue 11).
+        // Cameras and door actions, copying a flat, upgrading the residence databases, FormManage.
         private void AddCamerasFlatsUpdateMenus()
         {
             cmsServer.Items.Add(myFunc._("Cameras and Door Actions"), null, (s, e) => Try(() => AddTabbedForm(new FormCameras(ShitLib.getResidanceInfo()), true)));
@@ -520,14 +520,14 @@ namespace PanelConfigurator
             finally { command.Connection.Close(); }
         }
 
-        // Searching panels on the LAN, migrating and recovering them, the panel tests (issue 14): a
+        // Searching panels on the LAN, migrating and recovering them, the panel tests: a
         // window of its own, at the size its buttons are laid out for.
         private void SearchPanelsMenuAdd()
         {
             cmsProject.Items.Add(myFunc._("Search Panels"), null, (s, e) => Try(() => new FormSearchIPResult().Show(this)));
         }
 
-        // Panel tools (issue 13): the project menu's "Panel upload" opens the older grid Device Map.
+        // Panel tools: the project menu's "Panel upload" opens the older grid Device Map.
         private void PanelUploadMenuAdd()
         {
             cmsProject.Items.Add(LanguageString.PanelUpload, null, (s, e) => Try(() => AddTabbedForm(new FormPanelUpload(), true)));

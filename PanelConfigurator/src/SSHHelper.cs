@@ -22,7 +22,7 @@ namespace PanelConfigurator
             return !(cmd.Error.IndexOf("Failure") > -1 && cmd.Result.IndexOf("Success") == -1);
         }
 
-        // Search, migration and recovery of panels (issue 14).
+        // Search, migration and recovery of panels.
 
         /// <summary>The command on the given client, the order FormSearchIPResult writes it in.</summary>
         public static bool runSSHCmd(string cmdText, ref string result, SshClient client)

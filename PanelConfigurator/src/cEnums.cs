@@ -97,7 +97,7 @@ namespace PanelConfigurator
     public enum DSC_PARTZONEVIRTUAL_BASETYPE { PARTITION = 1, ZONE = 2 }
 }
 
-// Door stations, database upgrade (issue 11). Only the members the code names; the first commit
+// Door stations, database upgrade. Only the members the code names; the first commit
 // does not give the numbers: Announce sends a value, as KNX action 4 "Value" does.
 namespace PanelConfigurator
 {
@@ -126,7 +126,7 @@ namespace PanelConfigurator
     }
 }
 
-// Migration of old panels (issue 14): the values cMigration writes. The first commit does not give
+// Migration of old panels: the values cMigration writes. The first commit does not give
 // the numbers; the AC function ids follow FormControls.AcItems (groups 1000-5000, items 1001-4003).
 namespace PanelConfigurator
 {

@@ -274,7 +274,7 @@ namespace PanelConfigurator
             return 0;
         }
 
-        // Migration of old panels (issue 14): the same look-up on the migration's command, inside
+        // Migration of old panels: the same look-up on the migration's command, inside
         // its transaction on the new residence database.
         public static int chcekLogicRuleDeviceReadAddressIsExist(string readAddress, int deviceType, string parentId, System.Data.SQLite.SQLiteCommand command)
         {
