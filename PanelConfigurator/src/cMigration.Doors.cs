@@ -603,7 +603,6 @@ namespace PanelConfigurator
                 int type = row["Type"] == DBNull.Value ? -1 : myFunc.getNumeric(row["Type"].ToString());
 
                 string CamLink = row["CamLink"] == DBNull.Value ? "" : row["CamLink"].ToString();
-                int logicId = row["LogicId"] == DBNull.Value ? -1 : myFunc.getNumeric(row["LogicId"].ToString());
                 string InputName = row["InputName1"] == DBNull.Value ? "" : row["InputName1"].ToString().ToUpper(myDefs.England);
                 string InputVal = row["InputValue1"] == DBNull.Value ? "" : row["InputValue1"].ToString();
 
@@ -625,8 +624,7 @@ namespace PanelConfigurator
                 else if (type == 4)
                     deviceType = 5;
 
-                DataTable dt = dbOld.dtfill("select  Logic.*, LogicDevices.*, DoorModul.*  from LogicDevices  LEFT JOIN Logic ON Logic.Id = LogicId  LEFT JOIN DoorModul ON DoorModul.[Id] = SendValue  WHERE DeviceId = 9 AND LogicId= " + logicId.ToString());
-                foreach (DataRow row_s in new DataRow[] { row })
+                DataRow row_s = row;
                 {
                     command.CommandText = "SELECT MAX(ItemId) FROM Languages";
                     object sonuc = command.ExecuteScalar();
