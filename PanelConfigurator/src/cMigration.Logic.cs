@@ -276,13 +276,9 @@ namespace PanelConfigurator
                     sced.function = ppType;
                     sced.save(command);
 
-                    // The EIO addresses were already normalized before SetAddress1 was saved, so
-                    // repeating it here leaves the Input values as they are.
                     if (dev.deviceType == 10)
                     {
                         databaseManager.DeviceAttributeSave(command, devId, "EIOOutputType", OutputTypes.ToString(), 0);
-                        Input1 = myFunc.EIOAdressCheckFix(Input1);
-                        Input2 = myFunc.EIOAdressCheckFix(Input2);
                     }
                     // Every migrated scenario device gets the fixed active and passive values "01"
                     // and "00".
