@@ -296,7 +296,7 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                                 // even though the database file check above passed.
                                 if (deviceIdMap.Count > 0)
                                 {
-                                    UpdateDeviceIdsInJson(csipFilePath, deviceIdMap);
+                                    UpdateDeviceIdInJson(csipFilePath, deviceIdMap);
                                 }
                                 break;
                             case "Contacts":
@@ -1040,12 +1040,12 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
         }
 
         /// <summary>
-        /// Points every door in the call configuration whose device_id equals oldDeviceId at
-        /// newDeviceId instead. Ids are compared and written as strings. The whole file is parsed
-        /// and written back on every call, and JObject.ToString writes indented JSON, so the file's
-        /// layout is reformatted. A file without a doors array throws in the loop.
+        /// Points every door in the call configuration whose device_id is a key of deviceIdMap at
+        /// the mapped id instead. The file is read and written once for all devices, so no door
+        /// is remapped twice. JObject.ToString writes indented JSON, so the file's layout is
+        /// reformatted. A file without a doors array throws in the loop.
         /// </summary>
-        private void UpdateDeviceIdInJson(string filePath, int oldDeviceId, int newDeviceId)
+        private void UpdateDeviceIdInJson(string filePath, Dictionary<string, int> deviceIdMap)
         {
             //CSIP CONFIG DOSYASI DEGISECEK, ID LER DEGISECEGI IÇIN
             // JSON dosyasını oku
@@ -1063,12 +1063,11 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
                 // Mevcut device_id değerini al
                 string deviceId = (string)door["device_id"];
 
-                // Eğer mevcut device_id oldDeviceId ile eşleşiyorsa güncelle
-                if (!string.IsNullOrEmpty(deviceId) && deviceId == oldDeviceId.ToString())
+                if (!string.IsNullOrEmpty(deviceId) && deviceIdMap.ContainsKey(deviceId))
                 {
-                    // Example: with oldDeviceId 12 and newDeviceId 57, a door holding "12" becomes
-                    // "57". Doors holding other ids, or none, are left untouched.
-                    door["device_id"] = newDeviceId.ToString();
+                    // Example: with 12 mapped to 57, a door holding "12" becomes "57". Doors
+                    // holding other ids, or none, are left untouched.
+                    door["device_id"] = deviceIdMap[deviceId].ToString();
                 }
             }
 
@@ -1079,24 +1078,6 @@ VALUES (@ObjectType, @Name, @IconResourcesId, @DeviceType, @LocationId, @ViewOrd
             File.WriteAllText(filePath, updatedJson);
         }
 
-
-        /// <summary>
-        /// Points every door whose device_id is a key of deviceIdMap at the mapped id, reading
-        /// and writing the call configuration once so no door is remapped twice.
-        /// </summary>
-        private void UpdateDeviceIdsInJson(string filePath, Dictionary<string, int> deviceIdMap)
-        {
-            var jsonObject = JObject.Parse(File.ReadAllText(filePath));
-            foreach (JObject door in (JArray)jsonObject["doors"])
-            {
-                string deviceId = (string)door["device_id"];
-                if (!string.IsNullOrEmpty(deviceId) && deviceIdMap.ContainsKey(deviceId))
-                {
-                    door["device_id"] = deviceIdMap[deviceId].ToString();
-                }
-            }
-            File.WriteAllText(filePath, jsonObject.ToString());
-        }
 
         private void İtFormPanel1_CloseButtonClick(object sender, EventArgs e)
         {
