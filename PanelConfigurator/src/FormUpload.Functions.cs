@@ -142,8 +142,8 @@ namespace PanelConfigurator
         private string deviceIpAddress;
         // The packages DoSomeWork picks for each panel.
         private bool isPelvevelAPKSelected, isPelvevelTestPRoAPKSelected, isUILancherAPKSelected, isUIAPKSelected, isSIPAPKSelected_Csip, isKEYBOARDAPKSelected;
-        private string pelvevelAPKSourcePath, pelvevelIOService, pelvevelIOService64, pelvevelTestProAPKSourcePath, launcherAPKSourcePath, launcherAPKSourcePathI5,
-            uiAPKSourcePath, sipAPKPath_Csip, sipAPKPath_CsipPortraitPOE, sipAPKPath_CsipLandscape, sipAPKPath_CsipLandscapePOE, stopAdbSH, keyboardFilesPath;
+        private string pelvevelAPKSourcePath, pelvevelIOService, pelvevelIOService64, pelvevelTestProAPKSourcePath,
+            sipAPKPath_Csip, sipAPKPath_CsipPortraitPOE, sipAPKPath_CsipLandscape, sipAPKPath_CsipLandscapePOE, stopAdbSH, keyboardFilesPath;
 
         public FormUpload()
         {
