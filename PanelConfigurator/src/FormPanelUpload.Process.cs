@@ -400,29 +400,27 @@ namespace PanelConfigurator
                     isPelvevelAPKSelected = true;
                     pelvevelAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelPanelServer;
                     isUILancherAPKSelected = true;
-                    launcherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherLandscape;
+                    string launcherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherLandscape;
                     isUIAPKSelected = true;
                     isSIPAPKSelected_Csip = true;
                     sipAPKPath_Csip = myDefs.PACKAGE_SOURCE_PATH.csipSimpleApk;
-                    uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelClassicUI;
-                    string panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelClassicUI;
-                    string panelLauncherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherLandscape;
+                    string uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelClassicUI;
                     // ProductContent 1 selects the full MINI UI. ProductContent 2 selects the key
                     // UI, landscape when ProductForm is 1. Any other value keeps the classic UI.
                     // These cells must hold integers, or the conversion throws.
                     if (Convert.ToInt32(row.Cells["ProductContent"].Value.ToString()) == 1)
                     {
-                        panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniFullUI;
+                        uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniFullUI;
                     }
                     else if (Convert.ToInt32(row.Cells["ProductContent"].Value.ToString()) == 2)
                     {
                         if (Convert.ToInt32(row.Cells["ProductForm"].Value.ToString()) == 1)
                         {
-                            panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKeyLandscape;
+                            uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKeyLandscape;
                         }
                         else
                         {
-                            panelUIAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKey;
+                            uiAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelMiniKey;
                         }
                     }
 
@@ -431,7 +429,7 @@ namespace PanelConfigurator
                     if (row.Cells["ProductForm"].Value != DBNull.Value)
                         if (Convert.ToInt32(row.Cells["ProductForm"].Value.ToString()) == 2)
                         {
-                            panelLauncherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherPortrait;
+                            launcherAPKSourcePath = myDefs.PACKAGE_SOURCE_PATH.pelvevelLauncherPortrait;
                         }
 
                     // The panel's current config.json is kept locally as <configPath>.old. When it
@@ -909,14 +907,14 @@ namespace PanelConfigurator
                                     }
                                     runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + currentClientPackageName, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
 
-                                    // panelUIAPKSourcePath holds a file path but is compared here with
+                                    // uiAPKSourcePath holds a file path but is compared here with
                                     // installed package names. The extra uninstall happens only
                                     // when the two strings are equal.
-                                    if (panelUIAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI)
+                                    if (uiAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI)
                                     {
                                         runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
                                     }
-                                    else if (panelUIAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey)
+                                    else if (uiAPKSourcePath == myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniKey)
                                     {
                                         runSSHCmd(myDefs.SSH_COMMANDS.uninstallApp + myDefs.PACKAGE_INSTALLED_NAME.pelvevelMiniFullUI, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUninstalling));
                                     }
@@ -924,7 +922,7 @@ namespace PanelConfigurator
                                     {
                                         frmPrompt.lblProgressMain.Text = block + " -> " + flatName + " - " + myFunc._(LanguageString.UIAPKUploading);
                                     });
-                                    sourceFileName = new System.IO.FileInfo(panelUIAPKSourcePath);
+                                    sourceFileName = new System.IO.FileInfo(uiAPKSourcePath);
                                     if (uploadFile(sourceFileName, "/mnt/sdcard/pelvevelAPK/", myDefs.PANEL_DIR_PACKAGE_FILE_NAME.pelvevelUI, cpinfo, 0, block, flatName, pluldLogTextReader, myFunc._(LanguageString.UIAPKUploadingDoublePoint) + sourceFileName.Name))
                                     {
                                         if (runSSHCmd(myDefs.SSH_COMMANDS.installApp + "/mnt/sdcard/pelvevelAPK/" + myDefs.PANEL_DIR_PACKAGE_FILE_NAME.pelvevelUI, ref retValue, cpinfo, block, flatName, pluldLogTextReader, myFunc._(LanguageString.PanelUIApkInstalling)))
@@ -949,7 +947,7 @@ namespace PanelConfigurator
                                     {
                                         frmPrompt.lblProgressMain.Text = block + " -> " + flatName + " - " + myFunc._(LanguageString.LauncherAPKUploading);
                                     });
-                                    sourceFileName = new System.IO.FileInfo(panelLauncherAPKSourcePath);
+                                    sourceFileName = new System.IO.FileInfo(launcherAPKSourcePath);
                                     // The launcher is copied into /system/app and given
                                     // permissions, the old launcher file and package are removed,
                                     // and the panel is rebooted. Actions after this one in the

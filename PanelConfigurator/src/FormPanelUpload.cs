@@ -76,8 +76,6 @@ namespace PanelConfigurator
         private string firmwareFilesPath = "";
         private string sqlScripFilePath = "";
         private string logFolderPath = "";
-        private string uiAPKSourcePath = "";
-        private string launcherAPKSourcePath = "";
         public string downloadingStatus = "";
         private bool isPelvevelAPKSelected = false;
         private bool isUpdateServiceAPKSelected = false;
