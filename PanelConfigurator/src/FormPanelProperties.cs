@@ -151,7 +151,7 @@ namespace PanelConfigurator
                     dbManager.Open();
 
                     dbManager.SettingsUpdate("Notes", txtNotes.Text);
-                    dbManager.runSql(txtOldIP.Text);
+                    dbManager.SettingsUpdate("OldIP", txtOldIP.Text);
 
                     dbManager.Close();
 

@@ -632,12 +632,12 @@ namespace PanelConfigurator
                     // server's folder.
                     string dbPath = myDefs.ProjectsDirectory?.ToString() + myDefs.MainForm.selectedProjeName + "\\" + txtResidanceBlockName.Text + "\\" + txtResidanceName.Text + "\\" + txtServerName.Text + "\\" + txtServerName.Text + ".db";
 
-                    // This is the second write target. Notes are stored both in the project
+                    // This is the second write target. Notes and the IP are stored both in the project
                     // database and in the per-server database.
                     databaseManager dbm = new databaseManager(dbPath);
                     dbm.Open();
                     dbm.SettingsUpdate("Notes", txtNotes.Text);
-                    dbm.runSql(txtOldIP.Text);
+                    dbm.SettingsUpdate("OldIP", txtOldIP.Text);
                     dbm.Close();
 
                     // The grid is updated only after every write has succeeded. After an exception

@@ -388,9 +388,9 @@ namespace PanelConfigurator
             return uploadFile2(clientFtp, client, file, targetDir, targetName, block, flatName, logFile, processTxt);
         }
 
-        private void UploadFileViaSsh(MemoryStream stream, string host, string user, string password, string remoteFilePath)
+        private void UploadFileViaSsh(MemoryStream stream, ConnectionInfo connectionInfo, string remoteFilePath)
         {
-            using (SftpClient sftp = new SftpClient(host, user, password))
+            using (SftpClient sftp = new SftpClient(connectionInfo))
             {
                 sftp.Connect();
                 stream.Position = 0;

@@ -1399,9 +1399,8 @@ namespace PanelConfigurator
                                     runSSHCmd(ssha, "am force-stop  com.pelvevel.ix10", ref result);
                                 }
                                 // Static network settings are applied only when the project
-                                // database has a DeviceIpConfiguration table. The row is picked by
-                                // the Id of the form's current IP configuration, not by this work
-                                // item.
+                                // database has a DeviceIpConfiguration table and a row for this
+                                // work item's panel.
                                 if (Model1Apply.Types.Contains(value))
                                 {
                                     string cmd = null;
@@ -1415,7 +1414,7 @@ namespace PanelConfigurator
                                             object data = myDefs.dbProject.ExplicitScalar("SELECT name FROM sqlite_master WHERE type='table' AND name='DeviceIpConfiguration';");
                                             if (data != null)
                                             {
-                                                long DeviceId = PanelConfigurator.Model.FormModels.FormPanelProperties.IpConfiguration.Id;
+                                                long DeviceId = sitem.projectServer.Id;
                                                 object data2 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT NewIpFull FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
                                                 object data3 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Gateway FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
                                                 object data4 = myDefs.dbProject.ExplicitScalar(string.Format("SELECT Dns FROM DeviceIpConfiguration Where DeviceId={0}", DeviceId));
@@ -1424,7 +1423,8 @@ namespace PanelConfigurator
                                                 // single literal argument to the script. The Dns value is
                                                 // passed twice, filling both the third and fourth
                                                 // positions the script takes.
-                                                cmd = "set_static_net_configuration.sh " + QuoteShellArgument((data2.ToString()).Trim()) + " " + QuoteShellArgument((data3.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim());
+                                                if (data2 != null)
+                                                    cmd = "set_static_net_configuration.sh " + QuoteShellArgument((data2.ToString()).Trim()) + " " + QuoteShellArgument((data3.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim()) + " " + QuoteShellArgument((data4.ToString()).Trim());
                                             }
                                         }
                                         finally
@@ -1819,11 +1819,9 @@ namespace PanelConfigurator
                                                         memapk.Position = 0;
 
                                                         Log(BlockName + "-" + FlatName, myFunc._("iX10 UI Installing"));
-                                                        // Opens its own connection to panelIP with the
-                                                        // stored panel credentials, not connectionInfo. In
-                                                        // external mode this uses the local address rather
-                                                        // than the external host and port.
-                                                        UploadFileViaSsh(memapk, panelIP, myDefs.SSHPnlUser, myDefs.SSHPnlPass, @"/mnt/sdcard/pelvevelAPK/iX10.apk");
+                                                        // Opens its own connection with connectionInfo, so
+                                                        // external mode uses the external host and port.
+                                                        UploadFileViaSsh(memapk, connectionInfo, @"/mnt/sdcard/pelvevelAPK/iX10.apk");
                                                         Log(BlockName + "-" + FlatName, myFunc._("iX10 UI Installed"));
                                                     }
                                                 }

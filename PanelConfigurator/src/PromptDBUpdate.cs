@@ -1224,9 +1224,9 @@ WHERE NOT EXISTS(SELECT 1 FROM Menu WHERE MenuName = 'WebView"+i.ToString()+@"')
 
     void UpdateVersion30(string projectPath, string blockName, string flatName, string srvrName)
         {
-            // The CASE has no ELSE. On DeviceType 2 devices, any SetAddress1 value other than
-            // '1'–'5' becomes NULL.
-            RunSQL("UPDATE DevicesAttributes SET Value = CASE WHEN Value = '1' THEN '51' WHEN Value = '2' THEN '52' WHEN Value = '3' THEN '53' WHEN Value = '4' THEN '54' WHEN Value = '5' THEN '55' END WHERE DeviceId IN(SELECT Id FROM Devices WHERE DeviceType = 2) AND Key = 'SetAddress1'; ");
+            // On DeviceType 2 devices, SetAddress1 values '1'–'5' become '51'–'55'; any other
+            // value is kept.
+            RunSQL("UPDATE DevicesAttributes SET Value = CASE WHEN Value = '1' THEN '51' WHEN Value = '2' THEN '52' WHEN Value = '3' THEN '53' WHEN Value = '4' THEN '54' WHEN Value = '5' THEN '55' ELSE Value END WHERE DeviceId IN(SELECT Id FROM Devices WHERE DeviceType = 2) AND Key = 'SetAddress1'; ");
             RunSQL("INSERT INTO Settings(Key,Value) SELECT 'TechnicalSupportWebSite', 'https://support.vendor.example/contact' WHERE NOT EXISTS(SELECT 1 FROM Settings WHERE Key ='TechnicalSupportWebSite');");
             RunSQL(" INSERT INTO Settings (Key, Value, isResource) SELECT 'KNXEnabled', '1', '0' WHERE NOT EXISTS(SELECT 1 FROM Settings WHERE Key = 'KNXEnabled');");
     }

@@ -183,9 +183,9 @@ namespace PanelConfigurator
                 // in the same transaction.
                 this.MigNewInputOutputUpdate(cmd);
                 // After Commit the database changes are permanent. The SIP file writes below are
-                // outside the transaction, and the rollback in the catch blocks does not undo
-                // them.
+                // outside the transaction; a failure there is reported with nothing to roll back.
                 transaction.Commit();
+                transaction = null;
 
                 if (sipj != null)
                 {
@@ -266,10 +266,9 @@ namespace PanelConfigurator
             {
                 eventWrite(myFunc._("Input Output indexes update started"), true, 0, panelIP);
                 // Only SetAddress1 values '1' to '5' have a branch here, and they become '51' to
-                // '55' (e.g. '3' becomes '53'). A SQL CASE without ELSE yields NULL for any other
-                // value, so this must run exactly once per migration. A second run would null the
-                // rows that already hold '51' to '55'. It is limited to devices with DeviceType 2.
-                command.CommandText = "UPDATE DevicesAttributes SET Value = CASE WHEN Value = '1' THEN '51' WHEN Value = '2' THEN '52' WHEN Value = '3' THEN '53' WHEN Value = '4' THEN '54' WHEN Value = '5' THEN '55' END WHERE DeviceId IN(SELECT Id FROM Devices WHERE DeviceType = 2) AND Key = 'SetAddress1';";
+                // '55' (e.g. '3' becomes '53'). Any other value is kept as it is. It is limited to
+                // devices with DeviceType 2.
+                command.CommandText = "UPDATE DevicesAttributes SET Value = CASE WHEN Value = '1' THEN '51' WHEN Value = '2' THEN '52' WHEN Value = '3' THEN '53' WHEN Value = '4' THEN '54' WHEN Value = '5' THEN '55' ELSE Value END WHERE DeviceId IN(SELECT Id FROM Devices WHERE DeviceType = 2) AND Key = 'SetAddress1';";
                 command.ExecuteNonQuery();
                 eventWrite(myFunc._("Input Output indexes are updated"), true, 2, panelIP);
             }

@@ -779,12 +779,12 @@ namespace PanelConfigurator
             OperationModeType = value;
         }
         /// <summary>
-        /// This writes GeneralRoomTemperatureVisibility, the value that LoadTermostat reads from
-        /// the Settings table.
+        /// This writes RoomTemperatureVisibility, the field that is loaded from the Thermostat
+        /// table.
         /// </summary>
         public void setRoomTemperatureVisibility(string value)
         {
-            GeneralRoomTemperatureVisibility = value;
+            RoomTemperatureVisibility = value;
         }
         public void setTemperatureSourceEnable(string value)
         {
@@ -882,12 +882,12 @@ namespace PanelConfigurator
             CoolProtectionSetPoint = value;
         }
         /// <summary>
-        /// This writes RoomTemperatureVisibility, the field that is loaded from the Thermostat
-        /// table.
+        /// This writes GeneralRoomTemperatureVisibility, the value that LoadTermostat reads from
+        /// the Settings table.
         /// </summary>
         public void setGeneralRoomTemperatureVisibility(string value)
         {
-            RoomTemperatureVisibility = value;
+            GeneralRoomTemperatureVisibility = value;
         }
         public void setSetPointTemperatureVisibility(string value)
         {

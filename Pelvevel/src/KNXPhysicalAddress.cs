@@ -50,8 +50,8 @@ namespace Pelvevel
         public KNXPhysicalAddressAttributes GetPhysicalAddressAttributes()
         {
             // Checks run in order and the first match wins. 0.0.0 is NotAllowed, 1.0.0 is
-            // BackboneCoupler, 1.0.5 is LineCoupler, 1.1.0 is Coupler and 1.1.5 is a regular
-            // device.
+            // BackboneCoupler, 0.0.5 is LineCoupler, 1.0.5 is AreaMainLineDevice, 1.1.0 is
+            // Coupler and 1.1.5 is a regular device.
             KNXPhysicalAddressAttributes rv = KNXPhysicalAddressAttributes.RegularDeviceOrLineRepeater;
             if (Area == 0 && Line == 0 && BusDevice == 0)
             {
@@ -61,7 +61,7 @@ namespace Pelvevel
             {
                 rv = KNXPhysicalAddressAttributes.BackboneCoupler;
             }
-            else if (Line == 0 && BusDevice != Line)
+            else if (Line == 0 && Area == Line)
             {
                 rv = KNXPhysicalAddressAttributes.LineCoupler;
             }

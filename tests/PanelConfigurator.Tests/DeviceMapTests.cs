@@ -104,6 +104,31 @@ namespace PanelConfigurator.Tests
                 // The server panel's device type is set in its config through setinifile.sh.
                 Assert.Contains("type=1", File.ReadAllText(PanelRoot + "/system/bin/config"));
             }
+
+            // A model that takes static network settings gets its own row's, while the IP dialog
+            // was last opened for another panel; without a row it gets none.
+            string version = PanelRoot + "/boot/version.txt", script = PanelRoot + "/bin/set_static_net_configuration.sh";
+            string versionText = File.ReadAllText(version);
+            File.WriteAllText(version, versionText.Replace("PELVEVEL-10", myDefs.AllPanelTypes.I5_10));
+            File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > /data/static\n");
+            Process.Start("chmod", "755 " + script).WaitForExit();
+            try
+            {
+                using (var map = OpenDeviceMap(22))
+                {
+                    Model.FormModels.FormPanelProperties.IpConfiguration.Id = 0;
+                    Assert.Equal("", Run(map, SpecialListItem.Work.SendDatabase).Single().GetError());
+                    myDefs.dbProject.ExplicitNonQuery("INSERT INTO DeviceIpConfiguration (DeviceId, NewIpFull, Gateway, Dns) VALUES (0, '10.0.0.99', '10.0.0.1', '10.0.0.1'), ("
+                        + ((SpecialListItem)map.listView1.Items[0]).projectServer.Id + ", '10.0.0.21', '10.0.0.1', '10.0.0.2')");
+                    Assert.Equal("", Run(map, SpecialListItem.Work.SendDatabase).Single().GetError());
+                    Assert.Equal("10.0.0.21 10.0.0.1 10.0.0.2 10.0.0.2", File.ReadAllText(PanelRoot + "/data/static").Trim());
+                }
+            }
+            finally
+            {
+                File.WriteAllText(version, versionText);
+                File.Delete(script);
+            }
         }
 
         [Fact]
@@ -175,6 +200,7 @@ namespace PanelConfigurator.Tests
                     Assert.Equal(DialogResult.OK, frm.DialogResult);
                 }
                 Assert.Equal("127.0.0.9", myDefs.dbProject.ExplicitScalar("SELECT OldIp FROM Project WHERE Id = " + item.projectServer.Id));
+                Assert.Equal("127.0.0.9", new databaseManager(item.projectServer.ResidanceDBPath).GetSetting("OldIP"));
                 string config = Path.Combine(item.projectServer.ResidanceDir, "smarthome", "config", "config.json");
                 Assert.Equal("127.0.0.9", (string)JObject.Parse(File.ReadAllText(config))["EthIp"]);
                 Assert.Equal("127.0.0.9", (string)JObject.Parse(File.ReadAllText(Path.Combine(client, "config.json")))["ServerIP"]);

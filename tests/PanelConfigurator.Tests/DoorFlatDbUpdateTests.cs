@@ -197,6 +197,8 @@ namespace PanelConfigurator.Tests
                 older.ExplicitNonQuery("DROP TABLE Thermostat");
                 older.SettingsUpdate("DBVersion", "16");
                 older.ExplicitNonQuery("INSERT INTO Contact (Name, RTSPURL, IMGURL) VALUES ('Gate', 'rtsp://10.0.0.5/live', ''), ('Lobby', '', '')");
+                // IO output 2 and an IO sensor with no set address.
+                older.ExplicitNonQuery("INSERT INTO Devices (Id, Name, DeviceType) VALUES (901, 'Lamp', 2), (902, 'Sensor', 2); INSERT INTO DevicesAttributes (DeviceId, Key, Value) VALUES (901, 'SetAddress1', '2'), (902, 'SetAddress1', '')");
                 var current = new databaseManager(DbPath("F2"));
                 current.ExplicitNonQuery("DROP TABLE Thermostat");
                 using (var prompt = new PromptDBUpdate(myDefs.dbProject.dtfill("select * from Project")))
@@ -206,6 +208,7 @@ namespace PanelConfigurator.Tests
                 Assert.Equal("1", older.GetSetting("KNXEnabled"));
                 // Only the empty camera addresses are cleared.
                 Assert.Equal("rtsp://10.0.0.5/live", older.ExplicitScalar("SELECT RTSPURL FROM Contact WHERE Name='Gate'"));
+                Assert.Equal("52 ", older.ExplicitScalar("SELECT group_concat(Value, ' ') FROM DevicesAttributes WHERE DeviceId IN (901, 902) AND Key='SetAddress1'"));
                 Assert.Equal(0, current.dtfill("SELECT name FROM sqlite_master WHERE name='Thermostat'").Rows.Count);
             }
         }

@@ -39,7 +39,8 @@ namespace PanelConfigurator.Tests
         {
             Assert.Equal(KNXPhysicalAddressAttributes.NotAllowed, KNXPhysicalAddress.Parse("0.0.0").GetPhysicalAddressAttributes());
             Assert.Equal(KNXPhysicalAddressAttributes.BackboneCoupler, KNXPhysicalAddress.Parse("1.0.0").GetPhysicalAddressAttributes());
-            Assert.Equal(KNXPhysicalAddressAttributes.LineCoupler, KNXPhysicalAddress.Parse("1.0.5").GetPhysicalAddressAttributes());
+            Assert.Equal(KNXPhysicalAddressAttributes.LineCoupler, KNXPhysicalAddress.Parse("0.0.5").GetPhysicalAddressAttributes());
+            Assert.Equal(KNXPhysicalAddressAttributes.AreaMainLineDevice, KNXPhysicalAddress.Parse("1.0.5").GetPhysicalAddressAttributes());
             Assert.Equal(KNXPhysicalAddressAttributes.Coupler, KNXPhysicalAddress.Parse("1.1.0").GetPhysicalAddressAttributes());
             Assert.Equal(KNXPhysicalAddressAttributes.RegularDeviceOrLineRepeater, KNXPhysicalAddress.Parse("1.1.5").GetPhysicalAddressAttributes());
         }

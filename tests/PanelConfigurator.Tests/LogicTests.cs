@@ -123,6 +123,18 @@ namespace PanelConfigurator.Tests
                 var loaded = new LogicRuleNode((int)node.RuleData.LogicRuleId, conn);
                 Assert.Equal("Button", loaded.Text);
                 Assert.Equal(-2, ((IOAddress)loaded.Address).IOAddressPort);
+
+                // An EIO rule is loaded with its module and saved again.
+                db.ExplicitNonQuery("INSERT INTO Devices (Name, DeviceType, ParentId) VALUES ('Hall EIO', 10, 0)");
+                var eio = new LogicRuleNode { Address = new EIOAddress(new NamedEIO { Name = "Hall EIO", Host = "127.0.0.5" }, null) };
+                eio.RuleData.Name = "Hall";
+                eio.RuleData.CompareValue = "1";
+                eio.RuleData.LogicCondition = LogicRuleNodeCondition.Equal;
+                eio.Save(conn);
+                var reloaded = new LogicRuleNode((int)eio.RuleData.LogicRuleId, conn);
+                reloaded.Save(conn);
+                Assert.Equal("Hall EIO", ((NamedEIO)((EIOAddress)reloaded.Address).EIO).Name);
+                Assert.Equal("127.0.0.5", db.getDeviceAttribute(Convert.ToInt32(reloaded.RuleData.DeviceId), "ReadAddress1"));
             }
         }
 

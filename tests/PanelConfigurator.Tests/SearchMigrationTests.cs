@@ -174,16 +174,11 @@ namespace PanelConfigurator.Tests
             form.Close();
         }
 
-        [Fact]
-        public void MigrationAddsFoldersDatabaseAndProjectRowAndTheTreeShowsIt()
+        /// <summary>
+        /// Searches 127.0.0.1 for migration in a new project and migrates its database as block A.
+        /// </summary>
+        private static FormSearchIPResult Migrate()
         {
-            OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
-            // The services' address, with no path after the port, gives the sites' host.
-            using (var old = new SQLiteConnection("Data Source=" + PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db"))
-            {
-                old.Open();
-                new SQLiteCommand("DROP TABLE Services; CREATE TABLE Services (Id, ServiceId, ParentServiceId, Name, XMLName, ClassName, Category2, Category3, ViewOrder, Visibility); INSERT INTO Services (Id, Name, Category2) VALUES (1, 'Concierge', 'http://10.0.0.9:8080')", old).ExecuteNonQuery();
-            }
             DoorFlatDbUpdateTests.ShippedDefaultFiles();
             var form = OpenSearch();
             // Block A is in the project before the search, so the search form lists it with Id 1.
@@ -209,6 +204,22 @@ namespace PanelConfigurator.Tests
             answer.Start();
             Call(form, "processMigrationStart");
             answer.Dispose();
+            return form;
+        }
+
+        [Fact]
+        public void MigrationAddsFoldersDatabaseAndProjectRowAndTheTreeShowsIt()
+        {
+            OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
+            // The services' address, with no path after the port, gives the sites' host.
+            using (var old = new SQLiteConnection("Data Source=" + PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db"))
+            {
+                old.Open();
+                new SQLiteCommand("DROP TABLE Services; CREATE TABLE Services (Id, ServiceId, ParentServiceId, Name, XMLName, ClassName, Category2, Category3, ViewOrder, Visibility); INSERT INTO Services (Id, Name, Category2) VALUES (1, 'Concierge', 'http://10.0.0.9:8080')", old).ExecuteNonQuery();
+                // Two IO controls: output 3, and a sensor with no set address.
+                new SQLiteCommand("DROP TABLE Controls; CREATE TABLE Controls (Id, Name, Icon, ObjectTypes, DeviceTypes, LocationId, ViewOrder, Visibility, OutputTypes, Input1, Input2, Output1, Output2, isReverse); INSERT INTO Controls (Id, Name, DeviceTypes, LocationId, Input1) VALUES (1, 'Lamp', 2, 1, '3'), (2, 'Sensor', 2, 1, '')", old).ExecuteNonQuery();
+            }
+            var form = Migrate();
             string log = Get<string>(form, "logFilePath");
             myDefs.dbProject.Open();
 
@@ -224,6 +235,9 @@ namespace PanelConfigurator.Tests
                 Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM Locations WHERE Name = 'Salon'", db).ExecuteScalar());
                 Assert.Equal("5", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ResidenceNo'", db).ExecuteScalar());
                 Assert.Equal("http://10.0.0.9:8080/", new SQLiteCommand("SELECT Value FROM Settings WHERE Key = 'ConsiergeIP'", db).ExecuteScalar());
+                const string setAddress = "SELECT a.Value FROM DevicesAttributes a JOIN Devices d ON d.Id = a.DeviceId WHERE a.Key = 'SetAddress1' AND d.Name = ";
+                Assert.Equal("53", new SQLiteCommand(setAddress + "'Lamp'", db).ExecuteScalar());
+                Assert.Equal("", new SQLiteCommand(setAddress + "'Sensor'", db).ExecuteScalar());
                 // Old sites 1, 2 and 5 land on the web guides 1-3.
                 Assert.Equal("http://10.0.0.9:8080/panel/announcement http://10.0.0.9:8080 -", new SQLiteCommand("SELECT group_concat(IFNULL(LocalAddress, '-'), ' ') FROM SiteManagement", db).ExecuteScalar());
             }
@@ -232,6 +246,29 @@ namespace PanelConfigurator.Tests
             Assert.Equal("A", block.Text);
             Assert.Contains(block.Nodes.Cast<TreeNode>(), flat => flat.Text == "5" && flat.Nodes[0].Text == "Server_1");
             form.Close();
+        }
+
+        [Fact]
+        public void MigrationWhoseSipStepFailsAfterTheCommitIsReported()
+        {
+            OldPanelDatabase(PanelRoot + "/mnt/sdcard/yonnetdb/pelvevel.db");
+            // The panel's SIP database has no accounts table, so the SIP step after the commit fails.
+            string sipDb = PanelRoot + "/data/data/com.csipsimple/databases/com.csipsimple.db";
+            Directory.CreateDirectory(Path.GetDirectoryName(sipDb));
+            File.WriteAllText(sipDb, "");
+            try
+            {
+                var form = Migrate();
+                // The failure is logged and the run goes on to its end rather than breaking off.
+                string log = File.ReadAllText(Get<string>(form, "logFilePath"));
+                Assert.Contains("no such table: accounts", log);
+                Assert.Contains("Panel DB Migration Complated", log);
+                form.Close();
+            }
+            finally
+            {
+                File.Delete(sipDb);
+            }
         }
 
         [Fact]

@@ -126,9 +126,10 @@ namespace PanelConfigurator.Logic
                         Address = KNXGroupAddress.ParsePelvevelCustomAddress(address);
                         break;
 
-                    // EIO devices leave Address as it was, so a reloaded EIO rule keeps any
-                    // previous Address or null.
+                    // An EIO rule keeps only its module's host and its parent module device, so
+                    // the reloaded Address has the module's name and host and no peripheral.
                     case (long)DeviceType.EIO:
+                        Address = new EIOAddress(new NamedEIO { Host = address, Name = db.Query<string>("select Name from Devices where Id=@Id", new { Id = dev.ParentID }).FirstOrDefault() }, null);
                         break;
                 }
 
