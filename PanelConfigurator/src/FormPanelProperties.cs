@@ -227,7 +227,8 @@ namespace PanelConfigurator
         {
             try
             {
-                // The shared Id must be set before the IP dialog is created and shown.
+                // Records the panel the IP dialog was last opened for; the upload reads each
+                // panel's static settings by its own Id.
                 Model.FormModels.FormPanelProperties.IpConfiguration.Id = _specialListItem.projectServer.Id;
                 FormSetIPConfig formSetIPConfig = new FormSetIPConfig();
 

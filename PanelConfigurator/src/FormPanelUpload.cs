@@ -632,8 +632,8 @@ namespace PanelConfigurator
                     // server's folder.
                     string dbPath = myDefs.ProjectsDirectory?.ToString() + myDefs.MainForm.selectedProjeName + "\\" + txtResidanceBlockName.Text + "\\" + txtResidanceName.Text + "\\" + txtServerName.Text + "\\" + txtServerName.Text + ".db";
 
-                    // This is the second write target. Notes and the IP are stored both in the project
-                    // database and in the per-server database.
+                    // This is the second write target. Notes and the IP are stored both in the
+                    // project database and in the per-server database.
                     databaseManager dbm = new databaseManager(dbPath);
                     dbm.Open();
                     dbm.SettingsUpdate("Notes", txtNotes.Text);
